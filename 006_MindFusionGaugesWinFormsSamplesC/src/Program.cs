@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace MindFusion.Gauges.WinForms.Samples.CS.Clock {
+    static class Program {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main() {
+            // Both settings must be applied before the first window is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
