@@ -1,0 +1,8 @@
+-- Income.mdb: the sample database, as a plain SQL script read by the OleDb stand-in.
+CREATE TABLE Income (id INTEGER PRIMARY KEY, Year INTEGER, GrossIncm DOUBLE);
+INSERT INTO Income VALUES (1, 2003, 184500);
+INSERT INTO Income VALUES (2, 2004, 211000);
+INSERT INTO Income VALUES (3, 2005, 198750);
+INSERT INTO Income VALUES (4, 2006, 243200);
+INSERT INTO Income VALUES (5, 2007, 275900);
+INSERT INTO Income VALUES (6, 2008, 262300);
