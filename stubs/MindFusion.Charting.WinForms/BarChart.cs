@@ -1,0 +1,176 @@
+// Stand-in for the component library's bar chart: paints its series as bars (clustered or stacked,
+// vertical or horizontal) with inner and top labels; HitTest uses the same geometry.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using MindFusion.Drawing;
+
+namespace MindFusion.Charting.WinForms
+{
+	public class BarChart : ChartBase
+	{
+		public IList Y2Data { get { return Get<IList>(new SeriesCollection()); } set { Set(value); } }
+		public IList InnerLabels { get { return Get<IList>(new LabelsCollection()); } set { Set(value); } }
+		public IList TopLabels { get { return Get<IList>(new LabelsCollection()); } set { Set(value); } }
+		public IList ClusterLabels { get { return Get<IList>(new StringCollection()); } set { Set(value); } }
+		public LabelType InnerLabelType { get { return Get(LabelType.None); } set { Set(value); } }
+		public LabelType TopLabelType { get { return Get(LabelType.None); } set { Set(value); } }
+		public NumberFormat InnerLabelFormat { get { return Get(NumberFormat.Normal); } set { Set(value); } }
+		public NumberFormat TopLabelFormat { get { return Get(NumberFormat.Normal); } set { Set(value); } }
+		public float TopLabelOffset { get { return Get(2f); } set { Set(value); } }
+		public float TopLabelRotAngle { get { return Get(0f); } set { Set(value); } }
+		public BarSeriesLayout BarSeriesLayout { get { return Get(BarSeriesLayout.Cluster); } set { Set(value); } }
+		public BarType BarType { get { return Get(BarType.Vertical); } set { Set(value); } }
+		public float BarWidth { get { return Get(float.NaN); } set { Set(value); } }
+		public float DistBtwBars { get { return Get(float.NaN); } set { Set(value); } }
+		public float Offset3D { get { return Get(0f); } set { Set(value); } }
+		public bool Cylinder { get { return Get(false); } set { Set(value); } }
+		public float CylinderTension { get { return Get(40f); } set { Set(value); } }
+
+		/// <summary>One painted bar.</summary>
+		protected class BarRect
+		{
+			public int Series, Index;
+			public double Value;
+			public RectangleF Bounds;
+		}
+
+		bool Stacked
+		{
+			get { return BarSeriesLayout == BarSeriesLayout.Stacked || BarSeriesLayout == BarSeriesLayout.Stacked100; }
+		}
+
+		void ValueRange(List<List<double>> series, out double min, out double max)
+		{
+			IEnumerable<double> all = series.SelectMany(s => s);
+			if (Stacked)
+			{
+				int n = series.Count == 0 ? 0 : series.Max(s => s.Count);
+				all = Enumerable.Range(0, n).Select(i => series.Where(s => i < s.Count).Sum(s => s[i]));
+			}
+			Range(YAxisSettings, all, out min, out max);
+		}
+
+		/// <summary>Lays out every bar inside the plot rectangle.</summary>
+		protected List<BarRect> Layout(RectangleF plot, List<List<double>> series, double min, double max)
+		{
+			var bars = new List<BarRect>();
+			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
+			if (count == 0)
+				return bars;
+			bool horizontal = Horizontal;
+			float length = horizontal ? plot.Height : plot.Width;
+			float group = length / count;
+			int slots = Stacked ? 1 : series.Count;
+			float gap = float.IsNaN(DistBtwBars) ? group * 0.2f : Math.Min(DistBtwBars, group * 0.9f);
+			float width = float.IsNaN(BarWidth) ? (group - gap) / slots : Math.Min(BarWidth, (group - gap) / slots);
+			Func<double, float> scale = v => (float)((v - min) / (max - min)) * (horizontal ? plot.Width : plot.Height);
+			float zero = scale(Math.Max(min, Math.Min(max, 0)));
+			for (int i = 0; i < count; i++)
+			{
+				double stack = 0;
+				for (int s = 0; s < series.Count; s++)
+				{
+					if (i >= series[s].Count)
+						continue;
+					double v = series[s][i];
+					float start = Stacked ? scale(stack) : zero, end = Stacked ? scale(stack + v) : scale(v);
+					stack += v;
+					float across = i * group + (group - width * slots) / 2 + (Stacked ? 0 : s * width);
+					float lo = Math.Min(start, end), hi = Math.Max(start, end);
+					RectangleF r = horizontal
+						? new RectangleF(plot.Left + lo, plot.Top + across, hi - lo, width)
+						: new RectangleF(plot.Left + across, plot.Bottom - hi, width, hi - lo);
+					bars.Add(new BarRect { Series = s, Index = i, Value = v, Bounds = r });
+				}
+			}
+			return bars;
+		}
+
+		List<BarRect> lastBars = new List<BarRect>();
+
+		protected override void PaintContent(Graphics g, RectangleF area)
+		{
+			var series = Series(Data);
+			double min, max;
+			ValueRange(series, out min, out max);
+			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
+			var categories = Enumerable.Range(0, count).Select(i => LabelAt(XLabels, 0, i)).ToList();
+			if (Horizontal && YLabels != null && YLabels.Count > 0)
+				categories = Enumerable.Range(0, count).Select(i => LabelAt(YLabels, 0, i)).ToList();
+			RectangleF plot = PaintAxes(g, area, min, max, categories, Horizontal,
+				Horizontal ? XAxisSettings : YAxisSettings, Horizontal ? YAxisSettings : XAxisSettings);
+			lastBars = Layout(plot, series, min, max);
+			Font font = LabelFont ?? new Font(FontName, 8);
+			foreach (BarRect bar in lastBars)
+			{
+				int brushIndex = series.Count == 1 || MultiColored ? bar.Index : bar.Series;
+				using (var b = GdiBrush(BrushAt(brushIndex), Color.SteelBlue, bar.Bounds))
+					if (Cylinder)
+						g.FillEllipse(b, bar.Bounds.X, bar.Bounds.Y, bar.Bounds.Width, bar.Bounds.Height);
+					else
+						g.FillRectangle(b, bar.Bounds);
+				MindFusion.Drawing.Pen pen = PenAt(brushIndex);
+				if (pen != null && !Cylinder)
+					using (var p = pen.CreateGdiPen())
+						g.DrawRectangle(p, bar.Bounds.X, bar.Bounds.Y, bar.Bounds.Width, bar.Bounds.Height);
+				string inner = Label(InnerLabelType, InnerLabels, InnerLabelFormat, bar, series);
+				if (!string.IsNullOrEmpty(inner))
+				{
+					SizeF s = g.MeasureString(inner, font);
+					g.DrawString(inner, font, Brushes.Black, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2,
+						bar.Bounds.Y + (bar.Bounds.Height - s.Height) / 2);
+				}
+				string top = Label(TopLabelType, TopLabels, TopLabelFormat, bar, series);
+				if (!string.IsNullOrEmpty(top))
+				{
+					SizeF s = g.MeasureString(top, font);
+					if (Horizontal)
+						g.DrawString(top, font, Brushes.Black, bar.Bounds.Right + TopLabelOffset, bar.Bounds.Y + (bar.Bounds.Height - s.Height) / 2);
+					else
+						g.DrawString(top, font, Brushes.Black, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2, bar.Bounds.Y - s.Height - TopLabelOffset);
+				}
+			}
+		}
+
+		string Label(LabelType type, IList labels, NumberFormat format, BarRect bar, List<List<double>> series)
+		{
+			switch (type)
+			{
+				case LabelType.None:
+				case LabelType.Empty:
+					return null;
+				case LabelType.Data:
+				case LabelType.Value:
+				case LabelType.Values:
+				case LabelType.Y:
+					return FormatNumber(bar.Value, format);
+				case LabelType.Percent:
+				case LabelType.Percents:
+				case LabelType.Percentage:
+					double sum = series.Where(s => bar.Index < s.Count).Sum(s => s[bar.Index]);
+					return sum == 0 ? "0%" : Math.Round(100 * bar.Value / sum).ToString() + "%";
+				case LabelType.Series:
+					return LabelAt(LegendLabels, 0, bar.Series);
+				default:
+					return LabelAt(labels, bar.Series, bar.Index);
+			}
+		}
+
+		public override object HitTest(int x, int y)
+		{
+			var series = Series(Data);
+			double min, max;
+			ValueRange(series, out min, out max);
+			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
+			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
+				Horizontal ? YAxisSettings : XAxisSettings, Horizontal);
+			foreach (BarRect bar in Layout(plot, series, min, max))
+				if (bar.Bounds.Contains(x, y))
+					return new Bar(bar.Series, bar.Index, bar.Value);
+			return null;
+		}
+	}
+}

@@ -1,0 +1,504 @@
+// Stand-in for the component library's chart control base: a Control that holds what the program
+// sets (every setter repaints), paints the background, titles and legend, and gives the derived
+// charts their data as plain series. Plain, written from the callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Text;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using MindFusion.Drawing;
+
+namespace MindFusion.Charting.WinForms
+{
+	public abstract class ChartBase : Control, ISupportInitialize
+	{
+		readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		int initializing;
+
+		protected ChartBase()
+		{
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer |
+				ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+			XAxisSettings = new AxisSettings(this);
+			YAxisSettings = new AxisSettings(this);
+			Y2AxisSettings = new AxisSettings(this);
+		}
+
+		protected T Get<T>(T defaultValue, [CallerMemberName] string name = null)
+		{
+			object v;
+			return values.TryGetValue(name, out v) ? (T)v : defaultValue;
+		}
+
+		/// <summary>Stores a value and repaints. Lists are copied (one level deep stays shared), so a
+		/// caller's own list is never cleared or changed through the chart.</summary>
+		protected void Set<T>(T value, [CallerMemberName] string name = null)
+		{
+			object stored = value;
+			if (value is IList && !(value is BrushCollection) && !(value is PenCollection))
+				stored = CopyList((IList)(object)value);
+			values[name] = stored;
+			if (initializing == 0)
+				Invalidate();
+		}
+
+		static IList CopyList(IList list)
+		{
+			var copy = list is SeriesCollection ? new SeriesCollection()
+				: list is LabelsCollection ? new LabelsCollection()
+				: list is DoubleCollection ? new DoubleCollection()
+				: list is StringCollection ? (ArrayList)new StringCollection()
+				: list is ShapeCollection ? new ShapeCollection() : new ArrayList();
+			foreach (object o in list)
+				copy.Add(o);
+			return copy;
+		}
+
+		public void BeginInit() { initializing++; }
+
+		public void EndInit()
+		{
+			if (initializing > 0)
+				initializing--;
+			Invalidate();
+		}
+
+		// Data and labels
+		public IList Data { get { return Get<IList>(new SeriesCollection("100,60,90.5,73.33")); } set { Set(value); } }
+		public IList XLabels { get { return Get<IList>(new LabelsCollection("March,April,May,June")); } set { Set(value); } }
+		public IList YLabels { get { return Get<IList>(new LabelsCollection()); } set { Set(value); } }
+		public IList LegendLabels { get { return Get<IList>(new StringCollection()); } set { Set(value); } }
+		public AxisSettings XAxisSettings { get; private set; }
+		public AxisSettings YAxisSettings { get; private set; }
+		public AxisSettings Y2AxisSettings { get; private set; }
+		public object DataSource { get { return Get<object>(null); } set { Set(value); } }
+		public string DataMember { get { return Get(""); } set { Set(value); } }
+
+		// Brushes and pens
+		public BrushCollection ChartBrushes { get { return Get(new BrushCollection("s:#FF4682B4,s:#FFFFA500,s:#FF3CB371,s:#FFDC143C,s:#FF9370DB")); } set { Set(value); } }
+		public PenCollection ChartPens { get { return Get(new PenCollection("n:0/#FF000000/1/0/0//0/0/10/")); } set { Set(value); } }
+		public MindFusion.Drawing.Brush BackgroundBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush PlotAreaBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush GridBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush AltGridBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush AxisShadowBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush LegendBackgroundBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush TitleBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush SubTitleBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush LabelBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Brush LegendBrush { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Pen AxisPen { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Pen GridPen { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Pen OutlinePen { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Pen PlotAreaOutlinePen { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Pen LegendPen { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
+
+		// Layout and look
+		public Margins ChartMargins { get { return Get(new Margins(10, 10, 10, 10)); } set { Set(value); } }
+		public GridType GridType { get { return Get(GridType.None); } set { Set(value); } }
+		public float GridWidth { get { return Get(0f); } set { Set(value); } }
+		public float Offset { get { return Get(0f); } set { Set(value); } }
+		public float Depth3D { get { return Get(0f); } set { Set(value); } }
+		public float DistBtwSeries { get { return Get(0f); } set { Set(value); } }
+		public bool MultiColored { get { return Get(false); } set { Set(value); } }
+		public bool Horizontal { get { return Get(false); } set { Set(value); } }
+		public string FontName { get { return Get("Microsoft Sans Serif"); } set { Set(value); } }
+		public Image ChartImage { get { return Get<Image>(null); } set { Set(value); } }
+		public ImagePos ChartImagePos { get { return Get(ImagePos.TopLeft); } set { Set(value); } }
+		public ImagePos BkgrImagePos { get { return Get(ImagePos.TopLeft); } set { Set(value); } }
+		public Enum Behavior { get { return Get<Enum>(MindFusion.Charting.WinForms.Behavior.Default); } set { Set(value); } }
+		public Enum ResizeType { get { return Get<Enum>(MindFusion.Charting.WinForms.ResizeType.None); } set { Set(value); } }
+		public TextRenderingHint TextRenderingHint { get { return Get(TextRenderingHint.SystemDefault); } set { Set(value); } }
+
+		// Titles
+		public string TitleText { get { return Get(""); } set { Set(value); } }
+		public string SubTitleText { get { return Get(""); } set { Set(value); } }
+		public Font TitleFont { get { return Get<Font>(null); } set { Set(value); } }
+		public Font SubTitleFont { get { return Get<Font>(null); } set { Set(value); } }
+		public Font LabelFont { get { return Get<Font>(null); } set { Set(value); } }
+		public Font LegendFont { get { return Get<Font>(null); } set { Set(value); } }
+		public float TitleOffset { get { return Get(4f); } set { Set(value); } }
+		public float SubTitleOffset { get { return Get(2f); } set { Set(value); } }
+
+		// Legend
+		public Position LegendPosition { get { return Get(Position.Right); } set { Set(value); } }
+		public Alignment LegendAlignment { get { return Get(Alignment.Near); } set { Set(value); } }
+		public float LegendWidth { get { return Get(100f); } set { Set(value); } }
+		public float LegendOffset { get { return Get(5f); } set { Set(value); } }
+		public float LegendBorderMargin { get { return Get(4f); } set { Set(value); } }
+		public int LegendColumns { get { return Get(1); } set { Set(value); } }
+
+		/// <summary>Repaints the chart from its current data.</summary>
+		public void UpdateChart() { Invalidate(); }
+
+		public void UpdateScrollBars() { Invalidate(); }
+
+		/// <summary>Returns the chart element under the point, by the geometry the chart paints.</summary>
+		public virtual object HitTest(int x, int y) { return null; }
+
+		/// <summary>Records the chart's picture as a metafile.</summary>
+		public Metafile CreateMetafile()
+		{
+			using (var screen = CreateGraphics())
+			{
+				IntPtr hdc = screen.GetHdc();
+				var metafile = new Metafile(hdc, new Rectangle(0, 0, Math.Max(1, Width), Math.Max(1, Height)),
+					MetafileFrameUnit.Pixel, EmfType.EmfPlusDual);
+				screen.ReleaseHdc(hdc);
+				using (var g = Graphics.FromImage(metafile))
+					PaintChart(g, new Rectangle(0, 0, Width, Height));
+				return metafile;
+			}
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			PaintChart(e.Graphics, ClientRectangle);
+		}
+
+		/// <summary>Paints the whole chart into <paramref name="bounds"/>.</summary>
+		public void PaintChart(Graphics g, Rectangle bounds)
+		{
+			g.TextRenderingHint = TextRenderingHint;
+			g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+			using (var back = new System.Drawing.SolidBrush(BackColor))
+				g.FillRectangle(back, bounds);
+			if (BackgroundBrush != null)
+				using (var b = BackgroundBrush.CreateGdiBrush(bounds))
+					g.FillRectangle(b, bounds);
+			if (ChartImage != null)
+				g.DrawImage(ChartImage, bounds.Location);
+			RectangleF area = PaintTitles(g, bounds);
+			area = PaintLegend(g, area);
+			Margins m = ChartMargins;
+			area = new RectangleF(area.X + m.Left, area.Y + m.Top,
+				Math.Max(1, area.Width - m.Left - m.Right), Math.Max(1, area.Height - m.Top - m.Bottom));
+			lastArea = area;
+			PaintContent(g, area);
+		}
+
+		RectangleF lastArea;
+
+		/// <summary>The area inside titles, legend and margins where the content was last painted,
+		/// or would be painted now.</summary>
+		protected RectangleF ContentArea()
+		{
+			using (var bmp = new Bitmap(1, 1))
+			using (var g = Graphics.FromImage(bmp))
+			{
+				RectangleF area = PaintTitles(g, ClientRectangle, false);
+				area = PaintLegend(g, area, false);
+				Margins m = ChartMargins;
+				return new RectangleF(area.X + m.Left, area.Y + m.Top,
+					Math.Max(1, area.Width - m.Left - m.Right), Math.Max(1, area.Height - m.Top - m.Bottom));
+			}
+		}
+
+		protected abstract void PaintContent(Graphics g, RectangleF area);
+
+		RectangleF PaintTitles(Graphics g, RectangleF area, bool draw = true)
+		{
+			float y = area.Top + TitleOffset;
+			foreach (var t in new[] { Tuple.Create(TitleText, TitleFont ?? new Font(FontName, 12), TitleBrush),
+				Tuple.Create(SubTitleText, SubTitleFont ?? new Font(FontName, 9), SubTitleBrush) })
+			{
+				if (string.IsNullOrEmpty(t.Item1))
+					continue;
+				SizeF size = g.MeasureString(t.Item1, t.Item2);
+				if (draw)
+					using (var b = GdiBrush(t.Item3, System.Drawing.Color.Black, area))
+						g.DrawString(t.Item1, t.Item2, b, area.Left + (area.Width - size.Width) / 2, y);
+				y += size.Height + SubTitleOffset;
+			}
+			return new RectangleF(area.Left, y, area.Width, Math.Max(1, area.Bottom - y));
+		}
+
+		/// <summary>The legend's entries: label and brush.</summary>
+		protected virtual IList<Tuple<string, MindFusion.Drawing.Brush>> LegendItems()
+		{
+			var items = new List<Tuple<string, MindFusion.Drawing.Brush>>();
+			IList labels = LegendLabels;
+			for (int i = 0; labels != null && i < labels.Count; i++)
+				items.Add(Tuple.Create(Convert.ToString(labels[i], CultureInfo.InvariantCulture), BrushAt(i)));
+			return items;
+		}
+
+		RectangleF PaintLegend(Graphics g, RectangleF area, bool draw = true)
+		{
+			var items = LegendItems();
+			if (items.Count == 0)
+				return area;
+			Font font = LegendFont ?? new Font(FontName, 8);
+			float row = font.GetHeight(g) + 4;
+			bool bottom = LegendPosition == Position.Bottom || LegendPosition == Position.DockBottom ||
+				LegendPosition == Position.South || LegendPosition == Position.BottomInside;
+			int columns = bottom ? Math.Max(1, LegendColumns) : 1;
+			float width = bottom ? area.Width : Math.Max(20, LegendWidth);
+			float height = row * ((items.Count + columns - 1) / columns) + 2 * LegendBorderMargin;
+			RectangleF box = bottom
+				? new RectangleF(area.Left, area.Bottom - height - LegendOffset, width, height)
+				: new RectangleF(area.Right - width - LegendOffset, area.Top, width, height);
+			if (draw)
+			{
+				if (LegendBackgroundBrush != null)
+					using (var b = LegendBackgroundBrush.CreateGdiBrush(box))
+						g.FillRectangle(b, box);
+				if (LegendPen != null)
+					using (var p = LegendPen.CreateGdiPen())
+						g.DrawRectangle(p, box.X, box.Y, box.Width, box.Height);
+				float colWidth = (box.Width - 2 * LegendBorderMargin) / columns;
+				for (int i = 0; i < items.Count; i++)
+				{
+					float x = box.Left + LegendBorderMargin + (i % columns) * colWidth;
+					float y = box.Top + LegendBorderMargin + (i / columns) * row;
+					var swatch = new RectangleF(x, y + 2, row - 6, row - 6);
+					if (items[i].Item2 != null)
+						using (var b = items[i].Item2.CreateGdiBrush(swatch))
+							g.FillRectangle(b, swatch);
+					g.DrawString(items[i].Item1, font, System.Drawing.Brushes.Black, x + row, y);
+				}
+			}
+			return bottom
+				? new RectangleF(area.Left, area.Top, area.Width, Math.Max(1, box.Top - area.Top))
+				: new RectangleF(area.Left, area.Top, Math.Max(1, box.Left - area.Left), area.Height);
+		}
+
+		// Helpers for the derived charts
+
+		/// <summary>The brush for series or item <paramref name="i"/>, cycling through ChartBrushes.</summary>
+		protected MindFusion.Drawing.Brush BrushAt(int i)
+		{
+			BrushCollection brushes = ChartBrushes;
+			return brushes == null || brushes.Count == 0 ? null : brushes[i % brushes.Count];
+		}
+
+		protected MindFusion.Drawing.Pen PenAt(int i)
+		{
+			PenCollection pens = ChartPens;
+			return pens == null || pens.Count == 0 ? null : pens[i % pens.Count];
+		}
+
+		protected static System.Drawing.Brush GdiBrush(MindFusion.Drawing.Brush brush, Color fallback, RectangleF bounds)
+		{
+			return brush != null ? brush.CreateGdiBrush(bounds) : new System.Drawing.SolidBrush(fallback);
+		}
+
+		protected static System.Drawing.Pen GdiPen(MindFusion.Drawing.Pen pen, Color fallback)
+		{
+			return pen != null ? pen.CreateGdiPen() : new System.Drawing.Pen(fallback);
+		}
+
+		/// <summary>A number from a list item: numbers, numeric strings and dates (as OLE dates).</summary>
+		public static double ToNumber(object o)
+		{
+			if (o == null || o is DBNull)
+				return 0;
+			if (o is DateTime)
+				return ((DateTime)o).ToOADate();
+			if (o is string)
+				return Parse.Number((string)o);
+			return Convert.ToDouble(o, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>Reads a data list as series: a list of lists gives several series, a flat
+		/// list one.</summary>
+		public static List<List<double>> Series(IList data)
+		{
+			var result = new List<List<double>>();
+			if (data == null)
+				return result;
+			bool nested = false;
+			foreach (object o in data)
+				if (o is IList && !(o is string)) { nested = true; break; }
+			if (!nested)
+			{
+				var one = new List<double>();
+				foreach (object o in data)
+					one.Add(ToNumber(o));
+				if (one.Count > 0)
+					result.Add(one);
+				return result;
+			}
+			foreach (object o in data)
+			{
+				var s = new List<double>();
+				if (o is IList)
+					foreach (object v in (IList)o)
+						s.Add(ToNumber(v));
+				result.Add(s);
+			}
+			return result;
+		}
+
+		/// <summary>The label of item <paramref name="index"/> of series <paramref name="series"/>: a
+		/// list of lists gives each series its own labels, a flat list is shared.</summary>
+		public static string LabelAt(IList labels, int series, int index)
+		{
+			if (labels == null || labels.Count == 0)
+				return null;
+			bool nested = labels[0] is IList && !(labels[0] is string);
+			IList list = labels;
+			if (nested)
+			{
+				if (labels.Count == 1)
+					list = (IList)labels[0];
+				else if (series < labels.Count)
+					list = labels[series] as IList;
+				else
+					return null;
+			}
+			return list != null && index < list.Count && list[index] != null
+				? Convert.ToString(list[index], CultureInfo.InvariantCulture) : null;
+		}
+
+		/// <summary>A value in a number format.</summary>
+		public static string FormatNumber(double value, NumberFormat format)
+		{
+			var c = CultureInfo.CurrentCulture;
+			switch (format)
+			{
+				case NumberFormat.Integer:
+				case NumberFormat.Integral:
+				case NumberFormat.Round:
+				case NumberFormat.Absolute: return Math.Round(value).ToString("0", c);
+				case NumberFormat.Decimal:
+				case NumberFormat.OneDecimal: return value.ToString("0.0", c);
+				case NumberFormat.Fixed:
+				case NumberFormat.FixedPoint:
+				case NumberFormat.Monetary: return value.ToString("0.00", c);
+				case NumberFormat.Fractional4: return value.ToString("0.####", c);
+				case NumberFormat.Percentage_0: return Math.Round(value).ToString("0", c) + "%";
+				default: return value.ToString("0.##", c);
+			}
+		}
+
+		/// <summary>Range of the value axis: the axis' own limits, else from the data (with 0).</summary>
+		protected static void Range(AxisSettings axis, IEnumerable<double> data, out double min, out double max)
+		{
+			min = 0; max = 0;
+			bool any = false;
+			foreach (double v in data)
+			{
+				if (!any) { min = max = v; any = true; }
+				min = Math.Min(min, v); max = Math.Max(max, v);
+			}
+			if (axis.DataFormat != DataFormat.DateTime)
+			{
+				min = Math.Min(min, 0);
+				if (max > 0) max = max * 1.1;
+			}
+			else if (axis.StartDateTime != DateTime.MinValue)
+			{
+				min = axis.StartDateTime.ToOADate();
+				max = axis.EndDateTime.ToOADate();
+			}
+			if (!double.IsNaN(axis.MinValue)) min = axis.MinValue;
+			if (!double.IsNaN(axis.MaxValue)) max = axis.MaxValue;
+			if (max <= min) max = min + 1;
+		}
+
+		/// <summary>The values where an axis is marked: every AxisDelta (or time span), else five steps.</summary>
+		protected static List<double> Ticks(AxisSettings axis, double min, double max)
+		{
+			double step = axis.AxisDelta;
+			if (axis.DataFormat == DataFormat.DateTime && axis.TimeSpan > TimeSpan.Zero)
+				step = axis.TimeSpan.TotalDays;
+			if (double.IsNaN(step) || step <= 0 || (max - min) / step > 100)
+				step = (max - min) / 5;
+			var ticks = new List<double>();
+			for (double v = min; v <= max + step * 1e-6; v += step)
+				ticks.Add(v);
+			return ticks;
+		}
+
+		/// <summary>Paints the plot area, grid and both axes with their labels; returns the plot
+		/// rectangle. <paramref name="categories"/> labels the category axis, which is X (or Y when
+		/// <paramref name="horizontal"/>).</summary>
+		protected RectangleF PaintAxes(Graphics g, RectangleF area, double min, double max,
+			IList<string> categories, bool horizontal, AxisSettings valueAxis, AxisSettings categoryAxis)
+		{
+			RectangleF plot = PlotRect(area, valueAxis, categoryAxis, horizontal);
+			if (PlotAreaBrush != null)
+				using (var b = PlotAreaBrush.CreateGdiBrush(plot))
+					g.FillRectangle(b, plot);
+			Font font = LabelFont ?? new Font(FontName, 8);
+			using (var gridPen = GdiPen(GridPen, System.Drawing.Color.LightGray))
+			using (var axisPen = GdiPen(AxisPen, System.Drawing.Color.Gray))
+			using (var labelBrush = GdiBrush(valueAxis.LabelBrush, System.Drawing.Color.Black, plot))
+			{
+				foreach (double v in Ticks(valueAxis, min, max))
+				{
+					float f = (float)((v - min) / (max - min));
+					string text = valueAxis.Format(v);
+					if (horizontal)
+					{
+						float x = plot.Left + f * plot.Width;
+						if (GridType != GridType.None) g.DrawLine(gridPen, x, plot.Top, x, plot.Bottom);
+						SizeF s = g.MeasureString(text, valueAxis.LabelFont ?? font);
+						g.DrawString(text, valueAxis.LabelFont ?? font, labelBrush, x - s.Width / 2, plot.Bottom + 3);
+					}
+					else
+					{
+						float y = plot.Bottom - f * plot.Height;
+						if (GridType != GridType.None) g.DrawLine(gridPen, plot.Left, y, plot.Right, y);
+						SizeF s = g.MeasureString(text, valueAxis.LabelFont ?? font);
+						g.DrawString(text, valueAxis.LabelFont ?? font, labelBrush, plot.Left - s.Width - 3, y - s.Height / 2);
+					}
+				}
+				for (int i = 0; categories != null && i < categories.Count; i++)
+				{
+					if (string.IsNullOrEmpty(categories[i]))
+						continue;
+					float f = (i + 0.5f) / categories.Count;
+					Font cf = categoryAxis.LabelFont ?? font;
+					SizeF s = g.MeasureString(categories[i], cf);
+					if (horizontal)
+						g.DrawString(categories[i], cf, labelBrush, plot.Left - s.Width - 3, plot.Top + f * plot.Height - s.Height / 2);
+					else
+					{
+						var state = g.Save();
+						g.TranslateTransform(plot.Left + f * plot.Width, plot.Bottom + 3);
+						g.RotateTransform(-categoryAxis.RotationAngle);
+						g.DrawString(categories[i], cf, labelBrush, -s.Width / 2, 0);
+						g.Restore(state);
+					}
+				}
+				g.DrawLine(axisPen, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
+				g.DrawLine(axisPen, plot.Left, plot.Top, plot.Left, plot.Bottom);
+				if (!string.IsNullOrEmpty(valueAxis.TitleLabel))
+				{
+					Font tf = valueAxis.TitleLabelFont ?? font;
+					SizeF s = g.MeasureString(valueAxis.TitleLabel, tf);
+					using (var tb = GdiBrush(valueAxis.TitleLabelBrush, System.Drawing.Color.Black, plot))
+						if (horizontal)
+							g.DrawString(valueAxis.TitleLabel, tf, tb, plot.Left + (plot.Width - s.Width) / 2, plot.Bottom + 18);
+						else
+							g.DrawString(valueAxis.TitleLabel, tf, tb, Math.Max(area.Left, plot.Left - s.Width - 2), plot.Top - s.Height - 2);
+				}
+			}
+			if (PlotAreaOutlinePen != null)
+				using (var p = PlotAreaOutlinePen.CreateGdiPen())
+					g.DrawRectangle(p, plot.X, plot.Y, plot.Width, plot.Height);
+			return plot;
+		}
+
+		/// <summary>The plot rectangle inside <paramref name="area"/>, leaving room for axis labels;
+		/// an axis with an AxisLength gets that length.</summary>
+		protected RectangleF PlotRect(RectangleF area, AxisSettings valueAxis, AxisSettings categoryAxis, bool horizontal)
+		{
+			float left = area.Left + 45 + Offset, top = area.Top + 15, bottom = area.Bottom - 30;
+			float width = Math.Max(1, area.Right - 10 - left), height = Math.Max(1, bottom - top);
+			float xLength = (horizontal ? valueAxis : categoryAxis).AxisLength;
+			float yLength = (horizontal ? categoryAxis : valueAxis).AxisLength;
+			if (!float.IsNaN(xLength) && xLength > 0) width = xLength;
+			if (!float.IsNaN(yLength) && yLength > 0) { top = bottom - yLength; height = yLength; }
+			return new RectangleF(left, top, width, height);
+		}
+	}
+}

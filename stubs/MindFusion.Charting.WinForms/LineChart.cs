@@ -1,0 +1,228 @@
+// Stand-in for the component library's line chart: paints each Y series against its X series (or
+// the item number) as lines, areas, point shapes or bubbles; HitTest uses the same geometry.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using MindFusion.Drawing;
+
+namespace MindFusion.Charting.WinForms
+{
+	public class LineChart : ChartBase
+	{
+		public IList XData { get { return Get<IList>(new SeriesCollection()); } set { Set(value); } }
+		public IList YData { get { return Get<IList>(new SeriesCollection("100,60,90.5,73.33")); } set { Set(value); } }
+		public IList Y2Data { get { return Get<IList>(new SeriesCollection()); } set { Set(value); } }
+		public IList Labels { get { return Get<IList>(new LabelsCollection()); } set { Set(value); } }
+		public LabelType LabelType { get { return Get(LabelType.None); } set { Set(value); } }
+		public LineTypes LineType { get { return Get(LineTypes.Lines); } set { Set(value); } }
+		public IList Shapes { get { return Get<IList>(new ShapeCollection()); } set { Set(value); } }
+		public IList ShapeSizes { get { return Get<IList>(new DoubleCollection()); } set { Set(value); } }
+		public BrushCollection ShapeBrushes { get { return Get(new BrushCollection()); } set { Set(value); } }
+		public PenCollection ShapePens { get { return Get(new PenCollection()); } set { Set(value); } }
+		public float MaxBubbleRadius { get { return Get(30f); } set { Set(value); } }
+		public float MinBubbleRadius { get { return Get(5f); } set { Set(value); } }
+
+		/// <summary>One painted point.</summary>
+		protected class Point2
+		{
+			public int Series, Index;
+			public double Value;
+			public PointF Center;
+			public float Radius;
+		}
+
+		bool Bubbles { get { return (LineType & LineTypes.Bubbles) != 0; } }
+
+		/// <summary>Places every point of every series inside the plot rectangle.</summary>
+		protected List<List<Point2>> Layout(RectangleF plot, out double xMin, out double xMax, out double yMin, out double yMax)
+		{
+			var ys = Series(YData);
+			var xs = Series(XData);
+			var sizes = Series(Y2Data);
+			Func<int, int, double> xAt = (s, i) =>
+			{
+				List<double> x = xs.Count == 0 ? null : xs[Math.Min(s, xs.Count - 1)];
+				return x != null && i < x.Count ? x[i] : i;
+			};
+			var allX = new List<double>();
+			for (int s = 0; s < ys.Count; s++)
+				for (int i = 0; i < ys[s].Count; i++)
+					allX.Add(xAt(s, i));
+			Range(XAxisSettings, allX, out xMin, out xMax);
+			if (xs.Count == 0 && double.IsNaN(XAxisSettings.MinValue))
+				xMin = 0;
+			Range(YAxisSettings, ys.SelectMany(s => s), out yMin, out yMax);
+			double x0 = xMin, x1 = xMax, y0 = yMin, y1 = yMax;
+			double maxSize = sizes.SelectMany(s => s).DefaultIfEmpty(1).Max();
+			var result = new List<List<Point2>>();
+			for (int s = 0; s < ys.Count; s++)
+			{
+				var points = new List<Point2>();
+				for (int i = 0; i < ys[s].Count; i++)
+				{
+					double x = xAt(s, i), y = ys[s][i];
+					float px = plot.Left + (float)((x - x0) / (x1 - x0)) * plot.Width;
+					float py = plot.Bottom - (float)((y - y0) / (y1 - y0)) * plot.Height;
+					if (Horizontal)
+					{
+						px = plot.Left + (float)((y - y0) / (y1 - y0)) * plot.Width;
+						py = plot.Bottom - (float)((x - x0) / (x1 - x0)) * plot.Height;
+					}
+					float radius = ShapeSize(s) / 2;
+					if (Bubbles)
+					{
+						double size = s < sizes.Count && i < sizes[s].Count ? sizes[s][i] : maxSize / 2;
+						radius = MinBubbleRadius + (float)(Math.Abs(size) / (maxSize == 0 ? 1 : maxSize)) * (MaxBubbleRadius - MinBubbleRadius);
+					}
+					points.Add(new Point2 { Series = s, Index = i, Value = y, Center = new PointF(px, py), Radius = radius });
+				}
+				result.Add(points);
+			}
+			return result;
+		}
+
+		float ShapeSize(int series)
+		{
+			IList sizes = ShapeSizes;
+			return sizes != null && sizes.Count > 0 ? (float)ToNumber(sizes[series % sizes.Count]) : 8;
+		}
+
+		Shape ShapeOf(int series)
+		{
+			IList shapes = Shapes;
+			if (shapes == null || shapes.Count == 0)
+				return Shape.None;
+			object o = shapes[series % shapes.Count];
+			return o is Shape ? (Shape)o : Shape.Circle;
+		}
+
+		protected override void PaintContent(Graphics g, RectangleF area)
+		{
+			RectangleF plot = PlotRect(area, YAxisSettings, XAxisSettings, false);
+			double xMin, xMax, yMin, yMax;
+			var series = Layout(plot, out xMin, out xMax, out yMin, out yMax);
+			PaintAxes(g, area, yMin, yMax, null, false, YAxisSettings, XAxisSettings);
+			PaintXAxis(g, plot, xMin, xMax);
+			Font font = LabelFont ?? new Font(FontName, 8);
+			for (int s = 0; s < series.Count; s++)
+			{
+				var pts = series[s].Select(p => p.Center).ToArray();
+				if (pts.Length > 1 && (LineType & LineTypes.Area) != 0)
+				{
+					var poly = new List<PointF> { new PointF(pts[0].X, plot.Bottom) };
+					poly.AddRange(pts);
+					poly.Add(new PointF(pts[pts.Length - 1].X, plot.Bottom));
+					using (var b = GdiBrush(BrushAt(s), Color.LightSteelBlue, plot))
+						g.FillPolygon(b, poly.ToArray());
+				}
+				if (pts.Length > 1 && !Bubbles && (LineType & ~(LineTypes.Area | LineTypes.ErrorBars | LineTypes.Secondary)) != 0)
+					using (var p = GdiPen(PenAt(s), Color.SteelBlue))
+					{
+						if ((LineType & LineTypes.DashDot) != 0)
+							p.DashStyle = DashStyle.DashDot;
+						if ((LineType & (LineTypes.Curve | LineTypes.Spline | LineTypes.Bezier)) != 0)
+							g.DrawCurve(p, pts);
+						else
+							g.DrawLines(p, pts);
+					}
+				foreach (Point2 p in series[s])
+				{
+					Shape shape = Bubbles ? Shape.Circle : ShapeOf(s);
+					if (shape != Shape.None)
+						PaintShape(g, shape, p, Bubbles ? BrushAt(s) : ShapeBrush(s), ShapePen(s));
+					string label = PointLabel(p);
+					if (!string.IsNullOrEmpty(label))
+					{
+						SizeF size = g.MeasureString(label, font);
+						g.DrawString(label, font, Brushes.Black, p.Center.X - size.Width / 2, p.Center.Y - p.Radius - size.Height);
+					}
+				}
+			}
+		}
+
+		MindFusion.Drawing.Brush ShapeBrush(int s)
+		{
+			BrushCollection b = ShapeBrushes;
+			return b != null && b.Count > 0 ? b[s % b.Count] : BrushAt(s);
+		}
+
+		MindFusion.Drawing.Pen ShapePen(int s)
+		{
+			PenCollection p = ShapePens;
+			return p != null && p.Count > 0 ? p[s % p.Count] : null;
+		}
+
+		string PointLabel(Point2 p)
+		{
+			switch (LabelType)
+			{
+				case LabelType.None:
+				case LabelType.Empty:
+					return null;
+				case LabelType.Data:
+				case LabelType.Value:
+				case LabelType.Values:
+					return FormatNumber(p.Value, YAxisSettings.NumberFormat);
+				default:
+					return LabelAt(Labels, p.Series, p.Index);
+			}
+		}
+
+		static void PaintShape(Graphics g, Shape shape, Point2 p, MindFusion.Drawing.Brush brush, MindFusion.Drawing.Pen pen)
+		{
+			float r = p.Radius, x = p.Center.X, y = p.Center.Y;
+			var bounds = new RectangleF(x - r, y - r, 2 * r, 2 * r);
+			PointF[] poly = null;
+			if (shape == Shape.Rhombus)
+				poly = new[] { new PointF(x, y - r), new PointF(x + r, y), new PointF(x, y + r), new PointF(x - r, y) };
+			else if (shape == Shape.Triangle)
+				poly = new[] { new PointF(x, y - r), new PointF(x + r, y + r), new PointF(x - r, y + r) };
+			using (var b = GdiBrush(brush, Color.SteelBlue, bounds))
+			using (var pn = GdiPen(pen, Color.DimGray))
+				if (poly != null) { g.FillPolygon(b, poly); g.DrawPolygon(pn, poly); }
+				else if (shape == Shape.Circle) { g.FillEllipse(b, bounds); g.DrawEllipse(pn, bounds); }
+				else { g.FillRectangle(b, bounds); g.DrawRectangle(pn, bounds.X, bounds.Y, bounds.Width, bounds.Height); }
+		}
+
+		void PaintXAxis(Graphics g, RectangleF plot, double min, double max)
+		{
+			Font font = XAxisSettings.LabelFont ?? LabelFont ?? new Font(FontName, 8);
+			IList labels = XLabels;
+			bool useLabels = labels != null && labels.Count > 0 && XData.Count == 0 &&
+				XAxisSettings.DataFormat != DataFormat.DateTime;
+			var ticks = useLabels ? Enumerable.Range(0, Series(YData).Select(s => s.Count).DefaultIfEmpty(0).Max()).Select(i => (double)i).ToList()
+				: Ticks(XAxisSettings, min, max);
+			using (var b = GdiBrush(XAxisSettings.LabelBrush, Color.Black, plot))
+				foreach (double v in ticks)
+				{
+					string text = useLabels ? LabelAt(labels, 0, (int)v) : XAxisSettings.Format(v);
+					if (string.IsNullOrEmpty(text))
+						continue;
+					float x = plot.Left + (float)((v - min) / (max - min)) * plot.Width;
+					var state = g.Save();
+					g.TranslateTransform(x, plot.Bottom + 3);
+					g.RotateTransform(-XAxisSettings.RotationAngle);
+					SizeF size = g.MeasureString(text, font);
+					g.DrawString(text, font, b, -size.Width / 2, 0);
+					g.Restore(state);
+				}
+		}
+
+		public override object HitTest(int x, int y)
+		{
+			RectangleF plot = PlotRect(ContentArea(), YAxisSettings, XAxisSettings, false);
+			double xMin, xMax, yMin, yMax;
+			foreach (var series in Layout(plot, out xMin, out xMax, out yMin, out yMax))
+				foreach (Point2 p in series)
+				{
+					float dx = x - p.Center.X, dy = y - p.Center.Y, r = Math.Max(p.Radius, 4);
+					if (dx * dx + dy * dy <= r * r)
+						return Bubbles ? new Bubble(p.Series, p.Index, p.Value) : new Scatter(p.Series, p.Index, p.Value);
+				}
+			return null;
+		}
+	}
+}

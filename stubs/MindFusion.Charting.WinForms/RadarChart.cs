@@ -1,0 +1,123 @@
+// Stand-in for the component library's radar chart: one axis per item, each series painted as a
+// polygon (filled for solid radars) with its point shapes and the outer labels at the axes.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using MindFusion.Drawing;
+
+namespace MindFusion.Charting.WinForms
+{
+	public class RadarChart : ChartBase
+	{
+		public RadarChart()
+		{
+			XLabels = new LabelsCollection();
+		}
+
+		public IList OuterLabels { get { return Get<IList>(new StringCollection()); } set { Set(value); } }
+		public IList InnerAxisLabels { get { return Get<IList>(new StringCollection()); } set { Set(value); } }
+		public IList OuterAxisLabels { get { return Get<IList>(new StringCollection()); } set { Set(value); } }
+		public AxisLabelType InnerAxisLabelType { get { return Get(AxisLabelType.Automatic); } set { Set(value); } }
+		public AxisLabelType OuterAxisLabelType { get { return Get(AxisLabelType.Automatic); } set { Set(value); } }
+		public Position InnerAxisPosition { get { return Get(Position.Right); } set { Set(value); } }
+		public NumberFormat OuterLabelFormat { get { return Get(NumberFormat.Normal); } set { Set(value); } }
+		public NumberFormat InnerLabelFormat { get { return Get(NumberFormat.Normal); } set { Set(value); } }
+		public RadarStyle RadarStyle { get { return Get(RadarStyle.None); } set { Set(value); } }
+		public RadarType RadarType { get { return Get(RadarType.Multiple); } set { Set(value); } }
+		public SortSeriesBy SortSeriesBy { get { return Get(SortSeriesBy.None); } set { Set(value); } }
+		public PenCollection AltAxesPens { get { return Get(new PenCollection()); } set { Set(value); } }
+		public MindFusion.Drawing.Pen InnerAxisPen { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
+		public MindFusion.Drawing.Pen OuterAxisPen { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
+		public BrushCollection SectionBrushes { get { return Get(new BrushCollection()); } set { Set(value); } }
+		public BrushCollection SegmentBrushes { get { return Get(new BrushCollection()); } set { Set(value); } }
+		public IList SectionPoints { get { return Get<IList>(new DoubleCollection()); } set { Set(value); } }
+		public Color Background3D { get { return Get(Color.Empty); } set { Set(value); } }
+		public IList Shapes { get { return Get<IList>(new ShapeCollection()); } set { Set(value); } }
+		public IList ShapeSizes { get { return Get<IList>(new DoubleCollection()); } set { Set(value); } }
+		public BrushCollection ShapeBrushes { get { return Get(new BrushCollection()); } set { Set(value); } }
+		public PenCollection ShapePens { get { return Get(new PenCollection()); } set { Set(value); } }
+		public IList Angles { get { return Get<IList>(new SeriesCollection()); } set { Set(value); } }
+		public double MaxValue { get { return Get(double.NaN); } set { Set(value); } }
+		public double MinValue { get { return Get(double.NaN); } set { Set(value); } }
+		public int Span { get { return Get(5); } set { Set(value); } }
+		public bool SpiderWeb { get { return Get(false); } set { Set(value); } }
+		public float RadiusLength { get { return Get(float.NaN); } set { Set(value); } }
+
+		bool Filled
+		{
+			get { return RadarType == RadarType.Solid || RadarType == RadarType.Stacked || (RadarStyle & RadarStyle.FillArea) != 0; }
+		}
+
+		protected override void PaintContent(Graphics g, RectangleF area)
+		{
+			var series = Series(Data);
+			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
+			if (count == 0)
+				return;
+			double min = double.IsNaN(MinValue) ? 0 : MinValue;
+			double max = double.IsNaN(MaxValue) ? Math.Max(min + 1, series.SelectMany(s => s).Max()) : MaxValue;
+			float radius = Math.Max(5, Math.Min(area.Width, area.Height) / 2 - 25);
+			if (!float.IsNaN(RadiusLength) && RadiusLength > 0)
+				radius = Math.Min(radius, RadiusLength);
+			var c = new PointF(area.Left + area.Width / 2, area.Top + area.Height / 2);
+			var angles = Series(Angles);
+			Func<int, int, double> angle = (s, i) =>
+			{
+				List<double> a = angles.Count == 0 ? null : angles[Math.Min(s, angles.Count - 1)];
+				return (a != null && i < a.Count ? a[i] : 360.0 * i / count) * Math.PI / 180 - Math.PI / 2;
+			};
+			Func<int, int, double, PointF> at = (s, i, v) =>
+			{
+				float d = (float)((v - min) / (max - min)) * radius;
+				return new PointF(c.X + (float)Math.Cos(angle(s, i)) * d, c.Y + (float)Math.Sin(angle(s, i)) * d);
+			};
+			Font font = LabelFont ?? new Font(FontName, 8);
+			using (var axis = GdiPen(OuterAxisPen ?? AxisPen, Color.Gray))
+			using (var grid = GdiPen(GridPen, Color.LightGray))
+			{
+				for (int k = 1; k <= Math.Max(1, Span); k++)
+				{
+					float r = radius * k / Math.Max(1, Span);
+					if ((RadarStyle & RadarStyle.Circular) != 0 || RadarType == RadarType.Polar || RadarType == RadarType.GridRing)
+						g.DrawEllipse(grid, c.X - r, c.Y - r, 2 * r, 2 * r);
+					else
+						g.DrawPolygon(grid, Enumerable.Range(0, count).Select(i => at(0, i, min + (max - min) * k / Math.Max(1, Span))).ToArray());
+				}
+				for (int i = 0; i < count; i++)
+				{
+					PointF end = at(0, i, max);
+					g.DrawLine(axis, c, end);
+					string label = LabelAt(OuterLabels, 0, i);
+					if (!string.IsNullOrEmpty(label))
+					{
+						SizeF size = g.MeasureString(label, font);
+						g.DrawString(label, font, Brushes.Black, end.X + (end.X < c.X - 1 ? -size.Width : end.X > c.X + 1 ? 0 : -size.Width / 2),
+							end.Y + (end.Y < c.Y ? -size.Height : 0));
+					}
+				}
+			}
+			for (int s = 0; s < series.Count; s++)
+			{
+				var pts = series[s].Select((v, i) => at(s, i, v)).ToArray();
+				if (pts.Length < 2)
+					continue;
+				if (Filled)
+					using (var b = GdiBrush(BrushAt(s), Color.SteelBlue, area))
+						g.FillPolygon(b, pts);
+				using (var p = GdiPen(PenAt(s), Color.SteelBlue))
+					g.DrawPolygon(p, pts);
+				IList shapes = Shapes;
+				if (shapes != null && shapes.Count > 0)
+				{
+					float r = ShapeSizes != null && ShapeSizes.Count > 0 ? (float)ToNumber(ShapeSizes[s % ShapeSizes.Count]) / 2 : 4;
+					BrushCollection sb = ShapeBrushes;
+					using (var b = GdiBrush(sb != null && sb.Count > 0 ? sb[s % sb.Count] : BrushAt(s), Color.SteelBlue, area))
+						foreach (PointF p in pts)
+							g.FillEllipse(b, p.X - r, p.Y - r, 2 * r, 2 * r);
+				}
+			}
+		}
+	}
+}
