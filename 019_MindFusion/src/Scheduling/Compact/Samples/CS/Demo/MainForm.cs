@@ -169,6 +169,7 @@ namespace MindFusion.Scheduling.Compact.Samples.CS.Demo
             this._calendar.Size = new System.Drawing.Size(240, 268);
             this._calendar.TabIndex = 0;
             this._calendar.Theme = MindFusion.Scheduling.Compact.ThemeType.LightBrown;
+            this._calendar.ItemCreated += new System.EventHandler<MindFusion.Scheduling.Compact.ItemEventArgs>(this._calendar_ItemCreated);
             // 
             // MainForm
             // 
