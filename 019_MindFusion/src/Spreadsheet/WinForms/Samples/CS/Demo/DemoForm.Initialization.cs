@@ -242,7 +242,7 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
 
             string rangeText = this.wbview.Selection.Range.ToString();
             // Adds the sheet name when the range text has none, so "A1:B2" becomes "Sheet1!A1:B2".
-            if (!this.sheetNameRegex.IsMatch(rangeText))
+            if (!sheetNameRegex.IsMatch(rangeText))
                 rangeText = this.ActiveSheet.Name + "!" + rangeText;
 
             this.selectionToolStripStatusLabel.Text = rangeText;

@@ -1,0 +1,309 @@
+// Stand-in for the component library's WorkbookView painting (plain): gridlines, cell backgrounds,
+// text (formatted, aligned, wrapped or running over empty neighbours), borders, merged areas,
+// comment marks, the selection, pictures, charts and comment boxes, headers and sheet tabs.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Windows.Forms;
+using MindFusion.Spreadsheet.Charts;
+
+namespace MindFusion.Spreadsheet
+{
+	public partial class WorkbookView
+	{
+		readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
+		readonly List<KeyValuePair<Rectangle, Worksheet>> tabs = new List<KeyValuePair<Rectangle, Worksheet>>();
+
+		internal Font FontOf(Worksheet s, int c, int r)
+		{
+			string name = (string)s.GetStyleValue(c, r, "FontName");
+			float size = (float)((double?)s.GetStyleValue(c, r, "FontSize") ?? 10);
+			var style = FontStyle.Regular;
+			if ((bool?)s.GetStyleValue(c, r, "FontBold") == true) style |= FontStyle.Bold;
+			if ((bool?)s.GetStyleValue(c, r, "FontItalic") == true) style |= FontStyle.Italic;
+			if ((bool?)s.GetStyleValue(c, r, "FontUnderline") == true || (s.GetCell(c, r, false) != null && s.GetCell(c, r, false).hyperlink != null))
+				style |= FontStyle.Underline;
+			string key = name + "|" + size + "|" + style;
+			Font f;
+			if (!fonts.TryGetValue(key, out f))
+				fonts[key] = f = new Font(name, Math.Max(1, size), style);
+			return f;
+		}
+
+		/// <summary>The rectangle of a cell (or of its merged area) in sheet pixels at 100%.</summary>
+		internal RectangleF CellBounds(Worksheet s, int c, int r)
+		{
+			var m = s.MergeAt(c, r) ?? new CellRect(c, r, c, r);
+			float x = s.Columns.Offset(m.L), y = s.Rows.Offset(m.T);
+			return new RectangleF(x, y, s.Columns.Offset(m.R + 1) - x, s.Rows.Offset(m.B + 1) - y);
+		}
+
+		/// <summary>Sheet pixels at 100% of the top-left visible corner.</summary>
+		PointF Origin { get { var st = State; return new PointF(active.Columns.Offset(st.ScrollCol), active.Rows.Offset(st.ScrollRow)); } }
+
+		internal PointF ToSheet(Point p)
+		{
+			var a = CellsArea;
+			var o = Origin;
+			return new PointF((p.X - a.X) / Zoom + o.X, (p.Y - a.Y) / Zoom + o.Y);
+		}
+
+		internal Rectangle ToScreen(RectangleF r)
+		{
+			var a = CellsArea;
+			var o = Origin;
+			float z = Zoom;
+			return Rectangle.Round(new RectangleF(a.X + (r.X - o.X) * z, a.Y + (r.Y - o.Y) * z, r.Width * z, r.Height * z));
+		}
+
+		/// <summary>Paints the view into another surface (printing, image export).</summary>
+		internal void PaintSheet(Graphics g, Rectangle bounds)
+		{
+			var saved = g.Save();
+			g.TranslateTransform(bounds.X, bounds.Y);
+			g.SetClip(new Rectangle(0, 0, bounds.Width, bounds.Height));
+			OnPaint(new PaintEventArgs(g, new Rectangle(0, 0, bounds.Width, bounds.Height)));
+			g.Restore(saved);
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			var g = e.Graphics;
+			g.Clear(Color.White);
+			PaintTabs(g);
+			if (active == null)
+			{
+				g.FillRectangle(SystemBrushes.AppWorkspace, GridArea);
+				return;
+			}
+			var st = State;
+			var area = CellsArea;
+			float z = Zoom;
+			var o = Origin;
+			// visible columns and rows with their sheet offsets
+			var cols = new List<KeyValuePair<int, float>>();
+			for (int c = st.ScrollCol; c < Worksheet.MaxColumns; c++)
+			{
+				float x = active.Columns.Offset(c);
+				cols.Add(new KeyValuePair<int, float>(c, x));
+				if ((x - o.X) * z > area.Width) break;
+			}
+			var rows = new List<KeyValuePair<int, float>>();
+			float y0 = active.Rows.Offset(st.ScrollRow);
+			for (int r = st.ScrollRow; r < Worksheet.MaxRows; r++)
+			{
+				rows.Add(new KeyValuePair<int, float>(r, y0));
+				if ((y0 - o.Y) * z > area.Height) break;
+				y0 += active.Rows.PixelSize(r);
+			}
+			var visible = new CellRect(cols[0].Key, rows[0].Key, cols[cols.Count - 1].Key, rows[rows.Count - 1].Key);
+			var state = g.Save();
+			g.SetClip(area);
+			g.TranslateTransform(area.X, area.Y);
+			g.ScaleTransform(z, z);
+			g.TranslateTransform(-o.X, -o.Y);
+			float right = cols[cols.Count - 1].Value, bottom = rows[rows.Count - 1].Value;
+			if (showGridLines)
+			{
+				foreach (var c in cols) g.DrawLine(Pens.Gainsboro, c.Value, o.Y, c.Value, bottom);
+				foreach (var r in rows) g.DrawLine(Pens.Gainsboro, o.X, r.Value, right, r.Value);
+			}
+			// cells: merged areas in view, then the other cells
+			var owners = active.merges.Where(m => m.Intersects(visible)).Select(m => new Point(m.L, m.T)).ToList();
+			foreach (var r in rows)
+				foreach (var c in cols)
+					if (!active.MergeAt(c.Key, r.Key).HasValue) owners.Add(new Point(c.Key, r.Key));
+			foreach (var p in owners) PaintBackground(g, p.X, p.Y);
+			foreach (var p in owners) PaintText(g, p.X, p.Y, visible.R);
+			foreach (var p in owners) PaintBorders(g, p.X, p.Y);
+			// selection
+			var sel = st.Sel;
+			if (st.Objects.Count == 0 && sel.Intersects(visible))
+			{
+				var sr = RectangleF.Union(CellBounds(active, sel.L, sel.T), CellBounds(active, Math.Min(sel.R, visible.R + 1), Math.Min(sel.B, visible.B + 1)));
+				using (var fill = new SolidBrush(Color.FromArgb(40, Color.RoyalBlue)))
+					g.FillRectangle(fill, sr);
+				var ac = CellBounds(active, st.Col, st.Row);
+				g.DrawRectangle(Pens.White, ac.X + 1, ac.Y + 1, ac.Width - 2, ac.Height - 2);
+				using (var pen = new Pen(Color.RoyalBlue, 2 / z))
+					g.DrawRectangle(pen, sr.X, sr.Y, sr.Width, sr.Height);
+			}
+			PaintObjects(g);
+			g.Restore(state);
+			if (showHeaders) PaintHeaders(g, cols, rows, sel);
+		}
+
+		void PaintBackground(Graphics g, int c, int r)
+		{
+			var brush = active.GetStyleValue(c, r, "Background") as MindFusion.Drawing.Brush;
+			if (brush == null) return;
+			var b = CellBounds(active, c, r);
+			using (var gdi = brush.CreateGdiBrush(b))
+				g.FillRectangle(gdi, b.X, b.Y, b.Width + 0.5f, b.Height + 0.5f);
+		}
+
+		void PaintText(Graphics g, int c, int r, int lastVisible)
+		{
+			var cell = active.GetCell(c, r, false);
+			if (cell == null) return;
+			var b = CellBounds(active, c, r);
+			if (cell.annotation != null)
+				g.FillPolygon(Brushes.Red, new[] { new PointF(b.Right - 6, b.Top), new PointF(b.Right, b.Top), new PointF(b.Right, b.Top + 6) });
+			if (cell.Data == null) return;
+			var value = cell.Value;
+			string text = cell.Text;
+			var h = (HorizontalAlignment?)active.GetStyleValue(c, r, "HorizontalAlignment") ?? HorizontalAlignment.General;
+			if (h == HorizontalAlignment.General) h = value is double || value is DateTime ? HorizontalAlignment.Right : value is bool ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+			var v = (VerticalAlignment?)active.GetStyleValue(c, r, "VerticalAlignment") ?? VerticalAlignment.Bottom;
+			bool wrap = (bool?)active.GetStyleValue(c, r, "WrapText") == true;
+			var color = (Color?)active.GetStyleValue(c, r, "TextColor") ?? (cell.hyperlink != null ? Color.Blue : Color.Black);
+			float left = ((Measure)active.GetStyleValue(c, r, "PaddingLeft") ?? new Measure(2)).Pixels + ((Measure)active.GetStyleValue(c, r, "Indent") ?? new Measure(0)).Pixels;
+			float pad = ((Measure)active.GetStyleValue(c, r, "PaddingRight") ?? new Measure(2)).Pixels;
+			var rect = new RectangleF(b.X + left, b.Y + 1, Math.Max(1, b.Width - left - pad), Math.Max(1, b.Height - 2));
+			if (!wrap && h == HorizontalAlignment.Left && !cell.IsMerged)
+				for (int n = c + 1; n <= lastVisible + 1; n++)
+				{
+					var next = active.GetCell(n, r, false);
+					if ((next != null && next.Data != null) || active.MergeAt(n, r).HasValue) break;
+					rect.Width += active.Columns.PixelSize(n);
+				}
+			using (var sf = new StringFormat())
+			using (var brush = new SolidBrush(color))
+			{
+				sf.Alignment = h == HorizontalAlignment.Right ? StringAlignment.Far : h == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
+				sf.LineAlignment = v == VerticalAlignment.Top ? StringAlignment.Near : v == VerticalAlignment.Center ? StringAlignment.Center : StringAlignment.Far;
+				if (!wrap) sf.FormatFlags |= StringFormatFlags.NoWrap;
+				sf.Trimming = StringTrimming.None;
+				var clip = g.Clip;
+				g.IntersectClip(rect);
+				g.DrawString(text, FontOf(active, c, r), brush, rect, sf);
+				g.Clip = clip;
+			}
+		}
+
+		void PaintBorders(Graphics g, int c, int r)
+		{
+			var b = CellBounds(active, c, r);
+			var m = active.MergeAt(c, r) ?? new CellRect(c, r, c, r);
+			Line(g, m.L, m.T, "BorderLeft", b.Left, b.Top, b.Left, b.Bottom);
+			Line(g, m.L, m.T, "BorderTop", b.Left, b.Top, b.Right, b.Top);
+			Line(g, m.R, m.B, "BorderRight", b.Right, b.Top, b.Right, b.Bottom);
+			Line(g, m.R, m.B, "BorderBottom", b.Left, b.Bottom, b.Right, b.Bottom);
+			Line(g, m.L, m.T, "PrimaryDiagonal", b.Left, b.Top, b.Right, b.Bottom);
+			Line(g, m.L, m.T, "SecondaryDiagonal", b.Left, b.Bottom, b.Right, b.Top);
+		}
+
+		void Line(Graphics g, int c, int r, string side, float x1, float y1, float x2, float y2)
+		{
+			var size = active.GetStyleValue(c, r, side + "Size") as Measure;
+			var color = (Color?)active.GetStyleValue(c, r, side + "Color");
+			if (size == null && color == null) return;
+			using (var pen = new Pen(color ?? Color.Black, Math.Max(1, size != null ? size.Pixels : 1)))
+			{
+				pen.DashStyle = (DashStyle?)active.GetStyleValue(c, r, side + "Style") ?? DashStyle.Solid;
+				g.DrawLine(pen, x1, y1, x2, y2);
+			}
+		}
+
+		/// <summary>Objects of the active sheet front to back order reversed (back first), with shown comments last.</summary>
+		internal IEnumerable<InteractiveObject> PaintedObjects
+		{
+			get
+			{
+				var st = State;
+				foreach (var o in active.Drawing.items) yield return o;
+				foreach (var cell in active.cells.Values.Where(x => x.annotation != null).ToList())
+					if (cell.annotation.ShowAlways || st.Objects.Contains(cell.annotation.CellAnnotation) ||
+						(st.Col == cell.Column && st.Row == cell.Row) || editItem == cell.annotation)
+						yield return cell.annotation.CellAnnotation;
+			}
+		}
+
+		void PaintObjects(Graphics g)
+		{
+			var st = State;
+			foreach (var o in PaintedObjects)
+			{
+				var b = o.Bounds;
+				var pic = o as Picture;
+				var chart = o as Chart;
+				var note = o as CellAnnotation;
+				if (pic != null && pic.Source != null) g.DrawImage(pic.Source, b);
+				else if (chart != null) chart.Paint(g, b);
+				else if (note != null)
+				{
+					var cb = CellBounds(active, note.Parent.Cell.Column, note.Parent.Cell.Row);
+					g.DrawLine(Pens.Black, cb.Right, cb.Top, b.Left, b.Top);
+					using (var fill = new SolidBrush(note.BackColor ?? Color.LightYellow))
+						g.FillRectangle(fill, b);
+					g.DrawString(note.Parent.Text ?? "", Font, Brushes.Black, RectangleF.Inflate(b, -3, -3));
+				}
+				using (var pen = new Pen(o.LineColor ?? Color.DimGray, o.LineSize != null ? Math.Max(1, o.LineSize.Pixels) : 1))
+				{
+					pen.DashStyle = o.LineStyle ?? DashStyle.Solid;
+					if (note != null || chart != null || o.LineStyle.HasValue || o.LineColor.HasValue)
+						g.DrawRectangle(pen, b.X, b.Y, b.Width, b.Height);
+				}
+				if (st.Objects.Contains(o))
+				{
+					using (var pen = new Pen(Color.RoyalBlue, 1) { DashStyle = DashStyle.Dash })
+						g.DrawRectangle(pen, b.X - 2, b.Y - 2, b.Width + 4, b.Height + 4);
+					foreach (var p in new[] { new PointF(b.Left, b.Top), new PointF(b.Right, b.Top), new PointF(b.Left, b.Bottom), new PointF(b.Right, b.Bottom) })
+						g.FillRectangle(Brushes.RoyalBlue, p.X - 3, p.Y - 3, 6, 6);
+				}
+			}
+		}
+
+		void PaintHeaders(Graphics g, List<KeyValuePair<int, float>> cols, List<KeyValuePair<int, float>> rows, CellRect sel)
+		{
+			var grid = GridArea;
+			var area = CellsArea;
+			var o = Origin;
+			float z = Zoom;
+			g.FillRectangle(SystemBrushes.Control, grid.X, grid.Y, grid.Width, HeaderHeight);
+			g.FillRectangle(SystemBrushes.Control, grid.X, grid.Y, HeaderWidth, grid.Height);
+			using (var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+			{
+				foreach (var c in cols)
+				{
+					var r = new RectangleF(area.X + (c.Value - o.X) * z, grid.Y, active.Columns.PixelSize(c.Key) * z, HeaderHeight);
+					if (r.Width <= 0 || r.Left > area.Right) continue;
+					if (c.Key >= sel.L && c.Key <= sel.R) g.FillRectangle(Brushes.LightSteelBlue, r);
+					g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width, r.Height);
+					g.DrawString(Address.ColumnName(c.Key), Font, Brushes.Black, r, sf);
+				}
+				foreach (var row in rows)
+				{
+					var r = new RectangleF(grid.X, area.Y + (row.Value - o.Y) * z, HeaderWidth, active.Rows.PixelSize(row.Key) * z);
+					if (r.Height <= 0 || r.Top > area.Bottom) continue;
+					if (row.Key >= sel.T && row.Key <= sel.B) g.FillRectangle(Brushes.LightSteelBlue, r);
+					g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width, r.Height);
+					g.DrawString((row.Key + 1).ToString(), Font, Brushes.Black, r, sf);
+				}
+			}
+			g.FillRectangle(SystemBrushes.Control, grid.X, grid.Y, HeaderWidth, HeaderHeight);
+			g.DrawRectangle(SystemPens.ControlDark, grid.X, grid.Y, HeaderWidth, HeaderHeight);
+		}
+
+		void PaintTabs(Graphics g)
+		{
+			tabs.Clear();
+			var area = TabsArea;
+			if (area.IsEmpty || workbook == null) return;
+			g.FillRectangle(SystemBrushes.Control, area);
+			int x = area.X + 4;
+			foreach (var w in workbook.Worksheets.Where(w => w.Visible))
+			{
+				int width = (int)g.MeasureString(w.Name, Font).Width + 16;
+				var r = new Rectangle(x, area.Y, width, area.Height - 2);
+				g.FillRectangle(w == active ? Brushes.White : Brushes.Gainsboro, r);
+				g.DrawRectangle(SystemPens.ControlDark, r);
+				g.DrawString(w.Name, w == active ? new Font(Font, FontStyle.Bold) : Font, Brushes.Black, r.X + 8, r.Y + 4);
+				tabs.Add(new KeyValuePair<Rectangle, Worksheet>(r, w));
+				x += width;
+			}
+		}
+	}
+}
