@@ -109,7 +109,7 @@ namespace MindFusion.Charting.WinForms
 				int brushIndex = series.Count == 1 || MultiColored ? bar.Index : bar.Series;
 				using (var b = GdiBrush(BrushAt(brushIndex), Color.SteelBlue, bar.Bounds))
 					if (Cylinder)
-						g.FillEllipse(b, bar.Bounds.X, bar.Bounds.Y, bar.Bounds.Width, bar.Bounds.Height);
+						PaintCylinder(g, b, bar.Bounds);
 					else
 						g.FillRectangle(b, bar.Bounds);
 				MindFusion.Drawing.Pen pen = PenAt(brushIndex);
@@ -133,6 +133,19 @@ namespace MindFusion.Charting.WinForms
 						g.DrawString(top, font, Brushes.Black, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2, bar.Bounds.Y - s.Height - TopLabelOffset);
 				}
 			}
+		}
+
+		/// <summary>A cylinder: the body with an elliptic cap at each end, the far cap outlined.</summary>
+		void PaintCylinder(Graphics g, System.Drawing.Brush b, RectangleF r)
+		{
+			float cap = (Horizontal ? r.Height : r.Width) * Math.Max(10, Math.Min(100, CylinderTension)) / 100 / 2;
+			RectangleF near = Horizontal ? new RectangleF(r.Left - cap / 2, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Bottom - cap / 2, r.Width, cap);
+			RectangleF far = Horizontal ? new RectangleF(r.Right - cap / 2, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Top - cap / 2, r.Width, cap);
+			g.FillEllipse(b, near);
+			g.FillRectangle(b, r);
+			g.FillEllipse(b, far);
+			using (var p = GdiPen(OutlinePen, Color.FromArgb(120, Color.Gray)))
+				g.DrawEllipse(p, far);
 		}
 
 		string Label(LabelType type, IList labels, NumberFormat format, BarRect bar, List<List<double>> series)

@@ -32,7 +32,12 @@ namespace MindFusion.Charting.WinForms
 		protected T Get<T>(T defaultValue, [CallerMemberName] string name = null)
 		{
 			object v;
-			return values.TryGetValue(name, out v) ? (T)v : defaultValue;
+			if (values.TryGetValue(name, out v))
+				return (T)v;
+			// A default list is kept, so what a caller adds to it (XData.Add, Labels.Add...) stays.
+			if (defaultValue is IList)
+				values[name] = defaultValue;
+			return defaultValue;
 		}
 
 		/// <summary>Stores a value and repaints. Lists are copied (one level deep stays shared), so a
@@ -240,6 +245,9 @@ namespace MindFusion.Charting.WinForms
 				LegendPosition == Position.South || LegendPosition == Position.BottomInside;
 			int columns = bottom ? Math.Max(1, LegendColumns) : 1;
 			float width = bottom ? area.Width : Math.Max(20, LegendWidth);
+			if (!bottom)
+				foreach (var item in items)
+					width = Math.Max(width, g.MeasureString(item.Item1, font).Width + row + 2 * LegendBorderMargin);
 			float height = row * ((items.Count + columns - 1) / columns) + 2 * LegendBorderMargin;
 			RectangleF box = bottom
 				? new RectangleF(area.Left, area.Bottom - height - LegendOffset, width, height)

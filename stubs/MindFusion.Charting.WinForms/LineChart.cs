@@ -12,6 +12,11 @@ namespace MindFusion.Charting.WinForms
 {
 	public class LineChart : ChartBase
 	{
+		public LineChart()
+		{
+			XLabels = new LabelsCollection();
+		}
+
 		public IList XData { get { return Get<IList>(new SeriesCollection()); } set { Set(value); } }
 		public IList YData { get { return Get<IList>(new SeriesCollection("100,60,90.5,73.33")); } set { Set(value); } }
 		public IList Y2Data { get { return Get<IList>(new SeriesCollection()); } set { Set(value); } }
@@ -191,14 +196,29 @@ namespace MindFusion.Charting.WinForms
 		{
 			Font font = XAxisSettings.LabelFont ?? LabelFont ?? new Font(FontName, 8);
 			IList labels = XLabels;
-			bool useLabels = labels != null && labels.Count > 0 && XData.Count == 0 &&
-				XAxisSettings.DataFormat != DataFormat.DateTime;
-			var ticks = useLabels ? Enumerable.Range(0, Series(YData).Select(s => s.Count).DefaultIfEmpty(0).Max()).Select(i => (double)i).ToList()
+			AxisLabelType type = XAxisSettings.LabelType;
+			// Labels stand at the points' X values (the item numbers without XData), unless the
+			// axis is set to show values.
+			bool useLabels = labels != null && labels.Count > 0 && XAxisSettings.DataFormat != DataFormat.DateTime &&
+				type != AxisLabelType.Values && type != AxisLabelType.Value && type != AxisLabelType.Numeric &&
+				type != AxisLabelType.ItemNumber && type != AxisLabelType.ValuesAsString && type != AxisLabelType.MinMaxValue;
+			List<double> xs = Series(XData).FirstOrDefault();
+			var ticks = useLabels ? Enumerable.Range(0, Series(YData).Select(s => s.Count).DefaultIfEmpty(0).Max())
+				.Select(i => xs != null && i < xs.Count ? xs[i] : i).ToList()
 				: Ticks(XAxisSettings, min, max);
-			using (var b = GdiBrush(XAxisSettings.LabelBrush, Color.Black, plot))
-				foreach (double v in ticks)
+			if (!string.IsNullOrEmpty(XAxisSettings.TitleLabel))
+				using (var tb = GdiBrush(XAxisSettings.TitleLabelBrush, Color.Black, plot))
 				{
-					string text = useLabels ? LabelAt(labels, 0, (int)v) : XAxisSettings.Format(v);
+					Font tf = XAxisSettings.TitleLabelFont ?? font;
+					SizeF s = g.MeasureString(XAxisSettings.TitleLabel, tf);
+					g.DrawString(XAxisSettings.TitleLabel, tf, tb, plot.Left + (plot.Width - s.Width) / 2,
+						Math.Min(plot.Bottom + 5 + 1.5f * font.GetHeight(g), ClientSize.Height - s.Height));
+				}
+			using (var b = GdiBrush(XAxisSettings.LabelBrush, Color.Black, plot))
+				for (int i = 0; i < ticks.Count; i++)
+				{
+					double v = ticks[i];
+					string text = useLabels ? LabelAt(labels, 0, i) : XAxisSettings.Format(v);
 					if (string.IsNullOrEmpty(text))
 						continue;
 					float x = plot.Left + (float)((v - min) / (max - min)) * plot.Width;
