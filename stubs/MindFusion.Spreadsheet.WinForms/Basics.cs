@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Windows.Forms;
 
 [assembly: System.Reflection.AssemblyVersion("1.0.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Spreadsheet.Tests")]
 
 namespace MindFusion.Spreadsheet
 {

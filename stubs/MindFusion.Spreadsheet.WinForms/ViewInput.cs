@@ -20,7 +20,15 @@ namespace MindFusion.Spreadsheet
 		PointF dragFrom;
 		IDisposable dragOperation;
 
-		Worksheet TabAt(Point p)
+		/// <summary>The column and row under a point of the cell area (objects aside), or null.</summary>
+		internal Point? CellAt(Point p)
+		{
+			if (active == null || !CellsArea.Contains(p)) return null;
+			var sp = ToSheet(p);
+			return new Point(active.Columns.IndexAt(sp.X), active.Rows.IndexAt(sp.Y));
+		}
+
+		internal Worksheet TabAt(Point p)
 		{
 			foreach (var t in tabs)
 				if (t.Key.Contains(p)) return t.Value;

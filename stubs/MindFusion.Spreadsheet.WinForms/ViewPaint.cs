@@ -16,6 +16,10 @@ namespace MindFusion.Spreadsheet
 		readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
 		readonly List<KeyValuePair<Rectangle, Worksheet>> tabs = new List<KeyValuePair<Rectangle, Worksheet>>();
 
+		Font boldFont;
+
+		Font BoldFont { get { return boldFont ?? (boldFont = new Font(Font, FontStyle.Bold)); } }
+
 		internal Font FontOf(Worksheet s, int c, int r)
 		{
 			string name = (string)s.GetStyleValue(c, r, "FontName");
@@ -296,11 +300,12 @@ namespace MindFusion.Spreadsheet
 			int x = area.X + 4;
 			foreach (var w in workbook.Worksheets.Where(w => w.Visible))
 			{
-				int width = (int)g.MeasureString(w.Name, Font).Width + 16;
+				var font = w == active ? BoldFont : Font;
+				int width = (int)g.MeasureString(w.Name, font).Width + 16;
 				var r = new Rectangle(x, area.Y, width, area.Height - 2);
 				g.FillRectangle(w == active ? Brushes.White : Brushes.Gainsboro, r);
 				g.DrawRectangle(SystemPens.ControlDark, r);
-				g.DrawString(w.Name, w == active ? new Font(Font, FontStyle.Bold) : Font, Brushes.Black, r.X + 8, r.Y + 4);
+				g.DrawString(w.Name, font, Brushes.Black, r.X + 8, r.Y + 4);
 				tabs.Add(new KeyValuePair<Rectangle, Worksheet>(r, w));
 				x += width;
 			}
