@@ -51,7 +51,7 @@ namespace MindFusion.Charting.WinForms.Samples.CS.PieHitTester
 				}
 				data.Add( chartData );
 				// For example, i = 0 gives "Year 2006".
-				titles[i] = "Year 200"+( i + 6 );
+				titles[i] = "Year " + ( 2006 + i );
 			}
 		}
 
