@@ -440,16 +440,16 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.Compass
 			this.compass.Location = new System.Drawing.Point(0, 0);
 			this.compass.Name = "compass";
             ovalScale1.EndAngle = 645;
-            ovalScale1.EndWidth = new MindFusion.Length(5, MindFusion.LengthType.WidthProportion);
+            ovalScale1.EndWidth = new MindFusion.Gauges.Length(5, MindFusion.Gauges.LengthType.WidthProportion);
             ovalScale1.Fill = new MindFusion.Drawing.SolidBrush("#00FFFFFF");
             majorTickSettings1.Count = 12;
             majorTickSettings1.FontFamily = "Times New Roman";
-            majorTickSettings1.FontSize = new MindFusion.Length(20, MindFusion.LengthType.WidthProportion);
+            majorTickSettings1.FontSize = new MindFusion.Gauges.Length(20, MindFusion.Gauges.LengthType.WidthProportion);
             majorTickSettings1.ShowLabels = false;
             majorTickSettings1.Stroke = new MindFusion.Drawing.Pen("0/#FF202020/0/0/0//0/0/10/");
             majorTickSettings1.TickAlignment = MindFusion.Gauges.Alignment.Outer;
             majorTickSettings1.TickShape = MindFusion.Gauges.TickShape.Outer_Shadow;
-            majorTickSettings1.TickWidth = new MindFusion.Length(100, MindFusion.LengthType.WidthProportion);
+            majorTickSettings1.TickWidth = new MindFusion.Gauges.Length(100, MindFusion.Gauges.LengthType.WidthProportion);
             ovalScale1.MajorTickSettings = majorTickSettings1;
             ovalScale1.Margin = new MindFusion.Thickness(0.075F, 0.075F, 0.07499997F, 0.07499997F);
             ovalScale1.MaxValue = 360F;
@@ -459,28 +459,28 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.Compass
             middleTickSettings1.Stroke = new MindFusion.Drawing.Pen("0/#FF202020/0/0/0//0/0/10/");
             middleTickSettings1.TickAlignment = MindFusion.Gauges.Alignment.Outer;
             middleTickSettings1.TickShape = MindFusion.Gauges.TickShape.Outer_Shadow;
-            middleTickSettings1.TickWidth = new MindFusion.Length(8, MindFusion.LengthType.WidthProportion);
+            middleTickSettings1.TickWidth = new MindFusion.Gauges.Length(8, MindFusion.Gauges.LengthType.WidthProportion);
             ovalScale1.MiddleTickSettings = middleTickSettings1;
             minorTickSettings1.Count = 5;
             minorTickSettings1.ShowTicks = true;
             minorTickSettings1.Stroke = new MindFusion.Drawing.Pen("0/#FF202020/0/0/0//0/0/10/");
             minorTickSettings1.TickAlignment = MindFusion.Gauges.Alignment.Outer;
             minorTickSettings1.TickShape = MindFusion.Gauges.TickShape.Outer_Shadow;
-            minorTickSettings1.TickWidth = new MindFusion.Length(4, MindFusion.LengthType.WidthProportion);
+            minorTickSettings1.TickWidth = new MindFusion.Gauges.Length(4, MindFusion.Gauges.LengthType.WidthProportion);
             ovalScale1.MinorTickSettings = minorTickSettings1;
             ovalScale1.Name = "MainScale";
             ovalScale1.ScaleRelativeRadius = 0.5743F;
             ovalScale1.StartAngle = 285F;
-            ovalScale1.StartWidth = new MindFusion.Length(5, MindFusion.LengthType.WidthProportion);
+            ovalScale1.StartWidth = new MindFusion.Gauges.Length(5, MindFusion.Gauges.LengthType.WidthProportion);
             ovalScale1.Stroke = new MindFusion.Drawing.Pen("0/#FF202020/0/0/0//0/0/10/");
             ovalScale2.EndAngle = 630F;
-            ovalScale2.EndWidth = new MindFusion.Length(5, MindFusion.LengthType.WidthProportion);
+            ovalScale2.EndWidth = new MindFusion.Gauges.Length(5, MindFusion.Gauges.LengthType.WidthProportion);
             ovalScale2.Fill = new MindFusion.Drawing.SolidBrush("#00FFFFFF");
             majorTickSettings2.Count = 4;
             majorTickSettings2.FontFamily = "Times New Roman";
-            majorTickSettings2.FontSize = new MindFusion.Length(14, MindFusion.LengthType.WidthProportion);
+            majorTickSettings2.FontSize = new MindFusion.Gauges.Length(14, MindFusion.Gauges.LengthType.WidthProportion);
             majorTickSettings2.LabelAlignment = MindFusion.Gauges.Alignment.Center;
-            majorTickSettings2.LabelOffset = new MindFusion.Length(-10, MindFusion.LengthType.WidthProportion);
+            majorTickSettings2.LabelOffset = new MindFusion.Gauges.Length(-10, MindFusion.Gauges.LengthType.WidthProportion);
             majorTickSettings2.LabelRotation = MindFusion.Gauges.LabelRotation.Tangential;
             majorTickSettings2.ShowMaxValueTick = MindFusion.Gauges.DisplayType.Visible;
             majorTickSettings2.TickShape = MindFusion.Gauges.TickShape.None;
@@ -490,7 +490,7 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.Compass
             middleTickSettings2.FontFamily = "Times New Roman";
             middleTickSettings2.FontStyle = System.Drawing.FontStyle.Bold;
             middleTickSettings2.LabelAlignment = MindFusion.Gauges.Alignment.Center;
-            middleTickSettings2.LabelOffset = new MindFusion.Length(-7, MindFusion.LengthType.WidthProportion);
+            middleTickSettings2.LabelOffset = new MindFusion.Gauges.Length(-7, MindFusion.Gauges.LengthType.WidthProportion);
             middleTickSettings2.LabelRotation = MindFusion.Gauges.LabelRotation.Tangential;
             middleTickSettings2.ShowTicks = false;
             middleTickSettings2.TickShape = MindFusion.Gauges.TickShape.None;
@@ -499,26 +499,26 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.Compass
             pointer1.IsInteractive = true;
             pointer1.Margin = new MindFusion.Thickness(0F, 0F, 0.1999999F, 0.92F);
             pointer1.Name = "MainPointer";
-            pointer1.PointerOffset = new MindFusion.Length(90, MindFusion.LengthType.WidthProportion);
-            pointer1.PointerWidth = new MindFusion.Length(200, MindFusion.LengthType.WidthProportion);
+            pointer1.PointerOffset = new MindFusion.Gauges.Length(90, MindFusion.Gauges.LengthType.WidthProportion);
+            pointer1.PointerWidth = new MindFusion.Gauges.Length(200, MindFusion.Gauges.LengthType.WidthProportion);
             pointer1.Shape = MindFusion.Gauges.PointerShape.Line;
             ovalScale2.Pointers.Add(pointer1);
             ovalScale2.ScaleRelativeRadius = 0.4F;
             ovalScale2.StartAngle = 270F;
-            ovalScale2.StartWidth = new MindFusion.Length(5, MindFusion.LengthType.WidthProportion);
+            ovalScale2.StartWidth = new MindFusion.Gauges.Length(5, MindFusion.Gauges.LengthType.WidthProportion);
             ovalScale2.Stroke = new MindFusion.Drawing.Pen("0/#FF202020/0/0/0//0/0/10/");
             this.compass.Scales.Add(ovalScale1);
             this.compass.Scales.Add(ovalScale2);
 			this.compass.Size = new System.Drawing.Size(592, 366);
 			this.compass.TabIndex = 0;
 			this.compass.Text = "compass";
-			this.compass.PrepaintBackground += new EventHandler<MindFusion.Gauges.WinForms.PrepaintEventArgs>
+			this.compass.PrepaintBackground += new EventHandler<MindFusion.Gauges.PrepaintEventArgs>
 				(compass_PrepaintBackground);
-            this.compass.PrepaintForeground += new EventHandler<MindFusion.Gauges.WinForms.PrepaintEventArgs>
+            this.compass.PrepaintForeground += new EventHandler<MindFusion.Gauges.PrepaintEventArgs>
 				(compass_PrepaintForeground);
-			this.compass.PrepaintScale += new EventHandler<MindFusion.Gauges.WinForms.PrepaintEventArgs>
+			this.compass.PrepaintScale += new EventHandler<MindFusion.Gauges.PrepaintEventArgs>
 				( compass_PrepaintScale );
-            this.compass.PaintPointer += new EventHandler<MindFusion.Gauges.WinForms.CustomPaintEventArgs>(
+            this.compass.PaintPointer += new EventHandler<MindFusion.Gauges.CustomPaintEventArgs>(
 				compass_PaintPointer);
 			// 
 			// MainForm

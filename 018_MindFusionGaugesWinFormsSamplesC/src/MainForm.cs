@@ -314,6 +314,7 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.CarGauges
 		private void batteryMeter_PrepaintBackground(object sender, PrepaintEventArgs e)
 		{
 			e.CancelDefaultPainting = true;
+			OvalGauge batteryMeter = (OvalGauge)sender; // the meter being painted, battery or oil
 
 			// backplate
 			float spaceLeft = 0;
@@ -377,6 +378,7 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.CarGauges
 		private void batteryMeter_PrepaintForeground(object sender, PrepaintEventArgs e)
 		{
             e.CancelDefaultPainting = true;
+            OvalGauge batteryMeter = (OvalGauge)sender; // the meter being painted, battery or oil
 
             System.Drawing.Drawing2D.GraphicsPath path =
                         new System.Drawing.Drawing2D.GraphicsPath();
@@ -1043,7 +1045,7 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.CarGauges
             majorTickSettings7.TickShape = MindFusion.Gauges.TickShape.Line;
             majorTickSettings7.TickWidth = new MindFusion.Gauges.Length(12F, MindFusion.Gauges.LengthType.RelativeDimension);
             ovalScale7.MajorTickSettings = majorTickSettings7;
-            ovalScale7.MaxValue = 96F;
+            ovalScale7.MaxValue = 100F;
             middleTickSettings7.ShowLabels = false;
             middleTickSettings7.ShowTicks = false;
             ovalScale7.MiddleTickSettings = middleTickSettings7;
