@@ -19,6 +19,7 @@ namespace MindFusion.Spreadsheet
 		InteractiveObject dragged;
 		PointF dragFrom;
 		IDisposable dragOperation;
+		readonly ToolTip toolTip = new ToolTip();
 
 		/// <summary>The column and row under a point of the cell area (objects aside), or null.</summary>
 		internal Point? CellAt(Point p)
@@ -125,7 +126,15 @@ namespace MindFusion.Spreadsheet
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			if (active == null || drag == Drag.None) return;
+			if (active == null) return;
+			if (drag == Drag.None)
+			{
+				var at = CellAt(e.Location);
+				var link = at.HasValue ? active.GetCell(at.Value.X, at.Value.Y, false) : null;
+				string tip = link != null && link.hyperlink != null ? link.hyperlink.ToolTip ?? link.hyperlink.Target : null;
+				if (tip != toolTip.GetToolTip(this)) toolTip.SetToolTip(this, tip);
+				return;
+			}
 			var st = State;
 			var sp = ToSheet(e.Location);
 			int col = active.Columns.IndexAt(sp.X), row = active.Rows.IndexAt(sp.Y);
