@@ -73,6 +73,8 @@ namespace MindFusion.Charting
 					default: return d.ToShortDateString();
 				}
 			}
+			if (!double.IsNaN(DivisionCoef) && DivisionCoef != 0)
+				value /= DivisionCoef;
 			return MindFusion.Charting.WinForms.ChartBase.FormatNumber(value, NumberFormat) + LabelSuffix;
 		}
 	}

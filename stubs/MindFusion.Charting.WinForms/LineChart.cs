@@ -10,7 +10,7 @@ using MindFusion.Drawing;
 
 namespace MindFusion.Charting.WinForms
 {
-	public class LineChart : ChartBase
+	public partial class LineChart : ChartBase
 	{
 		public LineChart()
 		{

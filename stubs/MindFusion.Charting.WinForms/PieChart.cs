@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace MindFusion.Charting.WinForms
 {
-	public class PieChart : ChartBase
+	public partial class PieChart : ChartBase
 	{
 		public PieChart()
 		{
@@ -132,9 +132,9 @@ namespace MindFusion.Charting.WinForms
 					return total == 0 ? "0%" : Math.Round(100 * value / total).ToString(CultureInfo.CurrentCulture) + "%";
 				case LabelType.Data:
 				case LabelType.Value:
-				case LabelType.Values:
 					return FormatNumber(value, format);
 				default:
+					// Values too: the callers' OuterLabels (file types, bound years) are what it shows.
 					return LabelAt(labels, 0, i);
 			}
 		}
