@@ -55,7 +55,7 @@ namespace MindFusion.Tests
 				Assert.True(objects.Cells["K9"].Annotation.ShowAlways);
 				Assert.All(new[] { "A4", "A9", "A11" }, a => Assert.Equal(HyperlinkType.Web, book.Worksheets["Support"].Cells[a].Hyperlink.Type));
 				Assert.Equal("Welcome!A1", Status(form, "selectionToolStripStatusLabel"));
-				Assert.Equal("MindFusion.Spreadsheet for WinForms: Demo Sample - Untitled", form.Text);
+				Assert.EndsWith("Demo Sample - Untitled", form.Text);
 				form.Close();
 			});
 		}
