@@ -45,6 +45,8 @@ namespace MindFusion.Charting
 		public float LabelOffset { get { return Get(4f); } set { Set(value); } }
 		public float LabelSpan { get { return Get(0f); } set { Set(value); } }
 		public string LabelSuffix { get { return Get(""); } set { Set(value); } }
+		public string LabelPrefix { get { return Get(""); } set { Set(value); } }
+		public bool SingleSeriesLabels { get { return Get(false); } set { Set(value); } }
 		public AxisLabelType LabelType { get { return Get(AxisLabelType.Automatic); } set { Set(value); } }
 		public NumberFormat NumberFormat { get { return Get(NumberFormat.Normal); } set { Set(value); } }
 		public float RotationAngle { get { return Get(0f); } set { Set(value); } }
@@ -75,7 +77,7 @@ namespace MindFusion.Charting
 			}
 			if (!double.IsNaN(DivisionCoef) && DivisionCoef != 0)
 				value /= DivisionCoef;
-			return MindFusion.Charting.WinForms.ChartBase.FormatNumber(value, NumberFormat) + LabelSuffix;
+			return LabelPrefix + MindFusion.Charting.WinForms.ChartBase.FormatNumber(value, NumberFormat) + LabelSuffix;
 		}
 	}
 }

@@ -9,7 +9,7 @@ using MindFusion.Drawing;
 
 namespace MindFusion.Charting.WinForms
 {
-	public class RadarChart : ChartBase
+	public partial class RadarChart : ChartBase
 	{
 		public RadarChart()
 		{
@@ -74,6 +74,7 @@ namespace MindFusion.Charting.WinForms
 				return new PointF(c.X + (float)Math.Cos(angle(s, i)) * d, c.Y + (float)Math.Sin(angle(s, i)) * d);
 			};
 			Font font = LabelFont ?? new Font(FontName, 8);
+			PaintSections(g, c, radius, count, at, min, max);
 			using (var axis = GdiPen(OuterAxisPen ?? AxisPen, Color.Gray))
 			using (var grid = GdiPen(GridPen, Color.LightGray))
 			{
@@ -89,7 +90,7 @@ namespace MindFusion.Charting.WinForms
 				{
 					PointF end = at(0, i, max);
 					g.DrawLine(axis, c, end);
-					string label = LabelAt(OuterLabels, 0, i);
+					string label = OuterLabel(i);
 					if (!string.IsNullOrEmpty(label))
 					{
 						SizeF size = g.MeasureString(label, font);
@@ -98,11 +99,17 @@ namespace MindFusion.Charting.WinForms
 					}
 				}
 			}
-			for (int s = 0; s < series.Count; s++)
+			PaintInnerAxisLabels(g, c, radius, min, max, font);
+			foreach (int s in PaintOrder(series))
 			{
 				var pts = series[s].Select((v, i) => at(s, i, v)).ToArray();
 				if (pts.Length < 2)
 					continue;
+				if ((RadarStyle & RadarStyle.Arc) != 0)
+				{
+					PaintArcs(g, s, c, pts, count);
+					continue;
+				}
 				if (Filled)
 					using (var b = GdiBrush(BrushAt(s), Color.SteelBlue, area))
 						g.FillPolygon(b, pts);
