@@ -99,7 +99,6 @@ namespace MindFusion.Charting.WinForms
 					}
 				}
 			}
-			PaintInnerAxisLabels(g, c, radius, min, max, font);
 			foreach (int s in PaintOrder(series))
 			{
 				var pts = series[s].Select((v, i) => at(s, i, v)).ToArray();
@@ -125,6 +124,7 @@ namespace MindFusion.Charting.WinForms
 							g.FillEllipse(b, p.X - r, p.Y - r, 2 * r, 2 * r);
 				}
 			}
+			PaintInnerAxisLabels(g, c, radius, min, max, font);
 		}
 	}
 }
