@@ -24,7 +24,7 @@ namespace MindFusion.Charting.WinForms.Samples.VB.LineChart
         public static void Main()
         {
             // Application.Run runs the message loop and returns when this form closes.
-            System.Windows.Forms.Application.Run(global::MindFusion.Charting.WinForms.Samples.VB.LineChart.My.MyProject.Forms.MainForm);
+            System.Windows.Forms.Application.Run(new MainForm());
         }
 
         public MainForm()

@@ -9,7 +9,7 @@ using MindFusion.Drawing;
 
 namespace MindFusion.Charting.WinForms
 {
-	public class BarChart : ChartBase
+	public partial class BarChart : ChartBase
 	{
 		public IList Y2Data { get { return Get<IList>(new SeriesCollection()); } set { Set(value); } }
 		public IList InnerLabels { get { return Get<IList>(new LabelsCollection()); } set { Set(value); } }
@@ -116,12 +116,12 @@ namespace MindFusion.Charting.WinForms
 				if (pen != null && !Cylinder)
 					using (var p = pen.CreateGdiPen())
 						g.DrawRectangle(p, bar.Bounds.X, bar.Bounds.Y, bar.Bounds.Width, bar.Bounds.Height);
+				PaintEffects(g, bar.Bounds);
 				string inner = Label(InnerLabelType, InnerLabels, InnerLabelFormat, bar, series);
 				if (!string.IsNullOrEmpty(inner))
 				{
 					SizeF s = g.MeasureString(inner, font);
-					g.DrawString(inner, font, Brushes.Black, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2,
-						bar.Bounds.Y + (bar.Bounds.Height - s.Height) / 2);
+					g.DrawString(inner, font, Brushes.Black, InnerLabelAt(bar.Bounds, s));
 				}
 				string top = Label(TopLabelType, TopLabels, TopLabelFormat, bar, series);
 				if (!string.IsNullOrEmpty(top))

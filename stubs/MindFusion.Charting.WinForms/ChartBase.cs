@@ -243,14 +243,17 @@ namespace MindFusion.Charting.WinForms
 			float row = font.GetHeight(g) + 4;
 			bool bottom = LegendPosition == Position.Bottom || LegendPosition == Position.DockBottom ||
 				LegendPosition == Position.South || LegendPosition == Position.BottomInside;
-			int columns = bottom ? Math.Max(1, LegendColumns) : 1;
-			float width = bottom ? area.Width : Math.Max(20, LegendWidth);
-			if (!bottom)
+			bool top = LegendPosition == Position.Top || LegendPosition == Position.NW, left = LegendPosition == Position.Left;
+			int columns = bottom || top ? Math.Max(1, LegendColumns) : 1;
+			float width = bottom || top ? area.Width : Math.Max(20, LegendWidth);
+			if (!bottom && !top)
 				foreach (var item in items)
 					width = Math.Max(width, g.MeasureString(item.Item1, font).Width + row + 2 * LegendBorderMargin);
 			float height = row * ((items.Count + columns - 1) / columns) + 2 * LegendBorderMargin;
 			RectangleF box = bottom
 				? new RectangleF(area.Left, area.Bottom - height - LegendOffset, width, height)
+				: top ? new RectangleF(area.Left, area.Top + LegendOffset, width, height)
+				: left ? new RectangleF(area.Left + LegendOffset, area.Top, width, height)
 				: new RectangleF(area.Right - width - LegendOffset, area.Top, width, height);
 			if (draw)
 			{
@@ -269,11 +272,14 @@ namespace MindFusion.Charting.WinForms
 					if (items[i].Item2 != null)
 						using (var b = items[i].Item2.CreateGdiBrush(swatch))
 							g.FillRectangle(b, swatch);
-					g.DrawString(items[i].Item1, font, System.Drawing.Brushes.Black, x + row, y);
+					using (var b = GdiBrush(LegendBrush, System.Drawing.Color.Black, box))
+						g.DrawString(items[i].Item1, font, b, x + row, y);
 				}
 			}
 			return bottom
 				? new RectangleF(area.Left, area.Top, area.Width, Math.Max(1, box.Top - area.Top))
+				: top ? new RectangleF(area.Left, box.Bottom, area.Width, Math.Max(1, area.Bottom - box.Bottom))
+				: left ? new RectangleF(box.Right, area.Top, Math.Max(1, area.Right - box.Right), area.Height)
 				: new RectangleF(area.Left, area.Top, Math.Max(1, box.Left - area.Left), area.Height);
 		}
 
@@ -425,6 +431,14 @@ namespace MindFusion.Charting.WinForms
 			return ticks;
 		}
 
+		/// <summary>Whether grid lines stand at the value axis' ticks: Horizontal and Vertical grids only
+		/// in their own direction, every other grid but None.</summary>
+		protected virtual bool ValueGrid(bool horizontal)
+		{
+			GridType t = GridType;
+			return t != GridType.None && (t != GridType.Vertical || horizontal) && (t != GridType.Horizontal || !horizontal);
+		}
+
 		/// <summary>Paints the plot area, grid and both axes with their labels; returns the plot
 		/// rectangle. <paramref name="categories"/> labels the category axis, which is X (or Y when
 		/// <paramref name="horizontal"/>).</summary>
@@ -447,14 +461,14 @@ namespace MindFusion.Charting.WinForms
 					if (horizontal)
 					{
 						float x = plot.Left + f * plot.Width;
-						if (GridType != GridType.None) g.DrawLine(gridPen, x, plot.Top, x, plot.Bottom);
+						if (ValueGrid(true)) g.DrawLine(gridPen, x, plot.Top, x, plot.Bottom);
 						SizeF s = g.MeasureString(text, valueAxis.LabelFont ?? font);
 						g.DrawString(text, valueAxis.LabelFont ?? font, labelBrush, x - s.Width / 2, plot.Bottom + 3);
 					}
 					else
 					{
 						float y = plot.Bottom - f * plot.Height;
-						if (GridType != GridType.None) g.DrawLine(gridPen, plot.Left, y, plot.Right, y);
+						if (ValueGrid(false)) g.DrawLine(gridPen, plot.Left, y, plot.Right, y);
 						SizeF s = g.MeasureString(text, valueAxis.LabelFont ?? font);
 						g.DrawString(text, valueAxis.LabelFont ?? font, labelBrush, plot.Left - s.Width - 3, y - s.Height / 2);
 					}
@@ -489,6 +503,11 @@ namespace MindFusion.Charting.WinForms
 						else
 							g.DrawString(valueAxis.TitleLabel, tf, tb, Math.Max(area.Left, plot.Left - s.Width - 2), plot.Top - s.Height - 2);
 				}
+				// A horizontal chart's category axis (Y) has its title above it.
+				if (horizontal && !string.IsNullOrEmpty(categoryAxis.TitleLabel))
+					using (var tb = GdiBrush(categoryAxis.TitleLabelBrush, System.Drawing.Color.Black, plot))
+						g.DrawString(categoryAxis.TitleLabel, categoryAxis.TitleLabelFont ?? font, tb, area.Left,
+							plot.Top - g.MeasureString(categoryAxis.TitleLabel, categoryAxis.TitleLabelFont ?? font).Height - 2);
 			}
 			if (PlotAreaOutlinePen != null)
 				using (var p = PlotAreaOutlinePen.CreateGdiPen())
@@ -497,15 +516,15 @@ namespace MindFusion.Charting.WinForms
 		}
 
 		/// <summary>The plot rectangle inside <paramref name="area"/>, leaving room for axis labels;
-		/// an axis with an AxisLength gets that length.</summary>
+		/// an axis with an AxisLength gets that length, within the room there is.</summary>
 		protected RectangleF PlotRect(RectangleF area, AxisSettings valueAxis, AxisSettings categoryAxis, bool horizontal)
 		{
 			float left = area.Left + 45 + Offset, top = area.Top + 15, bottom = area.Bottom - 30;
 			float width = Math.Max(1, area.Right - 10 - left), height = Math.Max(1, bottom - top);
 			float xLength = (horizontal ? valueAxis : categoryAxis).AxisLength;
 			float yLength = (horizontal ? categoryAxis : valueAxis).AxisLength;
-			if (!float.IsNaN(xLength) && xLength > 0) width = xLength;
-			if (!float.IsNaN(yLength) && yLength > 0) { top = bottom - yLength; height = yLength; }
+			if (!float.IsNaN(xLength) && xLength > 0) width = Math.Min(width, xLength);
+			if (!float.IsNaN(yLength) && yLength > 0) { height = Math.Min(height, yLength); top = bottom - height; }
 			return new RectangleF(left, top, width, height);
 		}
 	}

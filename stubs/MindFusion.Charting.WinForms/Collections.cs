@@ -59,7 +59,11 @@ namespace MindFusion.Charting
 		{
 			if (!string.IsNullOrEmpty(spec))
 				foreach (string item in spec.Split(','))
-					Add(item);
+				{
+					string t = item.Trim();
+					// A quoted item ("Min. temperature") stands for the text inside the quotes.
+					Add(t.Length > 1 && t[0] == '"' && t[t.Length - 1] == '"' ? t.Substring(1, t.Length - 2) : item);
+				}
 		}
 
 		public int Add(string value) { return base.Add(value); }

@@ -31,8 +31,9 @@ namespace MindFusion.Charting
 	[Flags]
 	public enum LineTypes
 	{
-		None = 0, Lines = 1, Straight = 1, Connected = 1, Polyline = 1, Bubbles = 2, Area = 4, Both = 5,
-		Curve = 8, Spline = 16, Bezier = 32, DashDot = 64, ErrorBars = 128, Secondary = 256
+		None = 0, Lines = 1, Straight = 1, Connected = 1, Polyline = 1, Area = 4, Both = 5,
+		Curve = 8, Spline = 16, Bezier = 32, DashDot = 64, ErrorBars = 128, Secondary = 256, Bubbles = 512
+		// (LineTypes)2, cast by a line chart with point shapes, paints lines and shapes.
 	}
 
 	public enum AxisLabelType

@@ -106,29 +106,24 @@ namespace MindFusion.Charting.WinForms
 
 		protected override void PaintContent(Graphics g, RectangleF area)
 		{
+			area = WithY2Room(area);
 			RectangleF plot = PlotRect(area, YAxisSettings, XAxisSettings, false);
 			double xMin, xMax, yMin, yMax;
 			var series = Layout(plot, out xMin, out xMax, out yMin, out yMax);
 			PaintAxes(g, area, yMin, yMax, null, false, YAxisSettings, XAxisSettings);
 			PaintXAxis(g, plot, xMin, xMax);
+			PaintAreas(g, series, plot, yMin, yMax);
+			PaintHorGrid(g, plot, yMin, yMax);
 			Font font = LabelFont ?? new Font(FontName, 8);
 			for (int s = 0; s < series.Count; s++)
 			{
 				var pts = series[s].Select(p => p.Center).ToArray();
-				if (pts.Length > 1 && (LineType & LineTypes.Area) != 0)
-				{
-					var poly = new List<PointF> { new PointF(pts[0].X, plot.Bottom) };
-					poly.AddRange(pts);
-					poly.Add(new PointF(pts[pts.Length - 1].X, plot.Bottom));
-					using (var b = GdiBrush(BrushAt(s), Color.LightSteelBlue, plot))
-						g.FillPolygon(b, poly.ToArray());
-				}
 				if (pts.Length > 1 && !Bubbles && (LineType & ~(LineTypes.Area | LineTypes.ErrorBars | LineTypes.Secondary)) != 0)
 					using (var p = GdiPen(PenAt(s), Color.SteelBlue))
 					{
 						if ((LineType & LineTypes.DashDot) != 0)
 							p.DashStyle = DashStyle.DashDot;
-						if ((LineType & (LineTypes.Curve | LineTypes.Spline | LineTypes.Bezier)) != 0)
+						if (Curved)
 							g.DrawCurve(p, pts);
 						else
 							g.DrawLines(p, pts);
@@ -146,6 +141,7 @@ namespace MindFusion.Charting.WinForms
 					}
 				}
 			}
+			PaintY2(g, area, plot, xMin, xMax);
 		}
 
 		MindFusion.Drawing.Brush ShapeBrush(int s)
@@ -212,7 +208,7 @@ namespace MindFusion.Charting.WinForms
 					Font tf = XAxisSettings.TitleLabelFont ?? font;
 					SizeF s = g.MeasureString(XAxisSettings.TitleLabel, tf);
 					g.DrawString(XAxisSettings.TitleLabel, tf, tb, plot.Left + (plot.Width - s.Width) / 2,
-						Math.Min(plot.Bottom + 5 + 1.5f * font.GetHeight(g), ClientSize.Height - s.Height));
+						Math.Min(plot.Bottom + 5 + (0.5f + XLabelRows(useLabels)) * font.GetHeight(g), ClientSize.Height - s.Height));
 				}
 			using (var b = GdiBrush(XAxisSettings.LabelBrush, Color.Black, plot))
 				for (int i = 0; i < ticks.Count; i++)
@@ -222,18 +218,20 @@ namespace MindFusion.Charting.WinForms
 					if (string.IsNullOrEmpty(text))
 						continue;
 					float x = plot.Left + (float)((v - min) / (max - min)) * plot.Width;
+					PaintXGridLine(g, plot, x);
 					var state = g.Save();
 					g.TranslateTransform(x, plot.Bottom + 3);
 					g.RotateTransform(-XAxisSettings.RotationAngle);
 					SizeF size = g.MeasureString(text, font);
-					g.DrawString(text, font, b, -size.Width / 2, 0);
+					g.DrawString(text, font, b, XAxisSettings.RotationAngle > 0 ? -size.Width : -size.Width / 2, 0);
 					g.Restore(state);
 				}
+			PaintXLabelRows(g, plot, min, max, font, useLabels);
 		}
 
 		public override object HitTest(int x, int y)
 		{
-			RectangleF plot = PlotRect(ContentArea(), YAxisSettings, XAxisSettings, false);
+			RectangleF plot = PlotRect(WithY2Room(ContentArea()), YAxisSettings, XAxisSettings, false);
 			double xMin, xMax, yMin, yMax;
 			foreach (var series in Layout(plot, out xMin, out xMax, out yMin, out yMax))
 				foreach (Point2 p in series)
