@@ -146,18 +146,15 @@ namespace MindFusion.Charting.WinForms
 		/// <summary>Returns the chart element under the point, by the geometry the chart paints.</summary>
 		public virtual object HitTest(int x, int y) { return null; }
 
-		/// <summary>Records the chart's picture as a metafile.</summary>
+		/// <summary>The chart's picture as a metafile (libgdiplus does not play back drawing recorded
+		/// into one, so the picture is painted and written out by EmfPicture).</summary>
 		public Metafile CreateMetafile()
 		{
-			using (var screen = CreateGraphics())
+			using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
 			{
-				IntPtr hdc = screen.GetHdc();
-				var metafile = new Metafile(hdc, new Rectangle(0, 0, Math.Max(1, Width), Math.Max(1, Height)),
-					MetafileFrameUnit.Pixel, EmfType.EmfPlusDual);
-				screen.ReleaseHdc(hdc);
-				using (var g = Graphics.FromImage(metafile))
-					PaintChart(g, new Rectangle(0, 0, Width, Height));
-				return metafile;
+				using (var g = Graphics.FromImage(bmp))
+					PaintChart(g, new Rectangle(0, 0, bmp.Width, bmp.Height));
+				return EmfPicture.FromBitmap(bmp);
 			}
 		}
 

@@ -141,12 +141,19 @@ namespace MindFusion.Charting.WinForms
 			float zero = At(plot, 0, min, max);
 			using (var path = new GraphicsPath())
 			{
-				path.AddLine(pts[0].X, zero, pts[0].X, pts[0].Y);
+				// A horizontal chart (points still at X across, Y up) fills toward its left axis.
+				if (Horizontal)
+					path.AddLine(plot.Left, pts[0].Y, pts[0].X, pts[0].Y);
+				else
+					path.AddLine(pts[0].X, zero, pts[0].X, pts[0].Y);
 				if (Curved)
 					path.AddCurve(pts);
 				else
 					path.AddLines(pts);
-				path.AddLine(pts[pts.Length - 1].X, pts[pts.Length - 1].Y, pts[pts.Length - 1].X, zero);
+				if (Horizontal)
+					path.AddLine(pts[pts.Length - 1].X, pts[pts.Length - 1].Y, plot.Left, pts[pts.Length - 1].Y);
+				else
+					path.AddLine(pts[pts.Length - 1].X, pts[pts.Length - 1].Y, pts[pts.Length - 1].X, zero);
 				path.CloseFigure();
 				using (var b = GdiBrush(brush, Color.LightSteelBlue, path.GetBounds()))
 					g.FillPath(b, path);

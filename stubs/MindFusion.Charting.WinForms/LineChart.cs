@@ -71,11 +71,6 @@ namespace MindFusion.Charting.WinForms
 					double x = xAt(s, i), y = ys[s][i];
 					float px = plot.Left + (float)((x - x0) / (x1 - x0)) * plot.Width;
 					float py = plot.Bottom - (float)((y - y0) / (y1 - y0)) * plot.Height;
-					if (Horizontal)
-					{
-						px = plot.Left + (float)((y - y0) / (y1 - y0)) * plot.Width;
-						py = plot.Bottom - (float)((x - x0) / (x1 - x0)) * plot.Height;
-					}
 					float radius = ShapeSize(s) / 2;
 					if (Bubbles)
 					{
