@@ -52,7 +52,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 
 			_appPath = Application.ExecutablePath;
 			_appPath = System.IO.Path.GetDirectoryName(_appPath);
-			_appPath += "\\";
+			_appPath += System.IO.Path.DirectorySeparatorChar;
 
             CopyMaps();
             CopyVisioStencils();

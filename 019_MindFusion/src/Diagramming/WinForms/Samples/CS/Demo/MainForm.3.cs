@@ -18,6 +18,7 @@ using Pen = MindFusion.Drawing.Pen;
 
 namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 {
+    using Path = System.IO.Path;
     public partial class MainForm : System.Windows.Forms.Form
     {
         private Image LoadImage(Stream stream)

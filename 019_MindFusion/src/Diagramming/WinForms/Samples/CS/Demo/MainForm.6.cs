@@ -11,7 +11,6 @@ using MindFusion.Diagramming.Export.Visio;
 
 using MindFusion.Diagramming.Layout;
 using MindFusion.Drawing;
-using MindFusion.Mapping;
 
 using MindFusion.Diagramming.Design;
 using MindFusion.Diagramming.Serialization;

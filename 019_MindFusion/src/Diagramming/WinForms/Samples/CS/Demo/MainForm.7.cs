@@ -11,7 +11,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 
 	using MindFusion.Diagramming.Layout;
 	using MindFusion.Diagramming.Commands;
-	using MindFusion.Diagramming.WinForms.Samples.CS.Demo.Content;
+	using Convert = MindFusion.Diagramming.Utilities.Convert;
    
 	public partial class MainForm : System.Windows.Forms.Form
 	{

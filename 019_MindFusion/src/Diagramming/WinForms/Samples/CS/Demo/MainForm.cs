@@ -718,7 +718,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 			//
 			_ruler.AllowDrop = true;
 			_ruler.BackColor = Color.White;
-			_ruler.ContextMenu = _menuRuler;
+			_ruler.ContextMenuStrip = _menuRuler;
 			_ruler.Controls.Add(_diagramView);
 			_ruler.Dock = DockStyle.Fill;
 			_ruler.Font = new Font("Microsoft Sans Serif", 6f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);

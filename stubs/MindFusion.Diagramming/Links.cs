@@ -1,0 +1,271 @@
+// Stand-in for the component library's DiagramLink: a polyline (or cascading / bezier line)
+// between two nodes, painted with its head, hit-tested along its segments.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Xml;
+using MindFusion.Diagramming.Serialization;
+using Brush = MindFusion.Drawing.Brush;
+using Pen = MindFusion.Drawing.Pen;
+
+namespace MindFusion.Diagramming
+{
+	public class DiagramLink : DiagramItem
+	{
+		DiagramNode origin, destination;
+		Pen headPen;
+		DiagramLinkStyle style;
+
+		public DiagramLink(Diagram diagram) { Parent = diagram; ControlPoints = new PointCollection(); ApplyDefaults(diagram); }
+
+		public DiagramLink(Diagram diagram, DiagramNode origin, DiagramNode destination) : this(diagram)
+		{
+			this.origin = origin;
+			this.destination = destination;
+			SegmentCount = diagram != null && diagram.LinkShape == LinkShape.Cascading ? Math.Max(2, diagram.LinkSegments) : diagram != null ? Math.Max(1, diagram.LinkSegments) : 1;
+			ResetPoints();
+		}
+
+		void ApplyDefaults(Diagram d)
+		{
+			if (d == null) return;
+			Shape = d.LinkShape;
+			HeadShape = d.LinkHeadShape;
+			HeadShapeSize = d.LinkHeadShapeSize;
+			CascadeOrientation = d.LinkCascadeOrientation;
+			Dynamic = d.DynamicLinks;
+		}
+
+		public DiagramNode Origin { get { return origin; } set { origin = value; UpdateEnds(null, RectangleF.Empty); } }
+		public DiagramNode Destination { get { return destination; } set { destination = value; UpdateEnds(null, RectangleF.Empty); } }
+		public int OriginIndex { get; set; } = -1;
+		public int DestinationIndex { get; set; } = -1;
+		public PointCollection ControlPoints { get; private set; }
+		public LinkShape Shape { get; set; }
+		public ArrowHeads HeadShape { get; set; } = ArrowHeads.Arrow;
+		public ArrowHeads BaseShape { get; set; }
+		public float HeadShapeSize { get; set; } = 5;
+		public Orientation CascadeOrientation { get; set; }
+		public bool Dynamic { get; set; }
+		public bool AutoRoute { get; set; }
+		public bool RetainForm { get; set; }
+		public Pen HeadPen { get { return headPen; } set { headPen = value; Repaint(); } }
+		public DiagramLinkStyle Style { get { return style; } set { style = value; Repaint(); } }
+
+		public int SegmentCount
+		{
+			get { return Shape == LinkShape.Bezier ? Math.Max(1, (ControlPoints.Count - 1) / 3) : Math.Max(1, ControlPoints.Count - 1); }
+			set
+			{
+				int n = Math.Max(1, value);
+				if (Shape == LinkShape.Bezier) n = n * 3;
+				if (ControlPoints.Count == n + 1) return;
+				PointF a = ControlPoints.Count > 0 ? ControlPoints[0] : PointF.Empty, b = ControlPoints.Count > 0 ? ControlPoints[ControlPoints.Count - 1] : PointF.Empty;
+				ControlPoints.Clear();
+				for (int i = 0; i <= n; i++) ControlPoints.Add(new PointF(a.X + (b.X - a.X) * i / n, a.Y + (b.Y - a.Y) * i / n));
+			}
+		}
+
+		internal override Style GetStyle() { return style; }
+		internal override Style ThemeStyle(Theme theme) { return theme.DiagramLinkStyle; }
+		internal override Style DiagramDefaultStyle(Diagram d) { return d.DiagramLinkStyle; }
+
+		public override Pen EffectivePen
+		{
+			get
+			{
+				if (Pen != null) return Pen;
+				Brush stroke = Lookup(s => s.Stroke);
+				double w = style != null && !double.IsNaN(style.StrokeThickness) ? style.StrokeThickness : Parent != null && !double.IsNaN(Parent.DiagramLinkStyle.StrokeThickness) ? Parent.DiagramLinkStyle.StrokeThickness : 0;
+				return new Pen(stroke != null ? stroke.MainColor : Color.Black, (float)w);
+			}
+		}
+
+		public Pen EffectiveHeadPen
+		{
+			get
+			{
+				if (headPen != null) return headPen;
+				Brush stroke = style != null ? style.HeadStroke : null;
+				if (stroke == null && Parent != null) stroke = Parent.DiagramLinkStyle.HeadStroke;
+				if (stroke == null) return EffectivePen;
+				double w = style != null && !double.IsNaN(style.HeadStrokeThickness) ? style.HeadStrokeThickness : 0;
+				return new Pen(stroke.MainColor, (float)w);
+			}
+		}
+
+		public override RectangleF GetBounds()
+		{
+			if (ControlPoints.Count == 0) return RectangleF.Empty;
+			float l = float.MaxValue, t = float.MaxValue, r = float.MinValue, b = float.MinValue;
+			foreach (PointF p in ControlPoints) { l = Math.Min(l, p.X); t = Math.Min(t, p.Y); r = Math.Max(r, p.X); b = Math.Max(b, p.Y); }
+			return RectangleF.FromLTRB(l, t, r, b);
+		}
+
+		static PointF Center(RectangleF r) { return new PointF(r.X + r.Width / 2, r.Y + r.Height / 2); }
+
+		PointF EndPoint(DiagramNode node, int row, PointF towards)
+		{
+			var table = node as TableNode;
+			if (table != null && row >= 0)
+			{
+				RectangleF rr = table.GetRowBounds(row);
+				float y = rr.Y + rr.Height / 2;
+				return new PointF(towards.X < rr.X + rr.Width / 2 ? table.Bounds.Left : table.Bounds.Right, y);
+			}
+			return node.GetIntersection(towards);
+		}
+
+		/// <summary>Places the control points on a fresh straight, cascading or bezier line between the ends.</summary>
+		public void ResetPoints()
+		{
+			if (origin == null || destination == null) return;
+			PointF a = Center(origin.Bounds), b = Center(destination.Bounds);
+			int n = Math.Max(1, ControlPoints.Count > 1 ? ControlPoints.Count - 1 : SegmentCountDefault());
+			ControlPoints.Clear();
+			if (Shape == LinkShape.Cascading)
+			{
+				bool vertical = CascadeOrientation == Orientation.Vertical || CascadeOrientation == Orientation.Auto && Math.Abs(b.Y - a.Y) > Math.Abs(b.X - a.X);
+				PointF s = vertical ? new PointF(a.X, Math.Sign(b.Y - a.Y) >= 0 ? origin.Bounds.Bottom : origin.Bounds.Top)
+					: new PointF(Math.Sign(b.X - a.X) >= 0 ? origin.Bounds.Right : origin.Bounds.Left, a.Y);
+				PointF e = vertical ? new PointF(b.X, Math.Sign(b.Y - a.Y) >= 0 ? destination.Bounds.Top : destination.Bounds.Bottom)
+					: new PointF(Math.Sign(b.X - a.X) >= 0 ? destination.Bounds.Left : destination.Bounds.Right, b.Y);
+				ControlPoints.Add(s);
+				if (vertical) { float my = (s.Y + e.Y) / 2; ControlPoints.Add(new PointF(s.X, my)); ControlPoints.Add(new PointF(e.X, my)); }
+				else { float mx = (s.X + e.X) / 2; ControlPoints.Add(new PointF(mx, s.Y)); ControlPoints.Add(new PointF(mx, e.Y)); }
+				ControlPoints.Add(e);
+				return;
+			}
+			a = EndPoint(origin, OriginIndex, b);
+			b = EndPoint(destination, DestinationIndex, a);
+			if (Shape == LinkShape.Bezier) n = 3;
+			for (int i = 0; i <= n; i++) ControlPoints.Add(new PointF(a.X + (b.X - a.X) * i / n, a.Y + (b.Y - a.Y) * i / n));
+		}
+
+		int SegmentCountDefault() { return Parent != null ? Math.Max(1, Parent.LinkSegments) : 1; }
+
+		/// <summary>Keeps the ends on the nodes after one of them moved.</summary>
+		internal void UpdateEnds(DiagramNode moved, RectangleF oldBounds)
+		{
+			if (origin == null || destination == null) return;
+			if (ControlPoints.Count < 2 || Shape == LinkShape.Cascading || (moved != null && origin == destination)) { ResetPoints(); Repaint(); return; }
+			int last = ControlPoints.Count - 1;
+			if (moved != null && moved.MasterGroup != null && origin.MasterGroup == destination.MasterGroup && !oldBounds.IsEmpty)
+			{
+				float dx = moved.Bounds.X - oldBounds.X, dy = moved.Bounds.Y - oldBounds.Y;
+				if (moved == origin) for (int i = 1; i < last; i++) ControlPoints[i] = new PointF(ControlPoints[i].X + dx / 2, ControlPoints[i].Y + dy / 2);
+			}
+			if (last == 1 || Shape == LinkShape.Bezier && last == 3 && !RetainForm)
+			{
+				ResetPoints();
+			}
+			else
+			{
+				ControlPoints[0] = EndPoint(origin, OriginIndex, ControlPoints[1]);
+				ControlPoints[last] = EndPoint(destination, DestinationIndex, ControlPoints[last - 1]);
+			}
+			Repaint();
+		}
+
+		public void UpdateFromPoints() { Repaint(); }
+
+		/// <summary>Routes the link around nodes: plainly, an orthogonal elbow path.</summary>
+		public void Route()
+		{
+			if (origin == null || destination == null) return;
+			PointF a = Center(origin.Bounds), b = Center(destination.Bounds);
+			ControlPoints.Clear();
+			bool horizontal = Math.Abs(b.X - a.X) >= Math.Abs(b.Y - a.Y);
+			PointF s = horizontal ? new PointF(b.X > a.X ? origin.Bounds.Right : origin.Bounds.Left, a.Y) : new PointF(a.X, b.Y > a.Y ? origin.Bounds.Bottom : origin.Bounds.Top);
+			PointF e = horizontal ? new PointF(b.X > a.X ? destination.Bounds.Left : destination.Bounds.Right, b.Y) : new PointF(b.X, b.Y > a.Y ? destination.Bounds.Top : destination.Bounds.Bottom);
+			ControlPoints.Add(s);
+			if (horizontal) { float mx = (s.X + e.X) / 2; ControlPoints.Add(new PointF(mx, s.Y)); ControlPoints.Add(new PointF(mx, e.Y)); }
+			else { float my = (s.Y + e.Y) / 2; ControlPoints.Add(new PointF(s.X, my)); ControlPoints.Add(new PointF(e.X, my)); }
+			ControlPoints.Add(e);
+			Repaint();
+		}
+
+		internal override void Offset(float dx, float dy)
+		{
+			for (int i = 0; i < ControlPoints.Count; i++) ControlPoints[i] = new PointF(ControlPoints[i].X + dx, ControlPoints[i].Y + dy);
+		}
+
+		internal GraphicsPath GetPath()
+		{
+			var p = new GraphicsPath();
+			if (ControlPoints.Count < 2) return p;
+			if (Shape == LinkShape.Bezier && (ControlPoints.Count - 1) % 3 == 0) p.AddBeziers(ControlPoints.ToArray());
+			else if (Shape == LinkShape.Spline) p.AddCurve(ControlPoints.ToArray());
+			else p.AddLines(ControlPoints.ToArray());
+			return p;
+		}
+
+		internal override bool HitTest(PointF point, float tolerance)
+		{
+			for (int i = 0; i + 1 < ControlPoints.Count; i++)
+				if (Painter.DistanceToSegment(point, ControlPoints[i], ControlPoints[i + 1]) <= tolerance) return true;
+			return false;
+		}
+
+		internal override void Draw(Graphics g, bool shadow)
+		{
+			if (ControlPoints.Count < 2) return;
+			if (shadow)
+			{
+				if (CustomDraw == CustomDraw.Full && Parent != null) Parent.RaiseDrawLink(g, this, true);
+				return;
+			}
+			if (CustomDraw != CustomDraw.Full)
+			{
+				using (System.Drawing.Pen p = EffectivePen.CreateGdiPen())
+				using (GraphicsPath path = GetPath())
+					g.DrawPath(p, path);
+				int n = ControlPoints.Count;
+				Painter.DrawHead(g, HeadShape, ControlPoints[n - 2], ControlPoints[n - 1], HeadShapeSize, EffectiveHeadPen, Lookup(s => s.Brush) ?? new MindFusion.Drawing.SolidBrush(EffectiveHeadPen.Color));
+				Painter.DrawHead(g, BaseShape, ControlPoints[1], ControlPoints[0], HeadShapeSize, EffectiveHeadPen, Lookup(s => s.Brush) ?? new MindFusion.Drawing.SolidBrush(EffectiveHeadPen.Color));
+				if (Text.Length > 0)
+				{
+					int m = (n - 1) / 2;
+					PointF c = new PointF((ControlPoints[m].X + ControlPoints[m + 1].X) / 2, (ControlPoints[m].Y + ControlPoints[m + 1].Y) / 2);
+					Painter.DrawText(g, Text, EffectiveFont, EffectiveTextBrush, new RectangleF(c.X - 30, c.Y - 8, 60, 8), Painter.BottomFormat);
+				}
+			}
+			if (CustomDraw != CustomDraw.None && Parent != null) Parent.RaiseDrawLink(g, this, false);
+		}
+
+		protected internal override void SaveToXml(XmlElement element, XmlPersistContext context)
+		{
+			base.SaveToXml(element, context);
+			element.SetAttribute("Origin", context.IdOf(origin));
+			element.SetAttribute("Destination", context.IdOf(destination));
+			if (OriginIndex >= 0) element.SetAttribute("OriginIndex", OriginIndex.ToString());
+			if (DestinationIndex >= 0) element.SetAttribute("DestinationIndex", DestinationIndex.ToString());
+			element.SetAttribute("Points", XmlPersistContext.FormatPoints(ControlPoints));
+			element.SetAttribute("Shape", Shape.ToString());
+			element.SetAttribute("HeadShape", HeadShape.ToString());
+			if (BaseShape != ArrowHeads.None) element.SetAttribute("BaseShape", BaseShape.ToString());
+			element.SetAttribute("HeadSize", XmlPersistContext.F(HeadShapeSize));
+			context.WritePen(element, "HeadPen", headPen);
+			if (style != null) style.Save(context.AddChild(element, "Style"), context);
+		}
+
+		protected internal override void LoadFromXml(XmlElement element, XmlPersistContext context)
+		{
+			base.LoadFromXml(element, context);
+			origin = context.ItemOf(element.GetAttribute("Origin")) as DiagramNode;
+			destination = context.ItemOf(element.GetAttribute("Destination")) as DiagramNode;
+			OriginIndex = (int)context.ReadFloat(element, "OriginIndex", -1);
+			DestinationIndex = (int)context.ReadFloat(element, "DestinationIndex", -1);
+			ControlPoints.Clear();
+			ControlPoints.AddRange(XmlPersistContext.ParsePoints(element.GetAttribute("Points")));
+			Shape = context.ReadEnum(element, "Shape", LinkShape.Polyline);
+			HeadShape = context.ReadEnum(element, "HeadShape", ArrowHeads.Arrow);
+			BaseShape = context.ReadEnum(element, "BaseShape", ArrowHeads.None);
+			HeadShapeSize = context.ReadFloat(element, "HeadSize", 5);
+			headPen = context.ReadPen(element, "HeadPen");
+			var st = element.SelectSingleNode("Style") as XmlElement;
+			style = st != null ? (DiagramLinkStyle)new DiagramLinkStyle().Load(st, context) : null;
+			if (ControlPoints.Count < 2) ResetPoints();
+		}
+	}
+}
