@@ -71,7 +71,7 @@ namespace MindFusion.Charting.WinForms
 		{
 			IList labels = XLabels;
 			int rows = 1;
-			for (int r = 1; useLabels && labels[0] is IList && r < labels.Count; r++)
+			for (int r = 1; useLabels && labels.Count > 1 && labels[0] is IList && r < labels.Count; r++)
 				if (((IList)labels[r]).Cast<object>().Any(o => !string.IsNullOrEmpty(o as string)))
 					rows = r + 1;
 			return rows;
@@ -180,9 +180,12 @@ namespace MindFusion.Charting.WinForms
 
 		bool ShowsY2 { get { return !Bubbles && Series(Y2Data).Any(v => v.Count > 0); } }
 
-		/// <summary>The area less room at its right for the second Y axis' labels, when it is shown.</summary>
-		RectangleF WithY2Room(RectangleF area)
+		/// <summary>The area less room below for further rows of X labels, and at its right for the
+		/// second Y axis' labels when it is shown.</summary>
+		RectangleF WithAxisRoom(RectangleF area)
 		{
+			Font xFont = XAxisSettings.LabelFont ?? LabelFont ?? new Font(FontName, 8);
+			area.Height = Math.Max(1, area.Height - (XLabelRows(true) - 1) * xFont.Height);
 			if (!ShowsY2)
 				return area;
 			double min, max;

@@ -101,7 +101,7 @@ namespace MindFusion.Charting.WinForms
 
 		protected override void PaintContent(Graphics g, RectangleF area)
 		{
-			area = WithY2Room(area);
+			area = WithAxisRoom(area);
 			RectangleF plot = PlotRect(area, YAxisSettings, XAxisSettings, false);
 			double xMin, xMax, yMin, yMax;
 			var series = Layout(plot, out xMin, out xMax, out yMin, out yMax);
@@ -226,7 +226,7 @@ namespace MindFusion.Charting.WinForms
 
 		public override object HitTest(int x, int y)
 		{
-			RectangleF plot = PlotRect(WithY2Room(ContentArea()), YAxisSettings, XAxisSettings, false);
+			RectangleF plot = PlotRect(WithAxisRoom(ContentArea()), YAxisSettings, XAxisSettings, false);
 			double xMin, xMax, yMin, yMax;
 			foreach (var series in Layout(plot, out xMin, out xMax, out yMin, out yMax))
 				foreach (Point2 p in series)
