@@ -1,7 +1,6 @@
-// Stand-in for the component library's printing, exporters and importers. Printing pages through
-// each visible sheet's used area; PNG export paints the sheet; HTML/MHTML write plain tables. PLAIN:
-// PDF, xlsx and ods are foreign formats the stand-in does not write or read: those throw
-// NotSupportedException with a message (the callers show it).
+// Stand-in for the component library's printing and exporters. Printing pages through each visible
+// sheet's used area; PNG export paints the sheet; HTML/MHTML write plain tables. PLAIN: the PDF is
+// one page holding a picture of the painted sheet (xlsx and ods are in Office.cs).
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -134,28 +133,60 @@ namespace MindFusion.Spreadsheet
 		}
 	}
 
+	/// <summary>PLAIN: a one-page PDF holding a JPEG picture of the sheet as painted (see ImageExporter); no text layer.</summary>
 	public class PdfExporter
 	{
-		public void Export(Worksheet sheet, string fileName) { throw new NotSupportedException("PDF export is not part of this spreadsheet stand-in."); }
-	}
-
-	public class ExcelExporter
-	{
-		public void Export(Workbook workbook, string fileName) { throw new NotSupportedException("XLSX export is not part of this spreadsheet stand-in."); }
-	}
-
-	public class CalcExporter
-	{
-		public void Export(Workbook workbook, string fileName) { throw new NotSupportedException("ODS export is not part of this spreadsheet stand-in."); }
-	}
-
-	public class ExcelImporter
-	{
-		public void Import(string fileName, Workbook workbook) { throw new NotSupportedException("XLSX import is not part of this spreadsheet stand-in."); }
-	}
-
-	public class CalcImporter
-	{
-		public void Import(string fileName, Workbook workbook) { throw new NotSupportedException("ODS import is not part of this spreadsheet stand-in."); }
+		public void Export(Worksheet sheet, string fileName)
+		{
+			string png = Path.GetTempFileName();
+			byte[] jpeg;
+			int w, h;
+			try
+			{
+				new ImageExporter { EnableZoom = true }.Export(sheet, png);
+				using (var bmp = new Bitmap(png))
+				using (var ms = new MemoryStream())
+				{
+					w = bmp.Width;
+					h = bmp.Height;
+					bmp.Save(ms, ImageFormat.Jpeg);
+					jpeg = ms.ToArray();
+				}
+			}
+			finally { File.Delete(png); }
+			// page in points at 96 dpi
+			string pw = (w * 0.75).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture), ph = (h * 0.75).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
+			string content = "q " + pw + " 0 0 " + ph + " 0 0 cm /Im0 Do Q";
+			var objects = new[] {
+				"<< /Type /Catalog /Pages 2 0 R >>",
+				"<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+				"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + pw + " " + ph + "] /Resources << /XObject << /Im0 4 0 R >> >> /Contents 5 0 R >>",
+				null,
+				"<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream" };
+			var latin = Encoding.GetEncoding("ISO-8859-1");
+			using (var file = File.Create(fileName))
+			{
+				var offsets = new long[objects.Length];
+				Action<string> write = t => { var b = latin.GetBytes(t); file.Write(b, 0, b.Length); };
+				write("%PDF-1.4\n");
+				for (int i = 0; i < objects.Length; i++)
+				{
+					offsets[i] = file.Position;
+					write((i + 1) + " 0 obj\n");
+					if (objects[i] != null) write(objects[i]);
+					else
+					{
+						write("<< /Type /XObject /Subtype /Image /Width " + w + " /Height " + h + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length " + jpeg.Length + " >>\nstream\n");
+						file.Write(jpeg, 0, jpeg.Length);
+						write("\nendstream");
+					}
+					write("\nendobj\n");
+				}
+				long xref = file.Position;
+				write("xref\n0 " + (objects.Length + 1) + "\n0000000000 65535 f \n");
+				foreach (var o in offsets) write(o.ToString("D10") + " 00000 n \n");
+				write("trailer\n<< /Size " + (objects.Length + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+			}
+		}
 	}
 }

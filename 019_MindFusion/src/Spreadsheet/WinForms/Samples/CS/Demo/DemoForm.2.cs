@@ -233,6 +233,7 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
           MessageBox.Show(string.Format("Import failed.{0}{1}", Environment.NewLine, ex.ToString()),
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+        UpdateFormHeader();
       }
     }
 

@@ -94,7 +94,9 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
             this.editToolStripMenuItem.Visible =
                 this.insertToolStripMenuItem.Visible =
                 this.formatToolStripMenuItem.Visible =
-                this.viewToolStripMenuItem.Visible = true;
+                this.viewToolStripMenuItem.Visible =
+                this.dataToolStripMenuItem.Visible =
+                this.windowToolStripMenuItem.Visible = true;
 
             this.toolStripContainer1.TopToolStripPanelVisible = true;
             this.undoToolStripButton.Enabled = this.workbook.CanUndo;

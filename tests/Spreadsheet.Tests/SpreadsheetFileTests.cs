@@ -1,0 +1,172 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MindFusion.Tests
+{
+	public partial class SpreadsheetJobsTests
+	{
+		[Fact]
+		public void NewAsksThenStartsAThreeSheetWorkbook()
+		{
+			Demo(() =>
+			{
+				Answering(() => Item("newToolStripButton").PerformClick(), MessageBoxForm, Click("No"));
+				Assert.Equal(4, Book.Worksheets.Count);
+				Answering(() => Key(Keys.Control | Keys.N), MessageBoxForm, Click("Yes"));
+				Assert.Equal(new[] { "Sheet1", "Sheet2", "Sheet3" }, Book.Worksheets.Select(w => w.Name));
+				Assert.Null(Sheet.Cells["A1"].Data);
+				Assert.False(Item("undoToolStripButton").Enabled);
+			});
+		}
+
+		[Fact]
+		public void SavingThenOpeningGivesBackTheWorkbook()
+		{
+			Demo(() =>
+			{
+				foreach (var name in new[] { "saved.mwb", "saved.xml" })
+				{
+					File.Delete(Temp(name));
+					Answering(() => Key(Keys.Control | Keys.Shift | Keys.S), FileDialog, Pick(Temp(name)));
+					Assert.EndsWith("Demo Sample - " + name, form.Text);
+					Show("Welcome");
+					Select("C12");
+					Type("42");
+					Assert.Equal("42", Value("C12"));
+					var t0 = File.GetLastWriteTimeUtc(Temp(name));
+					System.Threading.Thread.Sleep(20);
+					Key(Keys.Control | Keys.S);
+					Assert.NotEqual(t0, File.GetLastWriteTimeUtc(Temp(name)));
+					Answering(() => Menu("fileToolStripMenuItem", "newToolStripMenuItem"), MessageBoxForm, Click("Yes"));
+					Answering(() => Item("openToolStripButton").PerformClick(), FileDialog, Pick(Temp(name)));
+					Assert.Equal(new[] { "Welcome", "Formula Examples", "Objects", "Support" }, Book.Worksheets.Select(w => w.Name));
+					Assert.Equal("42", Value("C12"));
+					Assert.EndsWith("Demo Sample - " + name, form.Text);
+					Show("Formula Examples");
+					Assert.Equal("55", Value("C3"));
+					Show("Objects");
+					Assert.Equal(5, Sheet.Drawing.Count());
+				}
+			});
+		}
+
+		[Fact]
+		public void ClosingHidesTheWorkbookMenusUntilANewOne()
+		{
+			Demo(() =>
+			{
+				Menu("fileToolStripMenuItem", "closeToolStripMenuItem");
+				Assert.Null(view.Workbook);
+				Assert.False(Item("saveToolStripMenuItem").Enabled);
+				Assert.All(new[] { "editToolStripMenuItem", "dataToolStripMenuItem", "windowToolStripMenuItem" }, m => Assert.False(Item(m).Available));
+				Menu("fileToolStripMenuItem", "newToolStripMenuItem");
+				Assert.Equal(3, Book.Worksheets.Count);
+				Assert.All(new[] { "editToolStripMenuItem", "insertToolStripMenuItem", "formatToolStripMenuItem", "viewToolStripMenuItem", "dataToolStripMenuItem", "windowToolStripMenuItem" },
+					m => Assert.True(Item(m).Available, m));
+				Assert.True(Item("saveToolStripMenuItem").Enabled);
+			});
+		}
+	
+		[Fact]
+		public void ImportsCsvXlsxAndOdsIntoANewWorkbook()
+		{
+			Demo(() =>
+			{
+				System.IO.File.WriteAllText(Temp("in.csv"), "Name;Amount\r\n\"a;b\";12.5\r\n");
+				File.Delete(Temp("named.mwb"));
+				Answering(() => Menu("fileToolStripMenuItem", "saveAsToolStripMenuItem"), FileDialog, Pick(Temp("named.mwb")));
+				Answering(() => Menu("fileToolStripMenuItem", "importToolStripMenuItem"), FileDialog, Pick(Temp("in.csv")), "CsvImportForm", Fill("Separator", "Semicolon"));
+				Assert.Equal(new[] { "Sheet1", "Sheet2", "Sheet3" }, Book.Worksheets.Select(w => w.Name));
+				Assert.Equal(new[] { "Name", "Amount", "a;b", "12.5" }, new[] { "A1", "B1", "A2", "B2" }.Select(Value));
+				Assert.EndsWith("Demo Sample - Untitled", form.Text);
+				foreach (var ext in new[] { ".xlsx", ".ods" })
+				{
+					Answering(() => Menu("helpToolStripMenuItem", "sampleWorkbookToolStripMenuItem"), MessageBoxForm, Click("Yes"));
+					File.Delete(Temp("book" + ext));
+					Answering(() => Menu("fileToolStripMenuItem", "exportToolStripMenuItem"), FileDialog, Pick(Temp("book" + ext)));
+					Answering(() => Menu("fileToolStripMenuItem", "importToolStripMenuItem"), FileDialog, Pick(Temp("book" + ext)));
+					Assert.Equal(new[] { "Welcome", "Formula Examples", "Objects", "Support" }, Book.Worksheets.Select(w => w.Name));
+					Show("Formula Examples");
+					Assert.Equal("55", Value("C3"));
+					Assert.Equal("Formula", Value("D2"));
+					Assert.Equal(ext == ".xlsx" ? "=SUM(A3:B12)" : (object)55.0, Sheet.Cells["C3"].Data);
+				}
+			});
+		}
+
+		[Fact]
+		public void ExportsTheSheetAsPngPdfCsvAndTheWorkbookAsHtml()
+		{
+			Demo(() =>
+			{
+				Show("Formula Examples");
+				foreach (var ext in new[] { ".png", ".pdf", ".csv", ".xhtml", ".mhtml" })
+				{
+					File.Delete(Temp("out" + ext));
+					if (ext == ".csv")
+						Answering(() => Menu("fileToolStripMenuItem", "exportToolStripMenuItem"), FileDialog, Pick(Temp("out" + ext)), "CsvExportForm", Fill("Separator", "Tab"));
+					else
+						Answering(() => Menu("fileToolStripMenuItem", "exportToolStripMenuItem"), FileDialog, Pick(Temp("out" + ext)));
+				}
+				using (var png = new System.Drawing.Bitmap(Temp("out.png")))
+					Assert.True(png.Width > 400 && png.Height > 400);
+				Assert.StartsWith("%PDF-1.4", File.ReadAllText(Temp("out.pdf")));
+				var csv = File.ReadAllLines(Temp("out.csv"));
+				Assert.StartsWith("1\tOne\t55\t=SUM(A3:B12)\tReturns the sum", csv[2]);
+				Assert.Contains("<h2>Objects</h2>", File.ReadAllText(Temp("out.xhtml")));
+				Assert.Contains("multipart/related", File.ReadAllText(Temp("out.mhtml")));
+			});
+		}
+
+		[Fact]
+		public void LanguageLoadsTheLocalizationFileOrAsksForIt()
+		{
+			string folder = Path.Combine(Application.StartupPath, "Localization");
+			Demo(() =>
+			{
+				System.IO.File.WriteAllText(Temp("Localization.XX.xml"), "<localization/>");
+				Answering(() => Menu("fileToolStripMenuItem", "localizeToolStripMenuItem", "germanToolStripMenuItem"), MessageBoxForm, Click("OK"), FileDialog, Pick(Temp("Localization.XX.xml")));
+				Assert.Equal(Temp("Localization.XX.xml"), Book.LocalizationFile);
+			});
+			try
+			{
+				Directory.CreateDirectory(folder);
+				System.IO.File.WriteAllText(Path.Combine(folder, "Localization.FR.xml"), "<localization/>");
+				Demo(() =>
+				{
+					Menu("fileToolStripMenuItem", "localizeToolStripMenuItem", "frenchToolStripMenuItem");
+					Assert.Equal(Path.Combine(folder, "Localization.FR.xml"), Book.LocalizationFile);
+				});
+			}
+			finally { Directory.Delete(folder, true); }
+		}
+
+		static int PrintedJobs()
+		{
+			var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { RedirectStandardOutput = true, UseShellExecute = false });
+			string jobs = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return jobs.Split('\n').Count(l => l.Trim().Length > 0);
+		}
+
+		[Fact]
+		public void PreviewsAndPrintsTheWorkbook()
+		{
+			Demo(() =>
+			{
+				Answering(() => Item("printPreviewToolStripButton").PerformClick(), "PrintPreviewDialog", (Action<Form>)(f =>
+				{
+					Ui.Pump(300);
+					Assert.Single(All(f).OfType<PrintPreviewControl>());
+					f.Close();
+				}));
+				int before = PrintedJobs();
+				Key(Keys.Control | Keys.P);
+				Assert.Equal(before + 1, PrintedJobs());
+			});
+		}
+}
+}
