@@ -199,7 +199,7 @@ namespace MindFusion.DataViews.Wpf.Samples.CS.Demo
                     MessageBoxResult r =
                         MessageBox.Show(
                             string.Format(
-                                "You have created a FinishToStart dependency, but {0} is scheduled to finish before {1} is scheduled to start.\n\n" +
+                                "You have created a FinishToStart dependency, but {0} is scheduled to finish after {1} is scheduled to start.\n\n" +
                                 "\tPress \"Yes\" to adjust {1}'s scheduled start;\n" +
                                 "\tPress \"No\" to remove the newly created dependency;\n" +
                                 "\tPress \"Cancel\" to ignore this warning",
@@ -947,7 +947,7 @@ namespace MindFusion.DataViews.Wpf.Samples.CS.Demo
             // random; duplicate days are skipped.
             for (int i = 0; i < rnd.Next(1, 6); i++)
             {
-                DayOfWeek day = (DayOfWeek)rnd.Next(0, 6);
+                DayOfWeek day = (DayOfWeek)rnd.Next(0, 7);
                 if (!daysOfWeek.Contains(day))
                     daysOfWeek.Add(day);
             }
