@@ -11,8 +11,34 @@ using Xunit;
 namespace MindFusion.Tests
 {
 	/// <summary>The demo's menus, toolbars, dialogs and context menus, driven as a user would from the started form.</summary>
-	public partial class SpreadsheetJobsTests
+	public partial class SpreadsheetJobsTests : IDisposable
 	{
+		System.Diagnostics.Process windowManager;
+
+		public void Dispose()
+		{
+			if (windowManager != null && !windowManager.HasExited) windowManager.Kill();
+		}
+
+		/// <summary>Makes the form the active window (keys sent with SendKeys go to the active window),
+		/// starting openbox on this display when nothing activates it.</summary>
+		void Activate()
+		{
+			bool active = Form.ActiveForm == form;
+			EventHandler seen = (s, e) => active = true;
+			form.Activated += seen;
+			form.Activate();
+			for (int i = 0; i < 20 && !active; i++) Ui.Pump();
+			if (!active)
+			{
+				windowManager = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
+				System.Threading.Thread.Sleep(1000);
+				form.Activate();
+				for (int i = 0; i < 60 && !active; i++) Ui.Pump();
+			}
+			form.Activated -= seen;
+		}
+
 		static readonly string temp = Path.Combine(Path.GetTempPath(), "spreadsheet-jobs");
 
 		DemoForm form;
