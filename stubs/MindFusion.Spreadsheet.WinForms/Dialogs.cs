@@ -358,9 +358,12 @@ namespace MindFusion.Spreadsheet.WinForms
 			try { sheet.CellRanges[range.Text].ToString(); }
 			catch (ArgumentException) { return Fail("Enter a cell range such as A1:B5."); }
 			if (chart == null) chart = sheet.Drawing.AddChart(column, row);
-			chart.SetDataSource(range.Text, (PlotBy)plotBy.SelectedItem, false, false);
-			chart.Type = (ChartType)type.SelectedItem;
-			chart.Title = title.Text;
+			using (sheet.Workbook.StartChangeOperation(sheet))
+			{
+				chart.SetDataSource(range.Text, (PlotBy)plotBy.SelectedItem, false, false);
+				chart.Type = (ChartType)type.SelectedItem;
+				chart.Title = title.Text;
+			}
 			return true;
 		}
 

@@ -1,6 +1,6 @@
 // Stand-in for the component library's drawing objects (plain, written from the callers): objects
 // placed from a cell with offsets (or from the sheet's corner), with line settings and z-order;
-// pictures, and the boxes of cell comments.
+// pictures, and the boxes of cell comments. Adding and removing objects are undo steps.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -145,12 +145,16 @@ namespace MindFusion.Spreadsheet
 		{
 			items.Add(o);
 			sheet.Touch();
+			sheet.workbook.Record(() => { items.Remove(o); sheet.Touch(); }, () => Add(o));
 		}
 
 		public void Remove(InteractiveObject o)
 		{
-			if (items.Remove(o))
-				sheet.Touch();
+			int i = items.IndexOf(o);
+			if (i < 0) return;
+			items.RemoveAt(i);
+			sheet.Touch();
+			sheet.workbook.Record(() => { items.Insert(Math.Min(i, items.Count), o); sheet.Touch(); }, () => Remove(o));
 		}
 
 		public IEnumerator<InteractiveObject> GetEnumerator() { return items.ToList().GetEnumerator(); }

@@ -87,6 +87,13 @@ namespace MindFusion.Tests
 			Ui.Pump(50);
 		}
 
+		/// <summary>Presses a key in a control that has the focus.</summary>
+		static void KeyIn(Control c, Keys keys)
+		{
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(keys) });
+			Ui.Pump(50);
+		}
+
 		/// <summary>Selects cells with the mouse (a drag from the first to the last).</summary>
 		void Select(string range)
 		{
@@ -185,6 +192,7 @@ namespace MindFusion.Tests
 					var box = c as ComboBox;
 					if (box != null && box.DropDownStyle == ComboBoxStyle.DropDownList)
 						box.SelectedIndex = box.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(labelsAndValues[i + 1]);
+					else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(labelsAndValues[i + 1], System.Globalization.CultureInfo.InvariantCulture);
 					else if (c is CheckBox) ((CheckBox)c).Checked = labelsAndValues[i + 1] == "true";
 					else c.Text = labelsAndValues[i + 1];
 				}
