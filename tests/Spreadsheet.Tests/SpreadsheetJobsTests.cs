@@ -174,9 +174,11 @@ namespace MindFusion.Tests
 		/// <summary>Clicks the button showing that text.</summary>
 		static void Press(Form f, string text) { All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick(); }
 
-		/// <summary>The input next to a label of a stand-in dialog.</summary>
+		/// <summary>The input next to a label of a stand-in dialog, or its check box of that text.</summary>
 		static Control Field(Form f, string label)
 		{
+			var check = All(f).OfType<CheckBox>().FirstOrDefault(c => c.Text == label);
+			if (check != null) return check;
 			var labels = All(f).OfType<Label>().First(l => l.Text == label);
 			var parent = labels.Parent;
 			return parent.Controls[parent.Controls.GetChildIndex(labels) + 1];
