@@ -24,7 +24,7 @@ namespace MindFusion.Tests
 
 		public static void Raise(Control c, string evt, EventArgs e = null)
 		{
-			typeof(Control).GetMethod("On" + evt, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e ?? EventArgs.Empty });
+			c.GetType().GetMethod("On" + evt, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e ?? EventArgs.Empty });
 		}
 
 		public static void Call(object o, string method, params object[] args)
@@ -54,6 +54,8 @@ namespace MindFusion.Tests
 		{
 			var main = new MainForm();
 			main.Show();
+			// The window is maximized by a window manager; the bare test display leaves it at its size.
+			main.Bounds = Screen.PrimaryScreen.WorkingArea;
 			Ui.Pump(200);
 			return main;
 		}
