@@ -97,12 +97,14 @@ namespace MindFusion.Charting.WinForms
 			double min, max;
 			ValueRange(series, out min, out max);
 			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
-			var categories = Enumerable.Range(0, count).Select(i => LabelAt(XLabels, 0, i)).ToList();
+			var categories = Categories(series, count);
 			if (Horizontal && YLabels != null && YLabels.Count > 0)
 				categories = Enumerable.Range(0, count).Select(i => LabelAt(YLabels, 0, i)).ToList();
 			RectangleF plot = PaintAxes(g, area, min, max, categories, Horizontal,
 				Horizontal ? XAxisSettings : YAxisSettings, Horizontal ? YAxisSettings : XAxisSettings);
-			lastBars = Layout(plot, series, min, max);
+			PaintGridLines(g, plot);
+			PaintY2Axis(g, area, plot);
+			lastBars = LayoutBars(plot, series, min, max);
 			Font font = LabelFont ?? new Font(FontName, 8);
 			foreach (BarRect bar in lastBars)
 			{
@@ -111,7 +113,10 @@ namespace MindFusion.Charting.WinForms
 					if (Cylinder)
 						PaintCylinder(g, b, bar.Bounds);
 					else
+					{
+						PaintDepth(g, bar.Bounds, BrushAt(brushIndex));
 						g.FillRectangle(b, bar.Bounds);
+					}
 				MindFusion.Drawing.Pen pen = PenAt(brushIndex);
 				if (pen != null && !Cylinder)
 					using (var p = pen.CreateGdiPen())
@@ -180,7 +185,7 @@ namespace MindFusion.Charting.WinForms
 			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
 			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
 				Horizontal ? YAxisSettings : XAxisSettings, Horizontal);
-			foreach (BarRect bar in Layout(plot, series, min, max))
+			foreach (BarRect bar in LayoutBars(plot, series, min, max))
 				if (bar.Bounds.Contains(x, y))
 					return new Bar(bar.Series, bar.Index, bar.Value);
 			return null;

@@ -1,0 +1,142 @@
+// Stand-in for the component library's bar chart, continued: 3D bars (a top and a side face Depth3D
+// deep), data groups and clusters with their cluster labels, rows in depth (InColumn, Offset3D apart),
+// grid lines GridWidth pixels apart and the second Y axis scaled by Y2Data. Plain, written from the callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using MindFusion.Drawing;
+
+namespace MindFusion.Charting.WinForms
+{
+	public partial class BarChart
+	{
+		bool Grouped { get { return BarType == BarType.DataGroups3D || BarType == BarType.Clustered3D; } }
+
+		/// <summary>Bars get 3D faces when they have depth, unless they are flat gradient bars.</summary>
+		bool ThreeD { get { return Depth3D > 0 && BarType != BarType.Gradient; } }
+
+		/// <summary>The direction and length of the depth: back and up to the right.</summary>
+		SizeF DepthVector { get { return new SizeF(Depth3D * 0.75f, -Depth3D * 0.5f); } }
+
+		/// <summary>Category labels: the cluster labels for groups and clusters, else XLabels.</summary>
+		List<string> Categories(List<List<double>> series, int count)
+		{
+			if (Grouped && ClusterLabels.Count > 0)
+			{
+				int n = BarType == BarType.DataGroups3D ? series.Count : count;
+				return Enumerable.Range(0, n).Select(i => LabelAt(ClusterLabels, 0, i)).ToList();
+			}
+			return Enumerable.Range(0, count).Select(i => LabelAt(XLabels, 0, i)).ToList();
+		}
+
+		/// <summary>The bars in painting order. Data groups put each series in a group of its own;
+		/// InColumn puts the series of a 3D chart in rows one behind the other, the back row first.</summary>
+		List<BarRect> LayoutBars(RectangleF plot, List<List<double>> series, double min, double max)
+		{
+			if (BarType == BarType.DataGroups3D)
+			{
+				int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
+				var turned = Enumerable.Range(0, count).Select(i => series.Select(s => i < s.Count ? s[i] : 0).ToList()).ToList();
+				series = turned;
+			}
+			List<BarRect> bars;
+			if (Grouped && BarSeriesLayout == BarSeriesLayout.InColumn)
+			{
+				bars = new List<BarRect>();
+				for (int s = series.Count - 1; s >= 0; s--)
+				{
+					float back = s * (1 + Offset3D / Math.Max(1, Depth3D));
+					foreach (BarRect bar in Layout(plot, new List<List<double>> { series[s] }, min, max))
+					{
+						bar.Series = s;
+						bar.Bounds.Offset(DepthVector.Width * back, DepthVector.Height * back);
+						bars.Add(bar);
+					}
+				}
+			}
+			else
+				bars = Layout(plot, series, min, max);
+			if (BarType == BarType.DataGroups3D)
+				foreach (BarRect bar in bars)
+				{
+					int s = bar.Index;
+					bar.Index = bar.Series;
+					bar.Series = s;
+				}
+			return bars;
+		}
+
+		/// <summary>The top and side faces of a 3D bar, in lighter and darker shades of its brush.</summary>
+		void PaintDepth(Graphics g, RectangleF r, MindFusion.Drawing.Brush brush)
+		{
+			if (!ThreeD)
+				return;
+			SizeF d = DepthVector;
+			Color c = brush != null ? brush.MainColor : Color.SteelBlue;
+			var top = new[] { new PointF(r.Left, r.Top), new PointF(r.Left + d.Width, r.Top + d.Height),
+				new PointF(r.Right + d.Width, r.Top + d.Height), new PointF(r.Right, r.Top) };
+			var side = new[] { new PointF(r.Right, r.Top), new PointF(r.Right + d.Width, r.Top + d.Height),
+				new PointF(r.Right + d.Width, r.Bottom + d.Height), new PointF(r.Right, r.Bottom) };
+			using (var light = new System.Drawing.SolidBrush(System.Windows.Forms.ControlPaint.Light(c)))
+			using (var dark = new System.Drawing.SolidBrush(System.Windows.Forms.ControlPaint.Dark(c)))
+			using (var edge = new System.Drawing.Pen(System.Windows.Forms.ControlPaint.DarkDark(c)))
+			{
+				g.FillPolygon(light, top);
+				g.FillPolygon(dark, side);
+				g.DrawPolygon(edge, top);
+				g.DrawPolygon(edge, side);
+			}
+		}
+
+		protected override bool ValueGrid(bool horizontal)
+		{
+			return base.ValueGrid(horizontal) && GridWidth <= 0;
+		}
+
+		/// <summary>Grid lines GridWidth pixels apart across the value axis, for the grid types the
+		/// value grid would have.</summary>
+		void PaintGridLines(Graphics g, RectangleF plot)
+		{
+			if (GridWidth <= 0 || !base.ValueGrid(Horizontal))
+				return;
+			using (var p = GdiPen(GridPen, Color.LightGray))
+				if (Horizontal)
+					for (float x = plot.Left + GridWidth; x < plot.Right; x += GridWidth)
+						g.DrawLine(p, x, plot.Top, x, plot.Bottom);
+				else
+					for (float y = plot.Bottom - GridWidth; y > plot.Top; y -= GridWidth)
+						g.DrawLine(p, plot.Left, y, plot.Right, y);
+		}
+
+		/// <summary>The second Y axis at the plot's right, its range from Y2Data, with its labels and title.</summary>
+		void PaintY2Axis(Graphics g, RectangleF area, RectangleF plot)
+		{
+			var values = Series(Y2Data).SelectMany(s => s).ToList();
+			if (values.Count == 0 || Horizontal)
+				return;
+			AxisSettings axis = Y2AxisSettings;
+			double min, max;
+			Range(axis, values, out min, out max);
+			Font font = axis.LabelFont ?? LabelFont ?? new Font(FontName, 8);
+			using (var pen = GdiPen(AxisPen, Color.Gray))
+				g.DrawLine(pen, plot.Right, plot.Top, plot.Right, plot.Bottom);
+			using (var b = GdiBrush(axis.LabelBrush, Color.Black, plot))
+			{
+				foreach (double v in Ticks(axis, min, max))
+				{
+					string text = axis.Format(v);
+					float y = plot.Bottom - (float)((v - min) / (max - min)) * plot.Height;
+					g.DrawString(text, font, b, plot.Right + 3, y - g.MeasureString(text, font).Height / 2);
+				}
+				if (!string.IsNullOrEmpty(axis.TitleLabel))
+				{
+					Font tf = axis.TitleLabelFont ?? font;
+					SizeF s = g.MeasureString(axis.TitleLabel, tf);
+					g.DrawString(axis.TitleLabel, tf, b, Math.Min(plot.Right, area.Right - s.Width), plot.Top - s.Height - 2);
+				}
+			}
+		}
+	}
+}
