@@ -1,5 +1,5 @@
 // Stand-in for the component library's WorkbookView input (plain): clicks on tabs, headers, objects
-// and cells with their events; drag-selecting cells, columns and rows; dragging objects; keys to move,
+// and cells with their events; the filter range's drop-down lists; drag-selecting cells, columns and rows; dragging objects; keys to move,
 // clear and edit; in-place editing of cells and comments; copy, cut and paste as tab-separated text.
 using System;
 using System.Drawing;
@@ -91,6 +91,12 @@ namespace MindFusion.Spreadsheet
 				if (RowClicked != null) RowClicked(this, new RowMouseEventArgs(e, active.Rows[row]));
 				return;
 			}
+			int filterColumn = FilterButtonAt(sp);
+			if (filterColumn >= 0 && left)
+			{
+				ShowFilterMenu(filterColumn, e.Location);
+				return;
+			}
 			var obj = ObjectAt(sp);
 			if (obj != null)
 			{
@@ -121,6 +127,52 @@ namespace MindFusion.Spreadsheet
 			if (CellClicked != null) CellClicked(this, new CellMouseEventArgs(e, cell));
 			if (left && e.Clicks == 2) BeginEdit(ActiveCell);
 			else if (left && cell.hyperlink != null && HyperlinkClicked != null) HyperlinkClicked(this, new CellEventArgs(cell));
+		}
+
+		/// <summary>The drop-down button of a heading of the shown filter range, in sheet pixels.</summary>
+		internal RectangleF FilterButton(int column)
+		{
+			int top = active.AutoFilter.Range.Top;
+			return new RectangleF(active.Columns.Offset(column + 1) - 15, active.Rows.Offset(top + 1) - 15, 14, 14);
+		}
+
+		int FilterButtonAt(PointF sheetPoint)
+		{
+			var range = active.AutoFilter.Range;
+			if (!showAutoFilterRange || !active.AutoFilterMode || range == null) return -1;
+			for (int c = range.Left; c <= Math.Min(range.Right, active.UsedRect.R); c++)
+				if (FilterButton(c).Contains(sheetPoint)) return c;
+			return -1;
+		}
+
+		/// <summary>The list a filter button opens: (All) and the texts of the column; a choice filters the rows.</summary>
+		internal ContextMenuStrip FilterMenu { get; private set; }
+
+		void ShowFilterMenu(int column, Point at)
+		{
+			var filter = active.AutoFilter;
+			var sheet = active;
+			string current;
+			filter.Criteria.TryGetValue(column, out current);
+			var texts = Enumerable.Range(filter.Range.Top + 1, Math.Max(0, Math.Min(filter.Range.Bottom, sheet.UsedRect.B) - filter.Range.Top))
+				.Select(r => sheet.GetCell(column, r, false)).Select(c => c != null ? c.Text : "").Distinct().OrderBy(t => t);
+			FilterMenu = new ContextMenuStrip();
+			foreach (var t in new string[] { null }.Concat(texts))
+			{
+				string text = t;
+				var item = new ToolStripMenuItem(t == null ? "(All)" : t.Length == 0 ? "(Blanks)" : t) { Checked = t == current };
+				item.Click += (s, e) =>
+				{
+					using (workbook.StartChangeOperation(sheet))
+					{
+						if (text == null) filter.Criteria.Remove(column);
+						else filter.Criteria[column] = text;
+						filter.ApplyFilter();
+					}
+				};
+				FilterMenu.Items.Add(item);
+			}
+			FilterMenu.Show(this, at);
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)

@@ -1,6 +1,6 @@
 // Stand-in for the component library's WorkbookView painting (plain): gridlines, cell backgrounds,
 // text (formatted, aligned, wrapped or running over empty neighbours), borders, merged areas,
-// comment marks, the selection, pictures, charts and comment boxes, headers and sheet tabs.
+// comment marks, the filter range's drop-down buttons, the selection, pictures, charts and comment boxes, headers and sheet tabs.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -122,6 +122,16 @@ namespace MindFusion.Spreadsheet
 			foreach (var p in owners) PaintBackground(g, p.X, p.Y);
 			foreach (var p in owners) PaintText(g, p.X, p.Y, visible.R);
 			foreach (var p in owners) PaintBorders(g, p.X, p.Y);
+			var filter = active.AutoFilter;
+			if (showAutoFilterRange && active.AutoFilterMode && filter.Range != null && filter.Range.Top >= visible.T && filter.Range.Top <= visible.B)
+				for (int c = Math.Max(filter.Range.Left, visible.L); c <= Math.Min(Math.Min(filter.Range.Right, visible.R), active.UsedRect.R); c++)
+				{
+					var fb = FilterButton(c);
+					g.FillRectangle(SystemBrushes.Control, fb);
+					g.DrawRectangle(SystemPens.ControlDark, fb.X, fb.Y, fb.Width, fb.Height);
+					float mx = fb.X + fb.Width / 2, my = fb.Y + fb.Height / 2;
+					g.FillPolygon(filter.Criteria.ContainsKey(c) ? Brushes.RoyalBlue : Brushes.Black, new[] { new PointF(mx - 4, my - 2), new PointF(mx + 4, my - 2), new PointF(mx, my + 3) });
+				}
 			// selection
 			var sel = st.Sel;
 			if (st.Objects.Count == 0 && sel.Intersects(visible))

@@ -167,7 +167,14 @@ namespace MindFusion.Tests
 			Assert.Empty(queue.Select(q => q.Item1 + " never opened"));
 		}
 
-		static string Texts(Control c) { return string.Join(" | ", c.Controls.Cast<Control>().Select(k => k.Text + " " + Texts(k)).Where(t => t.Trim().Length > 0)); }
+		/// <summary>The texts a window shows (a message box's message included).</summary>
+		static string Texts(Control c)
+		{
+			var message = c.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+			return (message != null ? message.GetValue(c) + " | " : "") + Children(c);
+		}
+
+		static string Children(Control c) { return string.Join(" | ", c.Controls.Cast<Control>().Select(k => k.Text + " " + Children(k)).Where(t => t.Trim().Length > 0)); }
 
 		static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k))); }
 
