@@ -278,6 +278,7 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Snowfall
 			if(chart.BarType == BarType.Single3D)
 			{
 				chart.Data = (double[])data[years.SelectedIndex];
+				chart.Y2Data = (double[])data_Y2[years.SelectedIndex];
 				chart.XAxisSettings.TitleLabel = "For year " + years.SelectedItem.ToString();
 				chart.XAxisSettings.LabelType = AxisLabelType.Custom;
 				chart.XLabels.Clear();
@@ -305,6 +306,7 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Snowfall
 			if(chartType.SelectedIndex == 0)
 			{
 				chart.Data = (double[])data[years.SelectedIndex];
+				chart.Y2Data = (double[])data_Y2[years.SelectedIndex];
 				chart.BarType = BarType.Single3D;
 				chart.InnerLabels.Clear();
 				chart.XAxisSettings.TitleLabel = "For the year " + years.SelectedItem.ToString();

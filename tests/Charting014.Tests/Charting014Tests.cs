@@ -254,5 +254,115 @@ namespace MindFusion.Tests
 				form.Close();
 			});
 		}
+
+		static Form StartSnowfall(out BarChart chart)
+		{
+			var form = Start(typeof(MindFusion.Charting.WinForms.Samples.CS.Snowfall.MainForm));
+			chart = Get<BarChart>(form, "chart");
+			return form;
+		}
+
+		[Fact]
+		public void Snowfall_PeriodPicksTheSeasonOnBothAxesOrAllSeasonsForGroups()
+		{
+			Ui.Run(() =>
+			{
+				BarChart chart;
+				var form = StartSnowfall(out chart);
+				Assert.Equal(new[] { 4.8, 12.6, 22.3, 23 }, Values(chart.Data));
+				Get<ComboBox>(form, "years").SelectedIndex = 1;
+				Assert.Equal(BarType.Single3D, chart.BarType);
+				Assert.Equal(new[] { 3, 11.1, 21.3, 26.1 }, Values(chart.Data));
+				Assert.Equal(new[] { 3, 11.1, 21.3, 26.1 }.Select(v => v * 2.54), Values(chart.Y2Data));
+				Assert.Equal("For year 2009", chart.XAxisSettings.TitleLabel);
+				Assert.Equal(new[] { "Nov", "Dec", "Jan", "Feb" }, Texts((IList)chart.XLabels[0]));
+				Get<ComboBox>(form, "chartType").SelectedIndex = 1;
+				Get<ComboBox>(form, "years").SelectedIndex = 2;
+				Assert.Equal(3, ChartBase.Series(chart.Data).Count);
+				form.Close();
+			});
+		}
+
+		[Fact]
+		public void Snowfall_ChartTypeRebuildsAsSingleSeasonGroupsBySeasonOrClustersByMonth()
+		{
+			Ui.Run(() =>
+			{
+				BarChart chart;
+				var form = StartSnowfall(out chart);
+				var type = Get<ComboBox>(form, "chartType");
+				type.SelectedIndex = 1;
+				Assert.Equal(BarType.DataGroups3D, chart.BarType);
+				Assert.Equal(BarSeriesLayout.InRow, chart.BarSeriesLayout);
+				Assert.Equal(new[] { "2008", "2009", "2010" }, Texts(chart.ClusterLabels));
+				Assert.Equal(3, chart.InnerLabels.Count);
+				Assert.Equal(3, ChartBase.Series(chart.Y2Data).Count);
+				type.SelectedIndex = 2;
+				Assert.Equal(BarType.Clustered3D, chart.BarType);
+				Assert.Equal(new[] { "Nov", "Dec", "Jan", "Feb" }, Texts(chart.ClusterLabels));
+				Assert.Equal(new[] { "2009", "2009", "2009", "2009" }, Texts((IList)chart.InnerLabels[1]));
+				Assert.Equal(LabelType.Path, chart.TopLabelType);
+				type.SelectedIndex = 0;
+				Assert.Equal(BarType.Single3D, chart.BarType);
+				Assert.Empty(chart.InnerLabels);
+				Assert.Empty(chart.ClusterLabels);
+				Assert.Equal(Get<string[]>(form, "Descriptions")[0], Get<Label>(form, "descriptionLabel").Text);
+				form.Close();
+			});
+		}
+
+		[Fact]
+		public void Snowfall_LayoutPutsGroupedLabelsInRowsOrColumns()
+		{
+			Ui.Run(() =>
+			{
+				BarChart chart;
+				var form = StartSnowfall(out chart);
+				var layout = Get<ComboBox>(form, "comboBox1");
+				layout.SelectedIndex = 1;
+				Assert.Equal(BarSeriesLayout.Cluster, chart.BarSeriesLayout);
+				Get<ComboBox>(form, "chartType").SelectedIndex = 2;
+				Assert.Equal(BarSeriesLayout.InColumn, chart.BarSeriesLayout);
+				layout.SelectedIndex = 0;
+				Assert.Equal(BarSeriesLayout.InRow, chart.BarSeriesLayout);
+				Assert.Equal(LabelType.Custom, chart.InnerLabelType);
+				Assert.Equal(3, chart.InnerLabels.Count);
+				layout.SelectedIndex = 1;
+				Assert.Equal(BarSeriesLayout.InColumn, chart.BarSeriesLayout);
+				Assert.Equal(LabelType.Value, chart.InnerLabelType);
+				Assert.Equal(AxisLabelType.Cluster, chart.XAxisSettings.LabelType);
+				form.Close();
+			});
+		}
+
+		[Fact]
+		public void BarChart_EachSliderSetsItsPropertyAndTheChartRepaints()
+		{
+			Ui.Run(() =>
+			{
+				var form = Start(typeof(MindFusion.Charting.WinForms.Samples.VB.BarChart.MainForm));
+				var chart = Get<BarChart>(form, "barChart");
+				Assert.Contains("Legend label", Texts(chart.LegendLabels));
+				Assert.Equal(4, chart.ChartBrushes.Count);
+				int paints = 0;
+				chart.Paint += (o, e) => paints++;
+				var sliders = new (string, Func<double>)[] {
+					("depth", () => chart.Depth3D), ("grid", () => chart.GridWidth), ("barWidth", () => chart.BarWidth),
+					("distBtwBars", () => chart.DistBtwBars), ("yaxLength", () => chart.YAxisSettings.AxisLength),
+					("yaxMax", () => chart.YAxisSettings.MaxValue), ("maxLegWidth", () => chart.LegendWidth),
+					("offset", () => chart.Offset), ("tbOffset3D", () => chart.Offset3D) };
+				foreach (var (name, read) in sliders)
+				{
+					var slider = Get<TrackBar>(form, name);
+					slider.Value = (slider.Minimum + slider.Maximum) / 2;
+					Raise(slider, "OnScroll", EventArgs.Empty);
+					paints = 0;
+					Ui.Pump(100);
+					Assert.Equal(slider.Value, read());
+					Assert.True(paints > 0, name);
+				}
+				form.Close();
+			});
+		}
 	}
 }
