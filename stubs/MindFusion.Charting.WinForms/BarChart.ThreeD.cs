@@ -1,6 +1,6 @@
 // Stand-in for the component library's bar chart, continued: 3D bars (a top and a side face Depth3D
-// deep), data groups and clusters with their cluster labels, rows in depth (InColumn, Offset3D apart),
-// grid lines GridWidth pixels apart and the second Y axis scaled by Y2Data. Plain, written from the callers.
+// deep), data groups and clusters with their cluster labels, rows in depth (InColumn, Offset3D apart)
+// and the second Y axis scaled by Y2Data. Plain, written from the callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -88,26 +88,6 @@ namespace MindFusion.Charting.WinForms
 				g.DrawPolygon(edge, top);
 				g.DrawPolygon(edge, side);
 			}
-		}
-
-		protected override bool ValueGrid(bool horizontal)
-		{
-			return base.ValueGrid(horizontal) && GridWidth <= 0;
-		}
-
-		/// <summary>Grid lines GridWidth pixels apart across the value axis, for the grid types the
-		/// value grid would have.</summary>
-		void PaintGridLines(Graphics g, RectangleF plot)
-		{
-			if (GridWidth <= 0 || !base.ValueGrid(Horizontal))
-				return;
-			using (var p = GdiPen(GridPen, Color.LightGray))
-				if (Horizontal)
-					for (float x = plot.Left + GridWidth; x < plot.Right; x += GridWidth)
-						g.DrawLine(p, x, plot.Top, x, plot.Bottom);
-				else
-					for (float y = plot.Bottom - GridWidth; y > plot.Top; y -= GridWidth)
-						g.DrawLine(p, plot.Left, y, plot.Right, y);
 		}
 
 		/// <summary>The second Y axis at the plot's right, its range from Y2Data, with its labels and title.</summary>

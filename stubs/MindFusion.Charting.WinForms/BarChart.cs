@@ -102,7 +102,6 @@ namespace MindFusion.Charting.WinForms
 				categories = Enumerable.Range(0, count).Select(i => LabelAt(YLabels, 0, i)).ToList();
 			RectangleF plot = PaintAxes(g, area, min, max, categories, Horizontal,
 				Horizontal ? XAxisSettings : YAxisSettings, Horizontal ? YAxisSettings : XAxisSettings);
-			PaintGridLines(g, plot);
 			PaintY2Axis(g, area, plot);
 			lastBars = LayoutBars(plot, series, min, max);
 			Font font = LabelFont ?? new Font(FontName, 8);
