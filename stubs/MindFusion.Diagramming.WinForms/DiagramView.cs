@@ -222,8 +222,7 @@ namespace MindFusion.Diagramming.WinForms
 		{
 			g.SmoothingMode = SmoothingMode;
 			g.TextRenderingHint = TextRenderingHint;
-			g.PageUnit = Painter.ToGraphicsUnit(diagram.MeasureUnit);
-			g.PageScale = zoom / 100 * (diagram.MeasureUnit == MeasureUnit.Pixel ? 1 : 96 / g.DpiX);
+			g.ScaleTransform(PixelsPerUnit, PixelsPerUnit);
 			g.TranslateTransform(-scrollX, -scrollY);
 		}
 
@@ -432,11 +431,9 @@ namespace MindFusion.Diagramming.WinForms
 				RectangleF b = diagram.Bounds;
 				Rectangle m = e.MarginBounds;
 				Graphics g = e.Graphics;
-				g.PageUnit = GraphicsUnit.Display;
-				float units = Painter.UnitsPerInch(diagram.MeasureUnit) / 100;
-				float k = Math.Min(m.Width * units / b.Width, m.Height * units / b.Height);
+				float k = Math.Min(m.Width / b.Width, m.Height / b.Height);
 				g.TranslateTransform(m.X, m.Y);
-				g.ScaleTransform(k / units, k / units);
+				g.ScaleTransform(k, k);
 				g.TranslateTransform(-b.X, -b.Y);
 				g.SmoothingMode = SmoothingMode;
 				Painter.DrawDiagram(g, diagram, b, true);

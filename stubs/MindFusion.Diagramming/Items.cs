@@ -83,15 +83,16 @@ namespace MindFusion.Diagramming
 		{
 			get
 			{
-				if (font != null) return font;
+				MeasureUnit unit = Parent != null ? Parent.MeasureUnit : MeasureUnit.Millimeter;
+				if (font != null) return Painter.WorldFont(font, unit);
 				Style s = GetStyle();
 				Style t = Parent != null && Parent.Theme != null ? ThemeStyle(Parent.Theme) : null;
 				DiagramStyle d = Parent != null ? Parent.DiagramStyle : new DiagramStyle();
 				string family = s?.FontFamily ?? t?.FontFamily ?? d.FontFamily ?? "Microsoft Sans Serif";
 				float size = s != null && s.FontSize > 0 ? s.FontSize : t != null && t.FontSize > 0 ? t.FontSize : d.FontSize > 0 ? d.FontSize : 3;
-				GraphicsUnit unit = s != null && s.FontSize > 0 ? s.FontUnit : d.FontUnit;
+				GraphicsUnit fu = s != null && s.FontSize > 0 ? s.FontUnit : d.FontUnit;
 				FontStyle fs = s != null && s.FontStyle.HasValue ? s.FontStyle.Value : d.FontStyle ?? FontStyle.Regular;
-				return Painter.GetFont(family, size, fs, unit);
+				return Painter.WorldFont(Painter.GetFont(family, size, fs, fu), unit);
 			}
 		}
 

@@ -27,17 +27,28 @@ namespace MindFusion.Diagramming
 			return f;
 		}
 
-		internal static GraphicsUnit ToGraphicsUnit(MeasureUnit unit)
+		/// <summary>The unit of the diagram being painted; drawing uses world units only, since
+		/// libgdiplus ignores page units for text and gradients.</summary>
+		[ThreadStatic] internal static MeasureUnit Unit;
+
+		static float InchesPer(GraphicsUnit unit)
 		{
 			switch (unit)
 			{
-				case MeasureUnit.Pixel: return GraphicsUnit.Pixel;
-				case MeasureUnit.Inch: return GraphicsUnit.Inch;
-				case MeasureUnit.Point: return GraphicsUnit.Point;
-				case MeasureUnit.Document: return GraphicsUnit.Document;
-				case MeasureUnit.Display: return GraphicsUnit.Display;
-				default: return GraphicsUnit.Millimeter;
+				case GraphicsUnit.Point: return 1 / 72f;
+				case GraphicsUnit.Millimeter: return 1 / 25.4f;
+				case GraphicsUnit.Inch: return 1;
+				case GraphicsUnit.Document: return 1 / 300f;
+				case GraphicsUnit.Display: return 1 / 100f;
+				default: return 1 / 96f;
 			}
+		}
+
+		/// <summary>The same font sized in the diagram's units, for drawing under a world transform.</summary>
+		internal static Font WorldFont(Font f, MeasureUnit unit)
+		{
+			if (f == null || f.Unit == GraphicsUnit.World) return f;
+			return GetFont(f.FontFamily.Name, f.Size * InchesPer(f.Unit) * UnitsPerInch(unit), f.Style, GraphicsUnit.World);
 		}
 
 		/// <summary>Units per inch of a measure unit (pixels counted at 96 per inch).</summary>
@@ -70,6 +81,7 @@ namespace MindFusion.Diagramming
 		internal static void DrawText(Graphics g, string text, Font font, Brush brush, RectangleF r, StringFormat format)
 		{
 			if (string.IsNullOrEmpty(text) || r.Width <= 0 || r.Height <= 0) return;
+			font = WorldFont(font, Unit);
 			using (System.Drawing.Brush b = brush.CreateGdiBrush(r)) g.DrawString(text, font, b, r, format);
 		}
 
@@ -91,11 +103,7 @@ namespace MindFusion.Diagramming
 		internal static void DrawImage(Graphics g, Image image, RectangleF r, ImageAlign align)
 		{
 			if (image == null || r.Width <= 0 || r.Height <= 0) return;
-			float uw = image.Width / Math.Max(1f, image.HorizontalResolution) * 25.4f, uh = image.Height / Math.Max(1f, image.VerticalResolution) * 25.4f;
-			if (g.PageUnit != GraphicsUnit.Millimeter)
-			{
-				uw = image.Width; uh = image.Height;
-			}
+			float uw = PixelsToUnits(image.Width, image.HorizontalResolution, Unit), uh = PixelsToUnits(image.Height, image.VerticalResolution, Unit);
 			RectangleF d;
 			switch (align)
 			{
@@ -198,6 +206,7 @@ namespace MindFusion.Diagramming
 		internal static void DrawDiagram(Graphics g, Diagram d, RectangleF clip, bool print)
 		{
 			RectangleF b = d.Bounds;
+			Unit = d.MeasureUnit;
 			using (System.Drawing.Brush back = (d.Theme != null && d.Theme.BackBrush != null ? d.Theme.BackBrush : d.BackBrush ?? new MindFusion.Drawing.SolidBrush(Color.White)).CreateGdiBrush(b))
 				g.FillRectangle(back, b);
 			if (d.BackgroundImage != null) DrawImage(g, d.BackgroundImage, b, ImageAlign.Center);

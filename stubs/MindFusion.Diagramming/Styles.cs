@@ -78,7 +78,7 @@ namespace MindFusion.Diagramming
 
 	public class DiagramStyle : Style
 	{
-		public DiagramStyle() { FontFamily = "Microsoft Sans Serif"; FontSize = 3; FontUnit = GraphicsUnit.Millimeter; }
+		public DiagramStyle() { FontFamily = "Microsoft Sans Serif"; FontSize = 10; FontUnit = GraphicsUnit.Point; }
 	}
 
 	/// <summary>Styles for each kind of item, applied to items that set no value of their own.</summary>
