@@ -436,6 +436,15 @@ namespace MindFusion.Charting.WinForms
 			return t != GridType.None && (t != GridType.Vertical || horizontal) && (t != GridType.Horizontal || !horizontal);
 		}
 
+		/// <summary>The value axis' marks and their texts: the ticks in the axis' format.</summary>
+		protected virtual List<KeyValuePair<double, string>> ValueTicks(AxisSettings axis, double min, double max)
+		{
+			var ticks = new List<KeyValuePair<double, string>>();
+			foreach (double v in Ticks(axis, min, max))
+				ticks.Add(new KeyValuePair<double, string>(v, axis.Format(v)));
+			return ticks;
+		}
+
 		/// <summary>Paints the plot area, grid and both axes with their labels; returns the plot
 		/// rectangle. <paramref name="categories"/> labels the category axis, which is X (or Y when
 		/// <paramref name="horizontal"/>).</summary>
@@ -451,10 +460,11 @@ namespace MindFusion.Charting.WinForms
 			using (var axisPen = GdiPen(AxisPen, System.Drawing.Color.Gray))
 			using (var labelBrush = GdiBrush(valueAxis.LabelBrush, System.Drawing.Color.Black, plot))
 			{
-				foreach (double v in Ticks(valueAxis, min, max))
+				foreach (var tick in ValueTicks(valueAxis, min, max))
 				{
+					double v = tick.Key;
 					float f = (float)((v - min) / (max - min));
-					string text = valueAxis.Format(v);
+					string text = tick.Value;
 					if (horizontal)
 					{
 						float x = plot.Left + f * plot.Width;
