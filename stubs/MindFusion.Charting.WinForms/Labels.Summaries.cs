@@ -98,6 +98,17 @@ namespace MindFusion.Charting.WinForms
 		public MindFusion.Drawing.Pen LabelBorderOutline { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }
 
 		public void RunWizard() { ChartWizard.Run(this, () => YData, d => YData = d); }
+
+		/// <summary>With Stacked, each series is drawn on top of the ones before it.</summary>
+		List<List<double>> StackedSeries(List<List<double>> series)
+		{
+			if (!Stacked)
+				return series;
+			var stacked = new List<List<double>>();
+			foreach (List<double> s in series)
+				stacked.Add(s.Select((v, i) => v + (stacked.Count == 0 || i >= stacked[stacked.Count - 1].Count ? 0 : stacked[stacked.Count - 1][i])).ToList());
+			return stacked;
+		}
 	}
 
 	public partial class PieChart

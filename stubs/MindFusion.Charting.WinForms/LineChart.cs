@@ -44,7 +44,7 @@ namespace MindFusion.Charting.WinForms
 		/// <summary>Places every point of every series inside the plot rectangle.</summary>
 		protected List<List<Point2>> Layout(RectangleF plot, out double xMin, out double xMax, out double yMin, out double yMax)
 		{
-			var ys = Series(YData);
+			var ys = StackedSeries(Series(YData));
 			var xs = Series(XData);
 			var sizes = Series(Y2Data);
 			Func<int, int, double> xAt = (s, i) =>

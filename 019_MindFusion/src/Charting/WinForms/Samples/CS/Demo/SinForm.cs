@@ -98,7 +98,7 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 			this.lineChart1.ChartPens = new MindFusion.Drawing.PenCollection("n:0/#FFDC143C/2/0/0//0/0/10/");
 			this.lineChart1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lineChart1.GridType = MindFusion.Charting.GridType.Crossed;
-			this.lineChart1.LineType = MindFusion.Charting.LineTypes.Curve;
+			this.lineChart1.LineType = MindFusion.Charting.LineTypes.Spline;
 			this.lineChart1.Name = "lineChart1";
 			this.lineChart1.Size = new System.Drawing.Size(592, 413);
 			this.lineChart1.TabIndex = 0;
