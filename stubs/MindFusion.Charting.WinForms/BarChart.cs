@@ -125,16 +125,16 @@ namespace MindFusion.Charting.WinForms
 				if (!string.IsNullOrEmpty(inner))
 				{
 					SizeF s = g.MeasureString(inner, font);
-					g.DrawString(inner, font, Brushes.Black, InnerLabelAt(bar.Bounds, s));
+					LabelBox.Draw(g, inner, font, InnerLabelAt(bar.Bounds, s), InnerLabelBorder, InnerLabelBackground, InnerLabelOutline);
 				}
 				string top = Label(TopLabelType, TopLabels, TopLabelFormat, bar, series);
 				if (!string.IsNullOrEmpty(top))
 				{
 					SizeF s = g.MeasureString(top, font);
 					if (Horizontal)
-						g.DrawString(top, font, Brushes.Black, bar.Bounds.Right + TopLabelOffset, bar.Bounds.Y + (bar.Bounds.Height - s.Height) / 2);
+						LabelBox.Draw(g, top, font, bar.Bounds.Right + TopLabelOffset, bar.Bounds.Y + (bar.Bounds.Height - s.Height) / 2, TopLabelBorder, TopLabelBackground, TopLabelOutline);
 					else
-						g.DrawString(top, font, Brushes.Black, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2, bar.Bounds.Y - s.Height - TopLabelOffset);
+						LabelBox.Draw(g, top, font, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2, bar.Bounds.Y - s.Height - TopLabelOffset, TopLabelBorder, TopLabelBackground, TopLabelOutline);
 				}
 			}
 		}

@@ -15,6 +15,51 @@ namespace MindFusion.Charting
 
 	public enum Summary { Avg, Sum, Min, Max }
 
+	/// <summary>Draws a chart label, in a box of the given border style (none, a rectangle, a double
+	/// rectangle or rounded corners) filled with its background.</summary>
+	public static class LabelBox
+	{
+		public static void Draw(Graphics g, string text, Font font, float x, float y, Border border,
+			MindFusion.Drawing.Brush background, MindFusion.Drawing.Pen outline)
+		{
+			SizeF size = g.MeasureString(text, font);
+			var r = new RectangleF(x - 2, y - 1, size.Width + 4, size.Height + 2);
+			if (border != Border.None)
+			{
+				using (var path = new System.Drawing.Drawing2D.GraphicsPath())
+				{
+					float d = border == Border.Rounded || border == Border.RoundedCorners ? Math.Min(8, r.Height) : 0;
+					if (d > 0)
+					{
+						path.AddArc(r.Left, r.Top, d, d, 180, 90);
+						path.AddArc(r.Right - d, r.Top, d, d, 270, 90);
+						path.AddArc(r.Right - d, r.Bottom - d, d, d, 0, 90);
+						path.AddArc(r.Left, r.Bottom - d, d, d, 90, 90);
+						path.CloseFigure();
+					}
+					else
+						path.AddRectangle(r);
+					if (background != null)
+						using (var b = background.CreateGdiBrush(r))
+							g.FillPath(b, path);
+					using (var p = outline != null ? outline.CreateGdiPen() : new System.Drawing.Pen(Color.DimGray))
+					{
+						g.DrawPath(p, path);
+						if (border == Border.Double)
+							g.DrawRectangle(p, r.X - 2, r.Y - 2, r.Width + 4, r.Height + 4);
+					}
+				}
+			}
+			g.DrawString(text, font, Brushes.Black, x, y);
+		}
+
+		public static void Draw(Graphics g, string text, Font font, PointF at, Border border,
+			MindFusion.Drawing.Brush background, MindFusion.Drawing.Pen outline)
+		{
+			Draw(g, text, font, at.X, at.Y, border, background, outline);
+		}
+	}
+
 	/// <summary>The summary values of a bar chart, e.g. Summary.Avg.</summary>
 	public class SummaryCollection : ArrayList
 	{

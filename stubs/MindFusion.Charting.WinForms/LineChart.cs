@@ -132,7 +132,7 @@ namespace MindFusion.Charting.WinForms
 					if (!string.IsNullOrEmpty(label))
 					{
 						SizeF size = g.MeasureString(label, font);
-						g.DrawString(label, font, Brushes.Black, p.Center.X - size.Width / 2, p.Center.Y - p.Radius - size.Height);
+						LabelBox.Draw(g, label, font, p.Center.X - size.Width / 2, p.Center.Y - p.Radius - size.Height, LabelBorder, LabelBorderBackground, LabelBorderOutline);
 					}
 				}
 			}

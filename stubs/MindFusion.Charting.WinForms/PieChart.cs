@@ -99,8 +99,8 @@ namespace MindFusion.Charting.WinForms
 				{
 					float d = r.Width / 2 * InnerLabelPosition / 100;
 					SizeF size = g.MeasureString(inner, font);
-					g.DrawString(inner, font, Brushes.Black, c.X + (float)Math.Cos(mid) * d - size.Width / 2,
-						c.Y + (float)Math.Sin(mid) * d - size.Height / 2);
+					LabelBox.Draw(g, inner, font, c.X + (float)Math.Cos(mid) * d - size.Width / 2,
+						c.Y + (float)Math.Sin(mid) * d - size.Height / 2, InnerLabelBorder, InnerLabelBackground, null);
 				}
 				string outer = Label(OuterLabelType, OuterLabels, OuterLabelFormat, i, values[i], total);
 				if (!string.IsNullOrEmpty(outer))
@@ -108,7 +108,7 @@ namespace MindFusion.Charting.WinForms
 					float d = r.Width / 2 + PointerLength + 4;
 					SizeF size = g.MeasureString(outer, font);
 					float x = c.X + (float)Math.Cos(mid) * d, y = c.Y + (float)Math.Sin(mid) * d;
-					g.DrawString(outer, font, Brushes.Black, Math.Cos(mid) < 0 ? x - size.Width : x, y - size.Height / 2);
+					LabelBox.Draw(g, outer, font, Math.Cos(mid) < 0 ? x - size.Width : x, y - size.Height / 2, OuterLabelBorder, OuterLabelBackground, null);
 				}
 			}
 			if (PieType == PieType.Ring)

@@ -94,8 +94,8 @@ namespace MindFusion.Charting.WinForms
 					if (!string.IsNullOrEmpty(label))
 					{
 						SizeF size = g.MeasureString(label, font);
-						g.DrawString(label, font, Brushes.Black, end.X + (end.X < c.X - 1 ? -size.Width : end.X > c.X + 1 ? 0 : -size.Width / 2),
-							end.Y + (end.Y < c.Y ? -size.Height : 0));
+						LabelBox.Draw(g, label, font, end.X + (end.X < c.X - 1 ? -size.Width : end.X > c.X + 1 ? 0 : -size.Width / 2),
+							end.Y + (end.Y < c.Y ? -size.Height : 0), OuterLabelBorder, OuterLabelBackground, null);
 					}
 				}
 			}
