@@ -233,9 +233,8 @@ namespace MindFusion.Diagramming.WinForms
 			if (Behavior == Behavior.DoNothing) { op = Op.None; return; }
 			if (node != null)
 			{
-				bool modify = node.Selected || ModificationStart == ModificationStart.AutoHandles || !DrawsLinks;
-				if (DrawsLinks && !(node.Selected && !node.Locked) && !(node is ContainerNode && !DrawsLinks)) { op = Op.CreateLink; return; }
-				if (modify && !node.Locked && (node.EnabledHandles & AdjustmentHandles.Move) != 0)
+				if (DrawsLinks && !node.Selected) { op = Op.CreateLink; return; }
+				if (!node.Locked && (node.EnabledHandles & AdjustmentHandles.Move) != 0)
 				{
 					if (!node.Selected) { diagram.Selection.Clear(); diagram.Selection.AddItem(node); }
 					Begin(Op.Move, node);

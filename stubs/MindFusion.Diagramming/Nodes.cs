@@ -164,11 +164,8 @@ namespace MindFusion.Diagramming
 			control = (Control)Activator.CreateInstance(t);
 			string text = element.GetAttribute("ControlText");
 			if (text.Length > 0) control.Text = text;
-			if (context.LoadControl != null)
-			{
-				string data = element.GetAttribute("ControlData");
-				context.LoadControl(this, data.Length > 0 ? Convert.FromBase64String(data) : new byte[0]);
-			}
+			if (context.LoadControl != null && element.HasAttribute("ControlData"))
+				context.LoadControl(this, Convert.FromBase64String(element.GetAttribute("ControlData")));
 		}
 	}
 
