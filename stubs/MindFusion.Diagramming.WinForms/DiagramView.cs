@@ -447,7 +447,7 @@ namespace MindFusion.Diagramming.WinForms
 
 		public void PrintPreviewEx()
 		{
-			using (var dlg = new PrintPreviewDialog { Document = CreatePrintDocument(), Width = 800, Height = 600 })
+			using (var dlg = new PrintPreviewDialog { Document = CreatePrintDocument(), Width = 800, Height = 600, Text = PrintOptions.DocumentName })
 				dlg.ShowDialog(FindForm());
 		}
 	}

@@ -65,7 +65,8 @@ namespace MindFusion.Diagramming
 			return v;
 		}
 
-		public virtual Brush EffectiveBrush { get { return brush ?? Lookup(s => s.Brush) ?? new MindFusion.Drawing.SolidBrush(Color.LightSteelBlue); } }
+		public virtual Brush EffectiveBrush { get { return brush ?? Lookup(s => s.Brush) ?? new MindFusion.Drawing.SolidBrush(DefaultColor); } }
+		internal virtual Color DefaultColor { get { return Color.LightSteelBlue; } }
 		public virtual Brush EffectiveTextBrush { get { return textBrush ?? Lookup(s => s.TextBrush) ?? new MindFusion.Drawing.SolidBrush(Color.Black); } }
 		public virtual Brush EffectiveShadowBrush { get { return shadowBrush ?? Lookup(s => s.ShadowBrush) ?? new MindFusion.Drawing.SolidBrush(Color.FromArgb(60, Color.Black)); } }
 		public virtual Pen EffectivePen

@@ -29,6 +29,7 @@ namespace MindFusion.Diagramming
 		public DiagramNodeCollection Children { get { return new DiagramNodeCollection(children); } }
 
 		internal override Style GetStyle() { return Style; }
+		internal override Color DefaultColor { get { return Color.FromArgb(245, 245, 245); } }
 		internal override Style ThemeStyle(Theme theme) { return theme.ContainerNodeStyle; }
 
 		public bool Add(DiagramNode node)
@@ -206,6 +207,7 @@ namespace MindFusion.Diagramming
 		public Image CaptionImage { get; set; }
 		public bool EnableStyledText { get; set; }
 		public TreeViewItemCollection RootItems { get; private set; }
+		internal override Color DefaultColor { get { return Color.White; } }
 
 		IEnumerable<KeyValuePair<TreeViewItem, int>> Visible(IList<TreeViewItem> items, int level)
 		{

@@ -89,6 +89,7 @@ namespace MindFusion.Diagramming
 		public Cell this[int column, int row] { get { return cells[row][column]; } }
 
 		internal override Style GetStyle() { return Style; }
+		internal override Color DefaultColor { get { return Color.White; } }
 		internal override Style ThemeStyle(Theme theme) { return theme.TableNodeStyle; }
 		internal override Style DiagramDefaultStyle(Diagram d) { return d.TableNodeStyle; }
 
