@@ -137,7 +137,7 @@ namespace MindFusion.Tests
 		}
 
 		[Fact]
-		public void TheSourceCodeTabShowsTheCodePanel()
+		public void EachTabIsClickableWhereItIsDrawnAndSourceCodeShowsTheCodePanel()
 		{
 			WithData(() =>
 			{
@@ -145,17 +145,18 @@ namespace MindFusion.Tests
 				form.Show();
 				Ui.Pump();
 				var tab = Field<TabList>(form, "_tab");
-				Ui.PointWhere(tab, (x, y) => ClickSelects(tab, x, y));
+				int edge;
+				using (var g = tab.CreateGraphics())
+					edge = 2 + 4 + (int)(g.MeasureString(((TabButton)tab.Buttons[0]).Text, tab.Font, 1000).Width * 1.1) + tab.ImageList.ImageSize.Width + 4;
+				Ui.Mouse(tab, "MouseDown", MouseButtons.Left, edge - 2, 4);
+				Assert.Equal(0, tab.SelectedIndex);
+				Assert.True(Field<Panel>(form, "_panelDiagram").Visible);
+				Ui.Mouse(tab, "MouseDown", MouseButtons.Left, edge + 2, 4);
+				Assert.Equal(1, tab.SelectedIndex);
 				Assert.False(Field<Panel>(form, "_panelDiagram").Visible);
 				Assert.True(Field<Panel>(form, "_panelCode").Visible);
 				form.Close();
 			});
-		}
-
-		static bool ClickSelects(TabList tab, int x, int y)
-		{
-			Ui.Mouse(tab, "MouseDown", MouseButtons.Left, x, y);
-			return tab.SelectedIndex == 1;
 		}
 	}
 }

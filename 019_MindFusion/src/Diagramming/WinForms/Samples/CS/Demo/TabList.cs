@@ -156,7 +156,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 
 			if(imageList != null)
 			{
-				posY = Math.Max(posY, imageList.ImageSize.Height);
+				posY = Math.Max(posY, imageList.ImageSize.Height + 2);
 			}
 
 			int count = 0;
@@ -165,7 +165,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 				int tabSize = (int)(g.MeasureString(button.Text, Font, 1000).Width * 1.1);
 				if(button.ImageIndex != -1 && imageList != null && button.ImageIndex < imageList.Images.Count)
 				{
-					tabSize += imageList.ImageSize.Width + 2;
+					tabSize += imageList.ImageSize.Width + 4;
 				}
 
 				RectangleF tabButton = new RectangleF(posX, rect.Top + 2, tabSize + 4, posY - 2);
