@@ -1,8 +1,9 @@
 // Stand-in for the component library's DiagramView mouse and keyboard handling, plain: the
 // Behavior decides what a drag on empty space draws (shape, table, control or container node,
 // or a selection rectangle) and what a drag from a node does (draw a link or move it); handles of
-// the selected node resize it; clicks and double clicks raise the diagram's events with the
-// point in diagram units; Delete removes the selection; in-place editing uses a text box.
+// the selected node resize it and its round handle turns it (AdjustmentHandles.Rotate); clicks
+// and double clicks raise the diagram's events with the point in diagram units; Delete removes
+// the selection; in-place editing uses a text box.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -55,11 +56,12 @@ namespace MindFusion.Diagramming.WinForms
 			}
 		}
 
-		/// <summary>0-7: the resize handles of the node's frame, clockwise from the top-left; -1 none.</summary>
+		/// <summary>0-7: the resize handles of the node's frame, clockwise from the top-left; 8: the
+		/// rotation handle above it; -1 none.</summary>
 		int HandleAt(DiagramNode node, PointF p)
 		{
 			if (node == null || node.Locked || !node.Selected) return -1;
-			PointF[] h = Handles(node.Bounds);
+			PointF[] h = Handles(node.Bounds, HandleSize);
 			float s = HandleSize;
 			for (int i = 0; i < h.Length; i++)
 				if (Math.Abs(p.X - h[i].X) <= s && Math.Abs(p.Y - h[i].Y) <= s && (node.EnabledHandles & HandleFlag(i)) != 0) return i;
@@ -69,14 +71,14 @@ namespace MindFusion.Diagramming.WinForms
 		static AdjustmentHandles HandleFlag(int i)
 		{
 			AdjustmentHandles[] f = { AdjustmentHandles.ResizeTopLeft, AdjustmentHandles.ResizeTopCenter, AdjustmentHandles.ResizeTopRight, AdjustmentHandles.ResizeMiddleRight,
-				AdjustmentHandles.ResizeBottomRight, AdjustmentHandles.ResizeBottomCenter, AdjustmentHandles.ResizeBottomLeft, AdjustmentHandles.ResizeMiddleLeft };
+				AdjustmentHandles.ResizeBottomRight, AdjustmentHandles.ResizeBottomCenter, AdjustmentHandles.ResizeBottomLeft, AdjustmentHandles.ResizeMiddleLeft, AdjustmentHandles.Rotate };
 			return f[i];
 		}
 
-		static PointF[] Handles(RectangleF r)
+		static PointF[] Handles(RectangleF r, float s)
 		{
 			float cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2;
-			return new[] { r.Location, new PointF(cx, r.Y), new PointF(r.Right, r.Y), new PointF(r.Right, cy), new PointF(r.Right, r.Bottom), new PointF(cx, r.Bottom), new PointF(r.X, r.Bottom), new PointF(r.X, cy) };
+			return new[] { r.Location, new PointF(cx, r.Y), new PointF(r.Right, r.Y), new PointF(r.Right, cy), new PointF(r.Right, r.Bottom), new PointF(cx, r.Bottom), new PointF(r.X, r.Bottom), new PointF(r.X, cy), new PointF(cx, r.Y - 3 * s) };
 		}
 
 		RectangleF ExpandButton(DiagramNode n) { float s = 8 / PixelsPerUnit; return new RectangleF(n.Bounds.Right - s, n.Bounds.Bottom - s, s, s); }
@@ -96,14 +98,14 @@ namespace MindFusion.Diagramming.WinForms
 						if (!node.Visible || node.Locked && !diagram.ShowDisabledHandles) continue;
 						using (var dash = new Pen(Color.Gray, 0) { DashStyle = DashStyle.Dash }) g.DrawRectangle(dash, node.Bounds.X, node.Bounds.Y, node.Bounds.Width, node.Bounds.Height);
 						if (node.HandlesStyle == HandlesStyle.MoveOnly) continue;
-						PointF[] h = Handles(node.Bounds);
+						PointF[] h = Handles(node.Bounds, s);
 						for (int i = 0; i < h.Length; i++)
 						{
-							if ((node.EnabledHandles & HandleFlag(i)) == 0 && !diagram.ShowDisabledHandles) continue;
+							if ((node.EnabledHandles & HandleFlag(i)) == 0 && (i == 8 || !diagram.ShowDisabledHandles)) continue;
 							var r = new RectangleF(h[i].X - s / 2, h[i].Y - s / 2, s, s);
 							fill.Color = node == diagram.ActiveItem ? Color.White : Color.LightGray;
 							g.FillRectangle(fill, r);
-							g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
+							if (i == 8) g.DrawEllipse(pen, r); else g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
 						}
 					}
 					var link = item as DiagramLink;
@@ -200,6 +202,11 @@ namespace MindFusion.Diagramming.WinForms
 					{
 						var node = (DiagramNode)diagram.ActiveItem;
 						RectangleF r = startBounds;
+						if (handle == 8)
+						{
+							node.RotationAngle = (float)(Math.Atan2(p.Y - r.Y - r.Height / 2, p.X - r.X - r.Width / 2) * 180 / Math.PI + 90);
+							break;
+						}
 						float dx = p.X - downDoc.X, dy = p.Y - downDoc.Y, l = r.Left, t = r.Top, rt = r.Right, b = r.Bottom;
 						if (handle == 0 || handle == 6 || handle == 7) l += dx;
 						if (handle == 2 || handle == 3 || handle == 4) rt += dx;

@@ -164,7 +164,8 @@ namespace MindFusion.Diagramming
 		public bool Transparent { get { return transparent; } set { transparent = value; Repaint(); } }
 		public float RotationAngle { get { return rotation; } set { rotation = value; Repaint(); } }
 		public Group MasterGroup { get; internal set; }
-		public AdjustmentHandles EnabledHandles { get; set; } = AdjustmentHandles.All;
+		public AdjustmentHandles EnabledHandles { get; set; } = DefaultHandles;
+		internal const AdjustmentHandles DefaultHandles = AdjustmentHandles.All & ~AdjustmentHandles.Rotate;
 		public HandlesStyle HandlesStyle { get; set; }
 		public AnchorPattern AnchorPattern { get; set; }
 		public bool Obstacle { get; set; } = true;
@@ -296,7 +297,7 @@ namespace MindFusion.Diagramming
 			element.SetAttribute("Bounds", XmlPersistContext.FormatRect(bounds));
 			if (transparent) element.SetAttribute("Transparent", "true");
 			if (rotation != 0) element.SetAttribute("Rotation", XmlPersistContext.F(rotation));
-			if (EnabledHandles != AdjustmentHandles.All) element.SetAttribute("EnabledHandles", ((int)EnabledHandles).ToString());
+			if (EnabledHandles != DefaultHandles) element.SetAttribute("EnabledHandles", ((int)EnabledHandles).ToString());
 			if (HandlesStyle != HandlesStyle.SquareHandles) element.SetAttribute("HandlesStyle", HandlesStyle.ToString());
 			if (Expandable) element.SetAttribute("Expandable", "true");
 			if (!expanded) element.SetAttribute("Expanded", "false");
@@ -309,7 +310,7 @@ namespace MindFusion.Diagramming
 			bounds = XmlPersistContext.ParseRect(element.GetAttribute("Bounds"));
 			transparent = element.GetAttribute("Transparent") == "true";
 			rotation = context.ReadFloat(element, "Rotation", 0);
-			EnabledHandles = (AdjustmentHandles)(int)context.ReadFloat(element, "EnabledHandles", (int)AdjustmentHandles.All);
+			EnabledHandles = (AdjustmentHandles)(int)context.ReadFloat(element, "EnabledHandles", (int)DefaultHandles);
 			HandlesStyle = context.ReadEnum(element, "HandlesStyle", HandlesStyle.SquareHandles);
 			Expandable = element.GetAttribute("Expandable") == "true";
 			expanded = element.GetAttribute("Expanded") != "false";
