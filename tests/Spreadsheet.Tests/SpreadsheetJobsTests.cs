@@ -52,7 +52,11 @@ namespace MindFusion.Tests
 
 		Worksheet Sheet { get { return view.ActiveWorksheet; } }
 
-		/// <summary>Starts the demo as Program does and runs the test on it.</summary>
+		readonly HashSet<Form> claimed = new HashSet<Form>();
+		readonly List<string> unexpected = new List<string>();
+
+		/// <summary>Starts the demo as Program does and runs the test on it; a modal window that no step
+		/// answers is closed after a few seconds and fails the test.</summary>
 		void Demo(Action test)
 		{
 			Ui.Run(() =>
@@ -62,8 +66,25 @@ namespace MindFusion.Tests
 				form.Show();
 				Ui.Pump(200);
 				view = F<WorkbookView>("wbview");
+				var since = new Dictionary<Form, DateTime>();
+				var guard = new Timer { Interval = 200 };
+				guard.Tick += (s, e) =>
+				{
+					foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !claimed.Contains(f)).ToList())
+					{
+						if (!since.ContainsKey(f)) since[f] = DateTime.Now;
+						else if ((DateTime.Now - since[f]).TotalSeconds > 4)
+						{
+							unexpected.Add(f.GetType().Name + " '" + f.Text + "': " + Texts(f));
+							claimed.Add(f);
+							f.DialogResult = DialogResult.Cancel;
+						}
+					}
+				};
+				guard.Start();
 				try { test(); }
-				finally { form.Close(); form.Dispose(); }
+				finally { guard.Dispose(); form.Close(); form.Dispose(); }
+				Assert.Empty(unexpected);
 			});
 		}
 
@@ -132,33 +153,22 @@ namespace MindFusion.Tests
 
 		/// <summary>Runs the action, answering the modal windows it opens in order: each step waits for a
 		/// visible window whose type is named (or whose title is) the given name and acts on it.</summary>
-		static void Answering(Action action, params object[] steps)
+		void Answering(Action action, params object[] steps)
 		{
 			var queue = new Queue<Tuple<string, Action<Form>>>();
 			for (int i = 0; i < steps.Length; i += 2) queue.Enqueue(Tuple.Create((string)steps[i], (Action<Form>)steps[i + 1]));
-			var seen = new HashSet<Form>();
 			var errors = new List<string>();
 			var timer = new Timer { Interval = 60 };
-			int idle = 0;
 			timer.Tick += (s, e) =>
 			{
-				var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !seen.Contains(f)).ToList();
-				var f2 = queue.Count == 0 ? null : open.LastOrDefault(f => f.GetType().Name == queue.Peek().Item1 || f.Text == queue.Peek().Item1);
-				if (f2 == null)
-				{
-					if (open.Count > 0 && ++idle > 40)
-					{
-						errors.Add("unexpected " + open[0].GetType().Name + " '" + open[0].Text + "': " + Texts(open[0]));
-						seen.Add(open[0]);
-						open[0].DialogResult = DialogResult.Cancel;
-					}
-					return;
-				}
-				idle = 0;
-				seen.Add(f2);
+				if (queue.Count == 0) return;
+				var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && !claimed.Contains(x) &&
+					(x.GetType().Name == queue.Peek().Item1 || x.Text == queue.Peek().Item1));
+				if (f == null) return;
+				claimed.Add(f);
 				var step = queue.Dequeue();
-				try { step.Item2(f2); }
-				catch (Exception ex) { errors.Add(step.Item1 + ": " + ex); if (f2.Visible) f2.DialogResult = DialogResult.Cancel; }
+				try { step.Item2(f); }
+				catch (Exception ex) { errors.Add(step.Item1 + ": " + ex); if (f.Visible) f.DialogResult = DialogResult.Cancel; }
 			};
 			timer.Start();
 			try { action(); Ui.Pump(100); }

@@ -508,7 +508,7 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
 		/// </summary>
 		private void OnLineStyleChanged(object sender, EventArgs e)
         {
-            if (wbview.Selection.Objects.Count == 0) 
+            if (wbview.Selection.Objects.Count == 0 || ignoreChanges) 
                 return;
 
 			using (workbook.StartChangeOperation(ActiveSheet))
@@ -533,7 +533,7 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
         /// </summary>
         private void OnLineSizeChanged(object sender, EventArgs e)
         {
-            if (wbview.Selection.Objects.Count == 0) 
+            if (wbview.Selection.Objects.Count == 0 || ignoreChanges) 
                 return;
 
             using (workbook.StartChangeOperation(ActiveSheet))
@@ -591,8 +591,8 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
                 objectAnchorToCellToolStripMenuItem.Checked = !objectAnchorToPageToolStripMenuItem.Checked;
             }
 
-            // The anchor follows the item that was clicked, not its new Checked state.
-            ObjectAnchor anchor = sender == objectAnchorToCellToolStripMenuItem ? ObjectAnchor.ToCell : ObjectAnchor.ToPage;
+            // The anchor follows the new Checked state, so it matches the check marks.
+            ObjectAnchor anchor = objectAnchorToCellToolStripMenuItem.Checked ? ObjectAnchor.ToCell : ObjectAnchor.ToPage;
 
             using (workbook.StartChangeOperation(ActiveSheet))
             {
