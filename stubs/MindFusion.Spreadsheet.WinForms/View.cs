@@ -1,8 +1,7 @@
 // Stand-in for the component library's WorkbookView (plain, written from the callers): shows the
 // active sheet of a workbook as a grid with headers, sheet tabs and a formula bar; keeps an active
 // cell, a selected range and selected objects per sheet, and raises the events the callers wire.
-// Painting is in ViewPaint.cs, mouse, keys and in-place editing in ViewInput.cs. Frozen panes are
-// kept by the sheet but not painted separately (plain).
+// Painting (with frozen panes) is in ViewPaint.cs, mouse, keys and in-place editing in ViewInput.cs.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -213,14 +212,16 @@ namespace MindFusion.Spreadsheet
 			var st = State;
 			var area = CellsArea;
 			float z = Zoom;
-			if (cell.Row < st.ScrollRow) st.ScrollRow = cell.Row;
+			if (cell.Row < FrozenRows) { }
+			else if (cell.Row < FirstRow) st.ScrollRow = cell.Row;
 			else
-				while (st.ScrollRow < cell.Row && (active.Rows.Offset(cell.Row + 1) - active.Rows.Offset(st.ScrollRow)) * z > area.Height)
-					st.ScrollRow++;
-			if (cell.Column < st.ScrollCol) st.ScrollCol = cell.Column;
+				while (FirstRow < cell.Row && (active.Rows.Offset(cell.Row + 1) - active.Rows.Offset(FirstRow) + Frozen.Height) * z > area.Height)
+					st.ScrollRow = FirstRow + 1;
+			if (cell.Column < FrozenCols) { }
+			else if (cell.Column < FirstCol) st.ScrollCol = cell.Column;
 			else
-				while (st.ScrollCol < cell.Column && (active.Columns.Offset(cell.Column + 1) - active.Columns.Offset(st.ScrollCol)) * z > area.Width)
-					st.ScrollCol++;
+				while (FirstCol < cell.Column && (active.Columns.Offset(cell.Column + 1) - active.Columns.Offset(FirstCol) + Frozen.Width) * z > area.Width)
+					st.ScrollCol = FirstCol + 1;
 			UpdateBars();
 			Invalidate();
 		}

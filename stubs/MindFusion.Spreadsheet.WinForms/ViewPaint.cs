@@ -1,6 +1,7 @@
 // Stand-in for the component library's WorkbookView painting (plain): gridlines, cell backgrounds,
 // text (formatted, aligned, wrapped or running over empty neighbours), borders, merged areas,
-// comment marks, the filter range's drop-down buttons, the selection, pictures, charts and comment boxes, headers and sheet tabs.
+// comment marks, the filter range's drop-down buttons, the selection, pictures, charts and comment boxes, headers and sheet tabs;
+// frozen columns and rows stay in their panes while the rest scrolls.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -44,22 +45,39 @@ namespace MindFusion.Spreadsheet
 			return new RectangleF(x, y, s.Columns.Offset(m.R + 1) - x, s.Rows.Offset(m.B + 1) - y);
 		}
 
-		/// <summary>Sheet pixels at 100% of the top-left visible corner.</summary>
-		PointF Origin { get { var st = State; return new PointF(active.Columns.Offset(st.ScrollCol), active.Rows.Offset(st.ScrollRow)); } }
+		/// <summary>The frozen columns and rows of the active sheet, shown before the scrolled ones.</summary>
+		int FrozenCols { get { return Math.Max(0, Math.Min(active.FrozenColumnCount, Worksheet.MaxColumns - 1)); } }
+
+		int FrozenRows { get { return Math.Max(0, Math.Min(active.FrozenRowCount, Worksheet.MaxRows - 1)); } }
+
+		/// <summary>The first scrolled column and row, after the frozen ones.</summary>
+		int FirstCol { get { return Math.Max(State.ScrollCol, FrozenCols); } }
+
+		int FirstRow { get { return Math.Max(State.ScrollRow, FrozenRows); } }
+
+		/// <summary>Sheet pixels at 100% of the top-left corner of the scrolled pane.</summary>
+		PointF Origin { get { return new PointF(active.Columns.Offset(FirstCol), active.Rows.Offset(FirstRow)); } }
+
+		/// <summary>Width and height at 100% of the frozen panes.</summary>
+		SizeF Frozen { get { return new SizeF(active.Columns.Offset(FrozenCols), active.Rows.Offset(FrozenRows)); } }
 
 		internal PointF ToSheet(Point p)
 		{
 			var a = CellsArea;
 			var o = Origin;
-			return new PointF((p.X - a.X) / Zoom + o.X, (p.Y - a.Y) / Zoom + o.Y);
+			var f = Frozen;
+			float x = (p.X - a.X) / Zoom, y = (p.Y - a.Y) / Zoom;
+			return new PointF(x < f.Width ? x : x - f.Width + o.X, y < f.Height ? y : y - f.Height + o.Y);
 		}
+
+		float ScreenX(float x) { var f = Frozen; return CellsArea.X + (x < f.Width ? x : x - Origin.X + f.Width) * Zoom; }
+
+		float ScreenY(float y) { var f = Frozen; return CellsArea.Y + (y < f.Height ? y : y - Origin.Y + f.Height) * Zoom; }
 
 		internal Rectangle ToScreen(RectangleF r)
 		{
-			var a = CellsArea;
-			var o = Origin;
 			float z = Zoom;
-			return Rectangle.Round(new RectangleF(a.X + (r.X - o.X) * z, a.Y + (r.Y - o.Y) * z, r.Width * z, r.Height * z));
+			return Rectangle.Round(new RectangleF(ScreenX(r.X), ScreenY(r.Y), r.Width * z, r.Height * z));
 		}
 
 		/// <summary>Paints the view into another surface (printing, image export).</summary>
@@ -86,33 +104,55 @@ namespace MindFusion.Spreadsheet
 			var area = CellsArea;
 			float z = Zoom;
 			var o = Origin;
-			// visible columns and rows with their sheet offsets
+			var f = Frozen;
+			// visible columns and rows with their sheet offsets: the frozen ones, then the scrolled ones
 			var cols = new List<KeyValuePair<int, float>>();
-			for (int c = st.ScrollCol; c < Worksheet.MaxColumns; c++)
+			for (int c = 0; c < FrozenCols; c++) cols.Add(new KeyValuePair<int, float>(c, active.Columns.Offset(c)));
+			for (int c = FirstCol; c < Worksheet.MaxColumns; c++)
 			{
 				float x = active.Columns.Offset(c);
 				cols.Add(new KeyValuePair<int, float>(c, x));
-				if ((x - o.X) * z > area.Width) break;
+				if ((x - o.X + f.Width) * z > area.Width) break;
 			}
 			var rows = new List<KeyValuePair<int, float>>();
-			float y0 = active.Rows.Offset(st.ScrollRow);
-			for (int r = st.ScrollRow; r < Worksheet.MaxRows; r++)
+			for (int r = 0; r < FrozenRows; r++) rows.Add(new KeyValuePair<int, float>(r, active.Rows.Offset(r)));
+			float y0 = o.Y;
+			for (int r = FirstRow; r < Worksheet.MaxRows; r++)
 			{
 				rows.Add(new KeyValuePair<int, float>(r, y0));
-				if ((y0 - o.Y) * z > area.Height) break;
+				if ((y0 - o.Y + f.Height) * z > area.Height) break;
 				y0 += active.Rows.PixelSize(r);
 			}
+			foreach (var paneCols in new[] { cols.Take(FrozenCols).ToList(), cols.Skip(FrozenCols).ToList() })
+				foreach (var paneRows in new[] { rows.Take(FrozenRows).ToList(), rows.Skip(FrozenRows).ToList() })
+					if (paneCols.Count > 0 && paneRows.Count > 0) PaintPane(g, paneCols, paneRows);
+			if (FrozenRows > 0) g.DrawLine(Pens.DimGray, area.X, area.Y + f.Height * z, area.Right, area.Y + f.Height * z);
+			if (FrozenCols > 0) g.DrawLine(Pens.DimGray, area.X + f.Width * z, area.Y, area.X + f.Width * z, area.Bottom);
+			if (showHeaders) PaintHeaders(g, cols, rows, st.Sel);
+		}
+
+		/// <summary>Paints the cells, selection and objects of one pane (frozen or scrolled columns and rows).</summary>
+		void PaintPane(Graphics g, List<KeyValuePair<int, float>> cols, List<KeyValuePair<int, float>> rows)
+		{
+			var st = State;
+			var area = CellsArea;
+			float z = Zoom;
+			var o = new PointF(cols[0].Value, rows[0].Value);
+			float sx = ScreenX(o.X), sy = ScreenY(o.Y);
+			float ex = cols[0].Key < FrozenCols ? area.X + Frozen.Width * z : area.Right, ey = rows[0].Key < FrozenRows ? area.Y + Frozen.Height * z : area.Bottom;
 			var visible = new CellRect(cols[0].Key, rows[0].Key, cols[cols.Count - 1].Key, rows[rows.Count - 1].Key);
 			var state = g.Save();
-			g.SetClip(area);
-			g.TranslateTransform(area.X, area.Y);
+			g.SetClip(RectangleF.Intersect(area, new RectangleF(sx, sy, ex - sx, ey - sy)));
+			g.TranslateTransform(sx, sy);
 			g.ScaleTransform(z, z);
 			g.TranslateTransform(-o.X, -o.Y);
-			float right = cols[cols.Count - 1].Value, bottom = rows[rows.Count - 1].Value;
+			float right = active.Columns.Offset(visible.R + 1), bottom = active.Rows.Offset(visible.B + 1);
 			if (showGridLines)
 			{
 				foreach (var c in cols) g.DrawLine(Pens.Gainsboro, c.Value, o.Y, c.Value, bottom);
 				foreach (var r in rows) g.DrawLine(Pens.Gainsboro, o.X, r.Value, right, r.Value);
+				g.DrawLine(Pens.Gainsboro, right, o.Y, right, bottom);
+				g.DrawLine(Pens.Gainsboro, o.X, bottom, right, bottom);
 			}
 			// cells: merged areas in view, then the other cells
 			var owners = active.merges.Where(m => m.Intersects(visible)).Select(m => new Point(m.L, m.T)).ToList();
@@ -146,7 +186,6 @@ namespace MindFusion.Spreadsheet
 			}
 			PaintObjects(g);
 			g.Restore(state);
-			if (showHeaders) PaintHeaders(g, cols, rows, sel);
 		}
 
 		void PaintBackground(Graphics g, int c, int r)
@@ -282,7 +321,7 @@ namespace MindFusion.Spreadsheet
 			{
 				foreach (var c in cols)
 				{
-					var r = new RectangleF(area.X + (c.Value - o.X) * z, grid.Y, active.Columns.PixelSize(c.Key) * z, HeaderHeight);
+					var r = new RectangleF(ScreenX(c.Value), grid.Y, active.Columns.PixelSize(c.Key) * z, HeaderHeight);
 					if (r.Width <= 0 || r.Left > area.Right) continue;
 					if (c.Key >= sel.L && c.Key <= sel.R) g.FillRectangle(Brushes.LightSteelBlue, r);
 					g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width, r.Height);
@@ -290,7 +329,7 @@ namespace MindFusion.Spreadsheet
 				}
 				foreach (var row in rows)
 				{
-					var r = new RectangleF(grid.X, area.Y + (row.Value - o.Y) * z, HeaderWidth, active.Rows.PixelSize(row.Key) * z);
+					var r = new RectangleF(grid.X, ScreenY(row.Value), HeaderWidth, active.Rows.PixelSize(row.Key) * z);
 					if (r.Height <= 0 || r.Top > area.Bottom) continue;
 					if (row.Key >= sel.T && row.Key <= sel.B) g.FillRectangle(Brushes.LightSteelBlue, r);
 					g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width, r.Height);

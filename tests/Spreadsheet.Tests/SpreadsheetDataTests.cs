@@ -112,6 +112,13 @@ namespace MindFusion.Tests
 				Select("C12");
 				Menu("windowToolStripMenuItem", "freezeToolStripMenuItem");
 				Assert.Equal(new[] { 11, 2 }, new[] { Sheet.FrozenRowCount, Sheet.FrozenColumnCount });
+				var corner = At(0, 0);
+				for (int i = 0; i < 5; i++)
+					typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, corner.X, corner.Y, -120) });
+				Assert.Equal(new System.Drawing.Point(0, 0), view.CellAt(corner));
+				var after = Ui.PointWhere(view, (x, y) => view.CellAt(new System.Drawing.Point(x, y)) is System.Drawing.Point c && c.Y > 10);
+				Assert.Equal(new System.Drawing.Point(0, 15), view.CellAt(after));
 				Show("Objects");
 				Assert.False(Checked("freezeToolStripMenuItem"));
 				Show("Welcome");
