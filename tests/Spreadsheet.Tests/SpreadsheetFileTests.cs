@@ -168,5 +168,16 @@ namespace MindFusion.Tests
 				Assert.Equal(before + 1, PrintedJobs());
 			});
 		}
+
+		[Fact]
+		public void ExitClosesTheDemo()
+		{
+			Demo(() =>
+			{
+				Key(Keys.Control | Keys.Q);
+				Ui.Pump(100);
+				Assert.True(form.IsDisposed || !form.Visible);
+			});
+		}
 }
 }
