@@ -364,8 +364,9 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 				// clear the diagram before loading
 				_diagram.ClearAll();
 
-				// A new handler is attached on every import, so after n imports DeserializeTag
-				// runs n times per tag. The same holds for SerializeTag on export.
+				// The handler is attached once however often the user imports; the same holds for
+				// SerializeTag on export.
+				_diagram.DeserializeTag -= new EventHandler<SerializeTagEventArgs>(DeserializeTag);
 				_diagram.DeserializeTag += new EventHandler<SerializeTagEventArgs>(DeserializeTag);
 				_diagramView.LoadFromXml(_importFileDialog.FileName);
 			}
@@ -390,6 +391,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 			if (_exportFileDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				// save the diagram of the diagram
+				_diagram.SerializeTag -= new EventHandler<SerializeTagEventArgs>(SerializeTag);
 				_diagram.SerializeTag += new EventHandler<SerializeTagEventArgs>(SerializeTag);
 				_diagramView.SaveToXml(_exportFileDialog.FileName);
 			}
