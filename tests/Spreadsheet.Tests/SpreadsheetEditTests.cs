@@ -35,12 +35,15 @@ namespace MindFusion.Tests
 				view.Focus();
 				var texts = new[] { Value("A8"), Value("A9") };
 				Select("A8:A9");
+				Activate();
 				Menu("editToolStripMenuItem", "copyToolStripMenuItem");
 				Select("C12");
+				Activate();
 				Item("pasteToolStripButton").PerformClick();
 				Ui.Pump(100);
 				Assert.Equal(texts, new[] { "C12", "C13" }.Select(Value));
 				Select("C12:C13");
+				Activate();
 				Item("cutToolStripButton").PerformClick();
 				Ui.Pump(100);
 				Assert.Null(Value("C12"));

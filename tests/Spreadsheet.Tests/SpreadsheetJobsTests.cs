@@ -29,7 +29,7 @@ namespace MindFusion.Tests
 			form.Activated += seen;
 			form.Activate();
 			for (int i = 0; i < 20 && !active; i++) Ui.Pump();
-			if (!active)
+			if (!active && windowManager == null)
 			{
 				windowManager = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
 				System.Threading.Thread.Sleep(1000);
