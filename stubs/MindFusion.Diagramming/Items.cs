@@ -302,6 +302,7 @@ namespace MindFusion.Diagramming
 			if (Expandable) element.SetAttribute("Expandable", "true");
 			if (!expanded) element.SetAttribute("Expanded", "false");
 			LayoutTraits.Save(element, context);
+			AnchorPattern.Save(element, context, AnchorPattern);
 		}
 
 		protected internal override void LoadFromXml(XmlElement element, XmlPersistContext context)
@@ -315,6 +316,7 @@ namespace MindFusion.Diagramming
 			Expandable = element.GetAttribute("Expandable") == "true";
 			expanded = element.GetAttribute("Expanded") != "false";
 			LayoutTraits.Load(element, context);
+			AnchorPattern = AnchorPattern.Load(element);
 		}
 	}
 
@@ -382,6 +384,34 @@ namespace MindFusion.Diagramming
 	{
 		public AnchorPattern(AnchorPoint[] points) { Points = new List<AnchorPoint>(points ?? new AnchorPoint[0]); }
 		public List<AnchorPoint> Points { get; private set; }
+
+		internal static void Save(XmlElement element, XmlPersistContext context, AnchorPattern pattern)
+		{
+			if (pattern == null) return;
+			foreach (AnchorPoint a in pattern.Points)
+			{
+				XmlElement e = context.AddChild(element, "Anchor");
+				e.SetAttribute("At", XmlPersistContext.FormatPoint(new PointF(a.X, a.Y)));
+				e.SetAttribute("In", a.AllowIncoming ? "true" : "false");
+				e.SetAttribute("Out", a.AllowOutgoing ? "true" : "false");
+				e.SetAttribute("Color", a.Color.ToArgb().ToString());
+				e.SetAttribute("Mark", a.MarkStyle.ToString());
+			}
+		}
+
+		internal static AnchorPattern Load(XmlElement element)
+		{
+			XmlNodeList list = element.SelectNodes("Anchor");
+			if (list.Count == 0) return null;
+			var points = new List<AnchorPoint>();
+			foreach (XmlElement e in list)
+			{
+				PointF at = XmlPersistContext.ParsePoint(e.GetAttribute("At"));
+				points.Add(new AnchorPoint(at.X, at.Y, e.GetAttribute("In") != "false", e.GetAttribute("Out") != "false",
+					Color.FromArgb(int.Parse(e.GetAttribute("Color"))), int.Parse(e.GetAttribute("Mark"))));
+			}
+			return new AnchorPattern(points.ToArray());
+		}
 	}
 
 	/// <summary>A collection that tells its owner when items come and go.</summary>

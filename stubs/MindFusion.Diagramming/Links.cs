@@ -104,14 +104,31 @@ namespace MindFusion.Diagramming
 
 		static PointF Center(RectangleF r) { return new PointF(r.X + r.Width / 2, r.Y + r.Height / 2); }
 
+		/// <summary>Where the link meets a node: the nearest anchor point it may use when the node
+		/// (or the table row) has an anchor pattern, else the frame towards the other end.</summary>
 		PointF EndPoint(DiagramNode node, int row, PointF towards)
 		{
 			var table = node as TableNode;
+			RectangleF area = table != null && row >= 0 && row < table.RowCount ? table.GetRowBounds(row) : node.Bounds;
+			AnchorPattern pattern = table != null && row >= 0 && row < table.RowCount ? table.Rows[row].AnchorPattern : node.AnchorPattern;
+			if (pattern != null)
+			{
+				bool outgoing = node == origin && (node != destination || row == OriginIndex);
+				PointF best = PointF.Empty;
+				float bestDist = float.MaxValue;
+				foreach (AnchorPoint a in pattern.Points)
+				{
+					if (outgoing ? !a.AllowOutgoing : !a.AllowIncoming) continue;
+					var p = new PointF(area.X + area.Width * a.X / 100, area.Y + area.Height * a.Y / 100);
+					float d = (p.X - towards.X) * (p.X - towards.X) + (p.Y - towards.Y) * (p.Y - towards.Y);
+					if (d < bestDist) { bestDist = d; best = p; }
+				}
+				if (bestDist < float.MaxValue) return best;
+			}
 			if (table != null && row >= 0)
 			{
-				RectangleF rr = table.GetRowBounds(row);
-				float y = rr.Y + rr.Height / 2;
-				return new PointF(towards.X < rr.X + rr.Width / 2 ? table.Bounds.Left : table.Bounds.Right, y);
+				float y = area.Y + area.Height / 2;
+				return new PointF(towards.X < area.X + area.Width / 2 ? table.Bounds.Left : table.Bounds.Right, y);
 			}
 			return node.GetIntersection(towards);
 		}

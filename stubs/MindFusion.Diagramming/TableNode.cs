@@ -277,6 +277,7 @@ namespace MindFusion.Diagramming
 				XmlElement e = context.AddChild(element, "Row");
 				if (Rows[r].Header) e.SetAttribute("Header", "true");
 				e.SetAttribute("Height", XmlPersistContext.F(Rows[r].Height));
+				AnchorPattern.Save(e, context, Rows[r].AnchorPattern);
 				for (int c = 0; c < ColumnCount; c++)
 				{
 					Cell cell = this[c, r];
@@ -319,6 +320,7 @@ namespace MindFusion.Diagramming
 				var e = (XmlElement)rows[r];
 				Rows[r].Header = e.GetAttribute("Header") == "true";
 				Rows[r].Height = context.ReadFloat(e, "Height", RowHeight);
+				Rows[r].AnchorPattern = AnchorPattern.Load(e);
 				XmlNodeList cl = e.SelectNodes("Cell");
 				for (int c = 0; c < cl.Count && c < ColumnCount; c++)
 				{
