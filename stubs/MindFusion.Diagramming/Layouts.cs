@@ -235,15 +235,20 @@ namespace MindFusion.Diagramming.Layout
 			var seen = new HashSet<DiagramNode>();
 			var queue = new Queue<DiagramNode>();
 			Action<DiagramNode> enqueue = r => { if (seen.Add(r)) { children[r] = new List<DiagramNode>(); queue.Enqueue(r); } };
-			foreach (DiagramNode r in roots) enqueue(r);
-			foreach (DiagramNode n in nodes) if (!seen.Contains(n)) { roots.Add(n); enqueue(n); }
-			while (queue.Count > 0)
+			Action walk = () =>
 			{
-				DiagramNode n = queue.Dequeue();
-				foreach (DiagramNode s in succ[n])
-					if (!seen.Contains(s)) { enqueue(s); children[n].Add(s); }
-				if (Balance == TreeLayoutBalance.Reversed) children[n].Reverse();
-			}
+				while (queue.Count > 0)
+				{
+					DiagramNode n = queue.Dequeue();
+					foreach (DiagramNode s in succ[n])
+						if (!seen.Contains(s)) { enqueue(s); children[n].Add(s); }
+					if (Balance == TreeLayoutBalance.Reversed) children[n].Reverse();
+				}
+			};
+			foreach (DiagramNode r in roots) enqueue(r);
+			walk();
+			// Nodes reached from no root (on cycles) start trees of their own.
+			foreach (DiagramNode n in nodes) if (!seen.Contains(n)) { roots.Add(n); enqueue(n); walk(); }
 			PointF rootPos = roots.Count > 0 ? Center(roots[0]) : PointF.Empty;
 			bool horizontal = (Direction & (TreeLayoutDirections.LeftToRight | TreeLayoutDirections.RightToLeft)) != 0;
 			bool flip = (Direction & (TreeLayoutDirections.BottomToTop | TreeLayoutDirections.RightToLeft)) != 0;

@@ -324,9 +324,9 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 
 			try
 			{
-				// The walk starts at the root of drive C and goes down to the given depth; a
-				// larger depth can create very many nodes.
-				EnumDirectoryInfo(new System.IO.DirectoryInfo(@"c:\"), null, depth);
+				// The walk starts at the root of the drive the demo runs from and goes down to the
+				// given depth; a larger depth can create very many nodes.
+				EnumDirectoryInfo(new System.IO.DirectoryInfo(System.IO.Path.GetPathRoot(_appPath)), null, depth);
 			}
 			catch
 			{
