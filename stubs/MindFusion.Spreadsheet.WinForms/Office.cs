@@ -19,7 +19,7 @@ namespace MindFusion.Spreadsheet
 		internal static void Write(ZipArchive zip, string name, object content, bool store = false)
 		{
 			using (var w = new StreamWriter(zip.CreateEntry(name, store ? CompressionLevel.NoCompression : CompressionLevel.Optimal).Open()))
-				w.Write(content is XDocument ? ((XDocument)content).Declaration + "\n" + content : content);
+				w.Write(content is XDocument ? ((XDocument)content).Declaration + "\n" + ((XDocument)content).ToString(SaveOptions.DisableFormatting) : content);
 		}
 
 		internal static XDocument Read(ZipArchive zip, string name)
