@@ -61,6 +61,8 @@ namespace MindFusion.Tests
 				var zoom = (MapNode)d.FindNode("Zoom");
 				Assert.Equal(new[] { "North", "South" }, zoom.Content.Map.Shapes.Select(s => s.Label.Text));
 				Assert.NotNull(d.FindNode("Shading"));
+				RectangleF m = zoom.Content.Map.Bounds;
+				Assert.Equal(m.Width / m.Height, zoom.Bounds.Width / zoom.Bounds.Height, 3);
 				ClickAt(form, new PointF(1, 1));
 				Assert.Null(d.FindNode("Zoom"));
 				form.Close();

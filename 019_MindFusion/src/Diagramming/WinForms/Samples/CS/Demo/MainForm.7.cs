@@ -610,12 +610,12 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 											if (vcopect > copect)
 											{
 												changeH = viewport.Height - 20;
-												changeW = viewport.Height * copect;
+												changeW = changeH * copect;
 											}
 											else
 											{
 												changeW = viewport.Width - 20;
-												changeH = viewport.Width / copect;
+												changeH = changeW / copect;
 											}
 
 											RectangleF final = new RectangleF(viewport.Left + viewport.Width / 2 - changeW / 2,
