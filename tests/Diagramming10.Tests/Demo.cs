@@ -13,7 +13,7 @@ namespace MindFusion.Tests
 {
 	static class Demo
 	{
-		public const string FileDialog = "DialogForm", MessageBoxForm = "MessageBoxForm";
+		public const string FileDialogForm = "DialogForm", MessageBoxForm = "MessageBoxForm";
 
 		/// <summary>Starts the main window as Program does. Under the test host the program's folder
 		/// (Application.ExecutablePath) is the host's: the demo's data files are put there first, as they
