@@ -179,5 +179,38 @@ namespace MindFusion.Tests
 				Assert.True(form.IsDisposed || !form.Visible);
 			});
 		}
+
+		static Action<Form> Says(string text)
+		{
+			return f =>
+			{
+				Assert.Contains(text, Texts(f));
+				Press(f, "OK");
+			};
+		}
+
+		[Fact]
+		public void FailuresAreShownAndChangeNothing()
+		{
+			Demo(() =>
+			{
+				File.WriteAllText(Temp("broken.xml"), "<not-a-workbook/>");
+				File.WriteAllText(Temp("broken.xlsx"), "not a zip");
+				Answering(() => Menu("fileToolStripMenuItem", "openToolStripMenuItem"), FileDialog, Pick(Temp("broken.xml")), MessageBoxForm, Says("Load failed."));
+				Answering(() => Menu("fileToolStripMenuItem", "importToolStripMenuItem"), FileDialog, Pick(Temp("broken.xlsx")), MessageBoxForm, Says("Import failed."));
+				Answering(() => Menu("helpToolStripMenuItem", "sampleWorkbookToolStripMenuItem"), MessageBoxForm, Click("Yes"));
+				Select("B4:B6");
+				Answering(() => Item("mergeToolStripButton").PerformClick(), MessageBoxForm, Says("Cells could not be merged."));
+				Assert.False(Checked("mergeToolStripButton") || Checked("formatMergeCellsToolStripMenuItem"));
+				Assert.False(Sheet.Cells["B4"].IsMerged);
+				Select("C12");
+				Answering(() => Menu("dataToolStripMenuItem", "filterParentToolStripMenuItem", "filterToolStripMenuItem"), MessageBoxForm, Says("Unable to apply autofiltering"));
+				Assert.False(Sheet.AutoFilterMode);
+				Sheet.Cells[0, 1048575].Data = "last";
+				Answering(() => Menu("insertToolStripMenuItem", "rowsToolStripMenuItem"), MessageBoxForm, Says("Cannot shift non-empty cells off the worksheet."));
+				Assert.Equal("last", Sheet.Cells[0, 1048575].Data);
+				Assert.Equal("Overlapping Pictures:", Book.Worksheets["Objects"].Cells["A1"].Data);
+			});
+		}
 }
 }
