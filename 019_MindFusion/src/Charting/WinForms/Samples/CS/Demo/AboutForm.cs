@@ -30,7 +30,7 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 			this.lblTitle.Location = new System.Drawing.Point(12, 12);
 			this.lblTitle.Name = "lblTitle";
 			this.lblTitle.Size = new System.Drawing.Size(296, 24);
-			this.lblTitle.Text = "MindFusion.Charting Demo";
+			this.lblTitle.Text = "Charting Demo";
 			// 
 			// lblText
 			// 
