@@ -58,16 +58,18 @@ namespace MindFusion.Tests
 			}
 		}
 
-		/// <summary>Picks an example in the tree as a click does.</summary>
+		/// <summary>Picks an example in the tree as a click does (a message it shows fails the test).</summary>
 		public static void Choose(DemoForm form, string text)
 		{
 			PutData();
 			var tree = F<TreeView>(form, "_stepsList");
 			TreeNode node = Nodes(tree.Nodes).First(n => n.Text == text);
-			tree.SelectedNode = node;
-			typeof(TreeView).GetMethod("OnAfterSelect", BindingFlags.Instance | BindingFlags.NonPublic)
-				.Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
-			Ui.Pump(20);
+			Answering(() =>
+			{
+				tree.SelectedNode = node;
+				typeof(TreeView).GetMethod("OnAfterSelect", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+			});
 		}
 
 		public static void Click(DemoForm form, string button) { F<Button>(form, button).PerformClick(); }

@@ -27,7 +27,7 @@ namespace MindFusion.Tests
 				};
 				foreach (var example in shown)
 				{
-					Answering(() => Choose(form, example.Key));
+					Choose(form, example.Key);
 					Assert.Contains(Diagram(form).Nodes, n => n.Text == example.Value);
 					Assert.NotEmpty(Diagram(form).Links);
 				}
