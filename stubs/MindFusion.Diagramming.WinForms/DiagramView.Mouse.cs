@@ -241,6 +241,7 @@ namespace MindFusion.Diagramming.WinForms
 			if (node != null)
 			{
 				if (DrawsLinks && !node.Selected) { op = Op.CreateLink; return; }
+				if (ModificationStart == ModificationStart.SelectedOnly && !node.Selected && CreateNodeForBehaviorKind()) { op = Op.CreateNode; return; }
 				if (!node.Locked && (node.EnabledHandles & AdjustmentHandles.Move) != 0)
 				{
 					if (!node.Selected) { diagram.Selection.Clear(); diagram.Selection.AddItem(node); }

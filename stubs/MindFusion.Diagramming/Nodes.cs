@@ -126,6 +126,8 @@ namespace MindFusion.Diagramming
 			set
 			{
 				if (control != null && control.Parent != null && value != control && control.Parent.GetType().Name == "DiagramView") control.Parent.Controls.Remove(control);
+				// a control taken back from another parent (e.g. a form it was lent to) returns to the view
+				if (value != null && value.Parent != null && value.Parent.GetType().Name != "DiagramView") value.Parent.Controls.Remove(value);
 				control = value;
 				Repaint();
 			}

@@ -146,6 +146,8 @@ namespace MindFusion.Tests
 			return new System.Drawing.PointF(r.X + r.Width / 2, r.Y + r.Height / 2);
 		}
 
+		public static Action<Form> Do(Action<Form> answer) { return answer; }
+
 		public const string FileBox = "DialogForm", MessageBox = "MessageBoxForm";
 
 		/// <summary>Types a file name in a file dialog and presses Open or Save.</summary>
