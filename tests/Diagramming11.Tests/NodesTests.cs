@@ -10,6 +10,13 @@ namespace MindFusion.Tests
 	/// <summary>The Special nodes examples of the 019 Diagramming demo.</summary>
 	public class NodesTests
 	{
+		/// <summary>The context menu the last right-click showed.</summary>
+		static ContextMenuStrip ShownMenu()
+		{
+			var all = (System.Collections.IEnumerable)typeof(ToolStripManager).GetField("toolstrips", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+			return all.Cast<object>().Select(o => o is System.WeakReference ? ((System.WeakReference)o).Target : o).OfType<ContextMenuStrip>().Last(m => m.Visible);
+		}
+
 		[Fact]
 		public void SvgNodeComesFromTheChosenFile()
 		{
@@ -42,6 +49,12 @@ namespace MindFusion.Tests
 				var at = new PointF(tree.Bounds.Left + 15, ys.Average());
 				Answering(() => ClickAt(form, at, MouseButtons.Left, 2), "AddTreeViewItemForm", Fill("Accept", "_labelEdit", "Lion"));
 				Assert.Equal("Lion", cat.Label);
+
+				// a right-click on an item offers Add..., which adds a child item
+				ClickAt(form, at, MouseButtons.Right);
+				var menu = ShownMenu();
+				Answering(() => menu.Items[0].PerformClick(), "AddTreeViewItemForm", Fill("Add", "_labelEdit", "Cub"));
+				Assert.Equal("Cub", cat.Children.Single().Label);
 				form.Close();
 			});
 		}
