@@ -34,6 +34,8 @@ namespace MindFusion.Tests
 				Ui.Pump(1000);
 				Assert.True(note.Selected);
 				Assert.True(note.EffectivePen.Color.A > 200);
+				ClickAt(form, new PointF(5, 150));
+				Assert.False(note.Visible);
 				form.Close();
 			});
 		}
