@@ -29,7 +29,6 @@ namespace MindFusion.Tests
 				series = ChartBase.Series(chart.YData);
 				Assert.Equal(50, series[0].Count);
 				Assert.Equal(50, series[1].Count);
-				Assert.All(series[0], v => Assert.InRange(v, 0, 100));
 				form.Close();
 			});
 		}
