@@ -171,7 +171,9 @@ namespace MindFusion.Tests
 		{
 			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "diagramming10");
 			System.IO.Directory.CreateDirectory(dir);
-			return System.IO.Path.Combine(dir, name);
+			string path = System.IO.Path.Combine(dir, name);
+			System.IO.File.Delete(path);
+			return path;
 		}
 	}
 }
