@@ -130,8 +130,12 @@ namespace MindFusion.Tests
 				idle = 0;
 				seen.Add(f2);
 				var step = queue.Dequeue();
-				try { step.Item2(f2); }
-				catch (Exception ex) { errors.Add(step.Item1 + ": " + ex); if (f2.Visible) f2.DialogResult = DialogResult.Cancel; }
+				// Answered after this tick returns, so that a window the answer itself opens is still watched.
+				f2.BeginInvoke((Action)(() =>
+				{
+					try { step.Item2(f2); }
+					catch (Exception ex) { errors.Add(step.Item1 + ": " + ex); if (f2.Visible) f2.DialogResult = DialogResult.Cancel; }
+				}));
 			};
 			timer.Start();
 			try { action(); Ui.Pump(100); }
