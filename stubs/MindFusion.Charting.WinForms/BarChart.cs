@@ -89,8 +89,6 @@ namespace MindFusion.Charting.WinForms
 			return bars;
 		}
 
-		List<BarRect> lastBars = new List<BarRect>();
-
 		protected override void PaintContent(Graphics g, RectangleF area)
 		{
 			var series = Series(Data);
@@ -103,9 +101,9 @@ namespace MindFusion.Charting.WinForms
 			RectangleF plot = PaintAxes(g, area, min, max, categories, Horizontal,
 				Horizontal ? XAxisSettings : YAxisSettings, Horizontal ? YAxisSettings : XAxisSettings);
 			PaintY2Axis(g, area, plot);
-			lastBars = LayoutBars(plot, series, min, max);
+			var bars = LayoutBars(plot, series, min, max);
 			Font font = LabelFont ?? new Font(FontName, 8);
-			foreach (BarRect bar in lastBars)
+			foreach (BarRect bar in bars)
 			{
 				int brushIndex = series.Count == 1 || MultiColored ? bar.Index : bar.Series;
 				using (var b = GdiBrush(BrushAt(brushIndex), Color.SteelBlue, bar.Bounds))

@@ -181,11 +181,8 @@ namespace MindFusion.Charting.WinForms
 			Margins m = ChartMargins;
 			area = new RectangleF(area.X + m.Left, area.Y + m.Top,
 				Math.Max(1, area.Width - m.Left - m.Right), Math.Max(1, area.Height - m.Top - m.Bottom));
-			lastArea = area;
 			PaintContent(g, area);
 		}
-
-		RectangleF lastArea;
 
 		/// <summary>The area inside titles, legend and margins where the content was last painted,
 		/// or would be painted now.</summary>
