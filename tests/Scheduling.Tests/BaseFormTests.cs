@@ -13,31 +13,31 @@ using Xunit;
 
 namespace MindFusion.Tests
 {
-	public class BaseFormTests : IDisposable
+	public class BaseFormTests
 	{
-		Process windowManager;
-
-		public void Dispose()
-		{
-			if (windowManager != null && !windowManager.HasExited)
-				windowManager.Kill();
-		}
+		// One window manager for the whole run: a new one started at once after another is
+		// stopped can find the display still taken and quit.
+		static Process windowManager;
 
 		// Shows the form and waits for its activation, under openbox when nothing activates it.
-		void ShowActivated(Form form)
+		static void ShowActivated(Form form)
 		{
 			bool active = false;
 			form.Activated += (s, e) => active = true;
 			form.Show();
 			for (int i = 0; i < 20 && !active; i++)
 				Ui.Pump();
-			if (active)
-				return;
-			windowManager = Process.Start(new ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
-			Thread.Sleep(1000);
-			form.Activate();
-			for (int i = 0; i < 60 && !active; i++)
+			if (!active && windowManager == null)
+			{
+				windowManager = Process.Start(new ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
+				AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!windowManager.HasExited) windowManager.Kill(); };
+			}
+			for (int i = 0; i < 200 && !active; i++)
+			{
+				if (i % 20 == 0)
+					form.Activate();
 				Ui.Pump();
+			}
 		}
 
 		static ToolStripMenuItem[] Menus(Form form)

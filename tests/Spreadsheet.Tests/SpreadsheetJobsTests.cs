@@ -11,14 +11,11 @@ using Xunit;
 namespace MindFusion.Tests
 {
 	/// <summary>The demo's menus, toolbars, dialogs and context menus, driven as a user would from the started form.</summary>
-	public partial class SpreadsheetJobsTests : IDisposable
+	public partial class SpreadsheetJobsTests
 	{
-		System.Diagnostics.Process windowManager;
-
-		public void Dispose()
-		{
-			if (windowManager != null && !windowManager.HasExited) windowManager.Kill();
-		}
+		// One window manager for the whole run: a new one started at once after another is
+		// stopped can find the display still taken and quit.
+		static System.Diagnostics.Process windowManager;
 
 		/// <summary>Makes the form the active window (keys sent with SendKeys go to the active window),
 		/// starting openbox on this display when nothing activates it.</summary>
@@ -32,9 +29,12 @@ namespace MindFusion.Tests
 			if (!active && windowManager == null)
 			{
 				windowManager = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
-				System.Threading.Thread.Sleep(1000);
-				form.Activate();
-				for (int i = 0; i < 60 && !active; i++) Ui.Pump();
+				AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!windowManager.HasExited) windowManager.Kill(); };
+			}
+			for (int i = 0; i < 200 && !active; i++)
+			{
+				if (i % 20 == 0) form.Activate();
+				Ui.Pump();
 			}
 			form.Activated -= seen;
 		}
