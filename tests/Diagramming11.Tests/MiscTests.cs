@@ -163,7 +163,7 @@ namespace MindFusion.Tests
 
 				string file = System.IO.Path.GetTempFileName();
 				System.IO.File.WriteAllText(file, "<people><person><name>Zoe</name></person></people>");
-				Answering(() => Click(form, "_loadXMLBtn"), FileBox, Pick(file));
+				Answering(() => Click(form, "_loadXMLBtn"), FileDialogForm, Pick(file));
 				Assert.Equal(new[] { "people", "person", "name", "Zoe" }, d.Nodes.Select(n => n.Text));
 				form.Close();
 			});

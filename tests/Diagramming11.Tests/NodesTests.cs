@@ -26,7 +26,7 @@ namespace MindFusion.Tests
 				Choose(form, "SVG nodes");
 				var d = Diagram(form);
 				int before = d.Nodes.OfType<SvgNode>().Count();
-				Answering(() => Click(form, "_createSvgNodeBtn"), FileBox, Pick(DataFile("Sample.svg")));
+				Answering(() => Click(form, "_createSvgNodeBtn"), FileDialogForm, Pick(DataFile("Sample.svg")));
 				Assert.Equal(before + 1, d.Nodes.OfType<SvgNode>().Count());
 				Assert.Contains("<circle", d.Nodes.OfType<SvgNode>().Last().Content.Text);
 				form.Close();
@@ -129,7 +129,7 @@ namespace MindFusion.Tests
 				var d = Diagram(form);
 				Assert.Equal(5, d.Nodes.OfType<VisioNode>().Count());
 				d.ClearAll();
-				Answering(() => Click(form, "_loadStencilBtn"), FileBox, Pick(DataFile("VisioStencils/UAsymbols.vsx")));
+				Answering(() => Click(form, "_loadStencilBtn"), FileDialogForm, Pick(DataFile("VisioStencils/UAsymbols.vsx")));
 				Assert.Equal(new[] { "Actor", "Use case", "System", "Package", "Note" }, d.Nodes.OfType<VisioNode>().Select(n => n.Content.MasterName));
 				form.Close();
 			});

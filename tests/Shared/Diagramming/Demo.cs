@@ -1,3 +1,5 @@
+// Drives the 019 Diagramming demo's MainForm as Program starts it: fields, examples tree, buttons,
+// menus, toolbar, mouse and the modal windows the jobs open. Shared by the diagramming test projects.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,12 +11,22 @@ using DemoForm = MindFusion.Diagramming.WinForms.Samples.CS.Demo.MainForm;
 
 namespace MindFusion.Tests
 {
-	/// <summary>Drives the 019 Diagramming demo's MainForm as Program starts it.</summary>
 	static class Demo
 	{
-		/// <summary>Starts MainForm. The demo reads its files beside the running exe (_appPath), which
-		/// under the test host is the host's folder: the data files built beside the tests go there first.</summary>
+		public const string FileDialogForm = "DialogForm", MessageBoxForm = "MessageBoxForm";
+
+		/// <summary>Starts the main window as Program does. Under the test host the program's folder
+		/// (Application.ExecutablePath) is the host's: the demo's data files are put there first, as they
+		/// lie beside DiagrammingDemo.exe (left there, since test projects may run at the same time).</summary>
 		public static DemoForm Start()
+		{
+			PutData();
+			DemoForm form = null;
+			Answering(() => { form = new DemoForm(); form.Show(); });
+			return form;
+		}
+
+		public static void PutData()
 		{
 			string from = System.IO.Path.GetDirectoryName(new Uri(typeof(DemoForm).Assembly.CodeBase).LocalPath);
 			string to = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
@@ -26,12 +38,9 @@ namespace MindFusion.Tests
 						continue;
 					string target = System.IO.Path.Combine(to, file.Substring(from.Length + 1));
 					System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
-					System.IO.File.Copy(file, target, true);
+					if (!System.IO.File.Exists(target) || !System.IO.File.ReadAllBytes(target).SequenceEqual(System.IO.File.ReadAllBytes(file)))
+						System.IO.File.Copy(file, target, true);
 				}
-			var form = new DemoForm();
-			form.Show();
-			Ui.Pump();
-			return form;
 		}
 
 		public static T F<T>(object o, string name)
@@ -40,6 +49,8 @@ namespace MindFusion.Tests
 		}
 
 		public static Diagram Diagram(DemoForm form) { return F<Diagram>(form, "_diagram"); }
+
+		public static ShapeNode Node(DemoForm form, string text) { return (ShapeNode)Diagram(form).Nodes.First(n => n.Text == text); }
 
 		static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
 		{
@@ -51,18 +62,50 @@ namespace MindFusion.Tests
 			}
 		}
 
-		/// <summary>Picks an example in the tree as a click does.</summary>
+		/// <summary>Picks an example in the tree as a click does (a message it shows fails the test).</summary>
 		public static void Choose(DemoForm form, string text)
 		{
+			PutData();
 			var tree = F<TreeView>(form, "_stepsList");
 			TreeNode node = Nodes(tree.Nodes).First(n => n.Text == text);
-			tree.SelectedNode = node;
-			typeof(TreeView).GetMethod("OnAfterSelect", BindingFlags.Instance | BindingFlags.NonPublic)
-				.Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
-			Ui.Pump(20);
+			Answering(() =>
+			{
+				tree.SelectedNode = node;
+				typeof(TreeView).GetMethod("OnAfterSelect", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+			});
 		}
 
 		public static void Click(DemoForm form, string button) { F<Button>(form, button).PerformClick(); }
+
+		/// <summary>Opens a menu (raising its DropDownOpened) and clicks an item of it.</summary>
+		public static void Menu(DemoForm form, string menu, string item)
+		{
+			var m = F<ToolStripMenuItem>(form, menu);
+			typeof(ToolStripDropDownItem).GetMethod("OnDropDownOpened", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { EventArgs.Empty });
+			if (item != null) F<ToolStripItem>(form, item).PerformClick();
+		}
+
+		/// <summary>Clicks a toolbar button as the toolbar reports it.</summary>
+		public static void Tool(DemoForm form, string button)
+		{
+			var bar = F<ToolStrip>(form, "_toolBar");
+			typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(bar, new object[] { new ToolStripItemClickedEventArgs(F<ToolStripItem>(form, button)) });
+		}
+
+		public static void Select(DemoForm form, params DiagramNode[] nodes)
+		{
+			Diagram(form).Selection.Clear();
+			foreach (DiagramNode n in nodes) Diagram(form).Selection.AddItem(n);
+		}
+
+		public static void Answering(Action action, string window, Action<Form> answer) { Answering(action, new object[] { window, answer }); }
+
+		public static void Answering(Action action, string window1, Action<Form> answer1, string window2, Action<Form> answer2)
+		{
+			Answering(action, new object[] { window1, answer1, window2, answer2 });
+		}
 
 		/// <summary>Runs the action, answering the modal windows it opens in order: each step names a window
 		/// type (or title) and acts on it. Unexpected windows fail the test.</summary>
@@ -91,8 +134,12 @@ namespace MindFusion.Tests
 				idle = 0;
 				seen.Add(f2);
 				var step = queue.Dequeue();
-				try { step.Item2(f2); }
-				catch (Exception ex) { errors.Add(step.Item1 + ": " + ex); if (f2.Visible) f2.DialogResult = DialogResult.Cancel; }
+				// Answered after this tick returns, so that a window the answer itself opens is still watched.
+				f2.BeginInvoke((Action)(() =>
+				{
+					try { step.Item2(f2); }
+					catch (Exception ex) { errors.Add(step.Item1 + ": " + ex); if (f2.Visible) f2.DialogResult = DialogResult.Cancel; }
+				}));
 			};
 			timer.Start();
 			try { action(); Ui.Pump(100); }
@@ -106,6 +153,17 @@ namespace MindFusion.Tests
 		public static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k))); }
 
 		public static void Press(Form f, string text) { All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick(); }
+
+		/// <summary>Reads what a message box says, then presses its OK.</summary>
+		public static Action<Form> Note(List<string> said)
+		{
+			return f =>
+			{
+				var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				said.Add(text != null ? (string)text.GetValue(f) : Texts(f));
+				Press(f, "OK");
+			};
+		}
 
 		/// <summary>Sets the dialog's named fields' Text and presses the button.</summary>
 		public static Action<Form> Fill(string button, params string[] fieldsAndValues)
@@ -148,8 +206,6 @@ namespace MindFusion.Tests
 
 		public static Action<Form> Do(Action<Form> answer) { return answer; }
 
-		public const string FileBox = "DialogForm", MessageBox = "MessageBoxForm";
-
 		/// <summary>Types a file name in a file dialog and presses Open or Save.</summary>
 		public static Action<Form> Pick(string fileName)
 		{
@@ -163,6 +219,15 @@ namespace MindFusion.Tests
 		public static string DataFile(string name)
 		{
 			return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), name);
+		}
+
+		public static string Temp(string name)
+		{
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "diagramming-tests");
+			System.IO.Directory.CreateDirectory(dir);
+			string path = System.IO.Path.Combine(dir, name);
+			System.IO.File.Delete(path);
+			return path;
 		}
 	}
 }
