@@ -90,14 +90,6 @@ namespace MindFusion.Tests
 			});
 		}
 
-		static int PrintedJobs()
-		{
-			var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { RedirectStandardOutput = true, UseShellExecute = false });
-			string jobs = p.StandardOutput.ReadToEnd();
-			p.WaitForExit();
-			return jobs.Split('\n').Count(l => l.Trim().Length > 0);
-		}
-
 		[Fact]
 		public void PrintPreviewShowsThePageAndPrintSendsIt()
 		{
@@ -113,9 +105,9 @@ namespace MindFusion.Tests
 					f.Close();
 				});
 				Assert.Contains("MindFusion.Diagramming Demo", title);
-				int before = PrintedJobs();
+				int before = Ui.PrintedJobs();
 				Menu(form, "_menuItemFile", "_menuItemPrint");
-				Assert.True(PrintedJobs() > before);
+				Assert.True(Ui.PrintedJobs() > before);
 				Menu(form, "_menuItemFile", "_menuItemExit");
 				Assert.True(form.IsDisposed);
 			});

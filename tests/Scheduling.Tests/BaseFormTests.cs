@@ -1,10 +1,8 @@
 // 019 Scheduling BaseForm, through the example sample built on it: the menus added on first
 // activation, File > Exit, Help > About. Activation needs a window manager: when none raises it
-// on this display, openbox is started for the test and stopped after it.
+// on this display, Ui.Activate starts openbox for the rest of the run.
 using System;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using BaseFormExample;
 using MindFusion.Scheduling.WinForms;
@@ -15,29 +13,11 @@ namespace MindFusion.Tests
 {
 	public class BaseFormTests
 	{
-		// One window manager for the whole run: a new one started at once after another is
-		// stopped can find the display still taken and quit.
-		static Process windowManager;
-
-		// Shows the form and waits for its activation, under openbox when nothing activates it.
+		// Shows the form and waits for its activation, where BaseForm builds its menus.
 		static void ShowActivated(Form form)
 		{
-			bool active = false;
-			form.Activated += (s, e) => active = true;
 			form.Show();
-			for (int i = 0; i < 20 && !active; i++)
-				Ui.Pump();
-			if (!active && windowManager == null)
-			{
-				windowManager = Process.Start(new ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
-				AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!windowManager.HasExited) windowManager.Kill(); };
-			}
-			for (int i = 0; i < 200 && !active; i++)
-			{
-				if (i % 20 == 0)
-					form.Activate();
-				Ui.Pump();
-			}
+			Ui.Activate(form);
 		}
 
 		static ToolStripMenuItem[] Menus(Form form)

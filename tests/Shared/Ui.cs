@@ -2,6 +2,7 @@
 // as Windows Forms under Mono expects all forms to live on a single thread.
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -12,6 +13,10 @@ namespace MindFusion.Tests
 	public static class Ui
 	{
 		static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+		// One window manager for the whole run: a new one started at once after another is
+		// stopped can find the display still taken and quit.
+		static System.Diagnostics.Process windowManager;
 
 		static Ui()
 		{
@@ -68,6 +73,38 @@ namespace MindFusion.Tests
 				Application.DoEvents();
 				Thread.Sleep(5);
 			} while (DateTime.Now < until);
+		}
+	
+		/// <summary>Makes the form the active window (keys sent with SendKeys go to the active window,
+		/// and some forms build their menus on activation), starting openbox on this display when
+		/// nothing activates it.</summary>
+		public static void Activate(Form form)
+		{
+			bool active = Form.ActiveForm == form;
+			EventHandler seen = (s, e) => active = true;
+			form.Activated += seen;
+			form.Activate();
+			for (int i = 0; i < 20 && !active; i++) Pump();
+			if (!active && windowManager == null)
+			{
+				windowManager = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
+				AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!windowManager.HasExited) windowManager.Kill(); };
+			}
+			for (int i = 0; i < 200 && !active; i++)
+			{
+				if (i % 20 == 0) form.Activate();
+				Pump();
+			}
+			form.Activated -= seen;
+		}
+
+		/// <summary>The number of jobs the print system has taken so far (lpstat).</summary>
+		public static int PrintedJobs()
+		{
+			var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { RedirectStandardOutput = true, UseShellExecute = false });
+			string jobs = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return jobs.Split('\n').Count(l => l.Trim().Length > 0);
 		}
 	}
 }

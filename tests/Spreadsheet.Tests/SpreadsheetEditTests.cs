@@ -31,19 +31,19 @@ namespace MindFusion.Tests
 		{
 			Demo(() =>
 			{
-				Activate();
+				Ui.Activate(form);
 				view.Focus();
 				var texts = new[] { Value("A8"), Value("A9") };
 				Select("A8:A9");
-				Activate();
+				Ui.Activate(form);
 				Menu("editToolStripMenuItem", "copyToolStripMenuItem");
 				Select("C12");
-				Activate();
+				Ui.Activate(form);
 				Item("pasteToolStripButton").PerformClick();
 				Ui.Pump(100);
 				Assert.Equal(texts, new[] { "C12", "C13" }.Select(Value));
 				Select("C12:C13");
-				Activate();
+				Ui.Activate(form);
 				Item("cutToolStripButton").PerformClick();
 				Ui.Pump(100);
 				Assert.Null(Value("C12"));

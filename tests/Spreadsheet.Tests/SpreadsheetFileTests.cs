@@ -144,14 +144,6 @@ namespace MindFusion.Tests
 			finally { Directory.Delete(folder, true); }
 		}
 
-		static int PrintedJobs()
-		{
-			var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { RedirectStandardOutput = true, UseShellExecute = false });
-			string jobs = p.StandardOutput.ReadToEnd();
-			p.WaitForExit();
-			return jobs.Split('\n').Count(l => l.Trim().Length > 0);
-		}
-
 		[Fact]
 		public void PreviewsAndPrintsTheWorkbook()
 		{
@@ -163,9 +155,9 @@ namespace MindFusion.Tests
 					Assert.Single(All(f).OfType<PrintPreviewControl>());
 					f.Close();
 				}));
-				int before = PrintedJobs();
+				int before = Ui.PrintedJobs();
 				Key(Keys.Control | Keys.P);
-				Assert.Equal(before + 1, PrintedJobs());
+				Assert.Equal(before + 1, Ui.PrintedJobs());
 			});
 		}
 

@@ -13,32 +13,6 @@ namespace MindFusion.Tests
 	/// <summary>The demo's menus, toolbars, dialogs and context menus, driven as a user would from the started form.</summary>
 	public partial class SpreadsheetJobsTests
 	{
-		// One window manager for the whole run: a new one started at once after another is
-		// stopped can find the display still taken and quit.
-		static System.Diagnostics.Process windowManager;
-
-		/// <summary>Makes the form the active window (keys sent with SendKeys go to the active window),
-		/// starting openbox on this display when nothing activates it.</summary>
-		void Activate()
-		{
-			bool active = Form.ActiveForm == form;
-			EventHandler seen = (s, e) => active = true;
-			form.Activated += seen;
-			form.Activate();
-			for (int i = 0; i < 20 && !active; i++) Ui.Pump();
-			if (!active && windowManager == null)
-			{
-				windowManager = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c 'exec openbox >/dev/null 2>&1'") { UseShellExecute = false });
-				AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!windowManager.HasExited) windowManager.Kill(); };
-			}
-			for (int i = 0; i < 200 && !active; i++)
-			{
-				if (i % 20 == 0) form.Activate();
-				Ui.Pump();
-			}
-			form.Activated -= seen;
-		}
-
 		static readonly string temp = Path.Combine(Path.GetTempPath(), "spreadsheet-jobs");
 
 		DemoForm form;
