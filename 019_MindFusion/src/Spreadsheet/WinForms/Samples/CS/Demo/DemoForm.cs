@@ -328,12 +328,12 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
                 .Select((ff) => ff.Name)
                 .Distinct();
 
-            // ToList takes a snapshot of the query, so the font list is enumerated once rather
-            // than again on each data-binding pass.
             // Mono parents a strip's hosted combo boxes only at the strip's first layout and binds their
             // lists then, selecting entry 0 again; with the form's binding context they bind here.
             this.fontNameToolStripComboBox.ComboBox.BindingContext = this.fontSizeToolStripComboBox.ComboBox.BindingContext =
                 this.zoomToolStripComboBox.ComboBox.BindingContext = this.BindingContext;
+            // ToList takes a snapshot of the query, so the font list is enumerated once rather
+            // than again on each data-binding pass.
             this.fontNameToolStripComboBox.ComboBox.DataSource = fontNames.ToList();
             this.fontSizeToolStripComboBox.ComboBox.DataSource = new int[] { 8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 26, 28, 36, 48, 72 };
             this.zoomToolStripComboBox.ComboBox.DataSource = new int[] { 20, 50, 75, 100, 150, 200, 300, 400 };
