@@ -179,7 +179,6 @@ namespace MindFusion.Charting.WinForms
 			var series = Series(Data);
 			double min, max;
 			ValueRange(series, out min, out max);
-			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
 			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
 				Horizontal ? YAxisSettings : XAxisSettings, Horizontal);
 			foreach (BarRect bar in LayoutBars(plot, series, min, max))

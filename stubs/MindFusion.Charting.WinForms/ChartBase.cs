@@ -150,12 +150,17 @@ namespace MindFusion.Charting.WinForms
 		/// into one, so the picture is painted and written out by EmfPicture).</summary>
 		public Metafile CreateMetafile()
 		{
-			using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
-			{
-				using (var g = Graphics.FromImage(bmp))
-					PaintChart(g, new Rectangle(0, 0, bmp.Width, bmp.Height));
+			using (var bmp = PaintToBitmap())
 				return EmfPicture.FromBitmap(bmp);
-			}
+		}
+
+		/// <summary>The whole chart painted into a bitmap of the control's size.</summary>
+		internal Bitmap PaintToBitmap()
+		{
+			var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+			using (var g = Graphics.FromImage(bmp))
+				PaintChart(g, new Rectangle(0, 0, bmp.Width, bmp.Height));
+			return bmp;
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
@@ -176,12 +181,7 @@ namespace MindFusion.Charting.WinForms
 					g.FillRectangle(b, bounds);
 			if (ChartImage != null)
 				g.DrawImage(ChartImage, bounds.Location);
-			RectangleF area = PaintTitles(g, bounds);
-			area = PaintLegend(g, area);
-			Margins m = ChartMargins;
-			area = new RectangleF(area.X + m.Left, area.Y + m.Top,
-				Math.Max(1, area.Width - m.Left - m.Right), Math.Max(1, area.Height - m.Top - m.Bottom));
-			PaintContent(g, area);
+			PaintContent(g, ContentArea(g, bounds, true));
 		}
 
 		/// <summary>The area inside titles, legend and margins where the content was last painted,
@@ -190,13 +190,16 @@ namespace MindFusion.Charting.WinForms
 		{
 			using (var bmp = new Bitmap(1, 1))
 			using (var g = Graphics.FromImage(bmp))
-			{
-				RectangleF area = PaintTitles(g, ClientRectangle, false);
-				area = PaintLegend(g, area, false);
-				Margins m = ChartMargins;
-				return new RectangleF(area.X + m.Left, area.Y + m.Top,
-					Math.Max(1, area.Width - m.Left - m.Right), Math.Max(1, area.Height - m.Top - m.Bottom));
-			}
+				return ContentArea(g, ClientRectangle, false);
+		}
+
+		/// <summary>The area left inside titles, legend and margins, painting titles and legend when asked.</summary>
+		RectangleF ContentArea(Graphics g, RectangleF bounds, bool draw)
+		{
+			RectangleF area = PaintLegend(g, PaintTitles(g, bounds, draw), draw);
+			Margins m = ChartMargins;
+			return new RectangleF(area.X + m.Left, area.Y + m.Top,
+				Math.Max(1, area.Width - m.Left - m.Right), Math.Max(1, area.Height - m.Top - m.Bottom));
 		}
 
 		protected abstract void PaintContent(Graphics g, RectangleF area);
@@ -258,17 +261,17 @@ namespace MindFusion.Charting.WinForms
 					using (var p = LegendPen.CreateGdiPen())
 						g.DrawRectangle(p, box.X, box.Y, box.Width, box.Height);
 				float colWidth = (box.Width - 2 * LegendBorderMargin) / columns;
-				for (int i = 0; i < items.Count; i++)
-				{
-					float x = box.Left + LegendBorderMargin + (i % columns) * colWidth;
-					float y = box.Top + LegendBorderMargin + (i / columns) * row;
-					var swatch = new RectangleF(x, y + 2, row - 6, row - 6);
-					if (items[i].Item2 != null)
-						using (var b = items[i].Item2.CreateGdiBrush(swatch))
-							g.FillRectangle(b, swatch);
-					using (var b = GdiBrush(LegendBrush, System.Drawing.Color.Black, box))
-						g.DrawString(items[i].Item1, font, b, x + row, y);
-				}
+				using (var text = GdiBrush(LegendBrush, System.Drawing.Color.Black, box))
+					for (int i = 0; i < items.Count; i++)
+					{
+						float x = box.Left + LegendBorderMargin + (i % columns) * colWidth;
+						float y = box.Top + LegendBorderMargin + (i / columns) * row;
+						var swatch = new RectangleF(x, y + 2, row - 6, row - 6);
+						if (items[i].Item2 != null)
+							using (var b = items[i].Item2.CreateGdiBrush(swatch))
+								g.FillRectangle(b, swatch);
+						g.DrawString(items[i].Item1, font, text, x + row, y);
+					}
 			}
 			return bottom
 				? new RectangleF(area.Left, area.Top, area.Width, Math.Max(1, box.Top - area.Top))

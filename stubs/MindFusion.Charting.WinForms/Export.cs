@@ -20,11 +20,9 @@ namespace MindFusion.Charting.WinForms
 		{
 			int w = Math.Max(1, chart.Width), h = Math.Max(1, chart.Height);
 			byte[] jpeg;
-			using (var bmp = new Bitmap(w, h))
+			using (var bmp = chart.PaintToBitmap())
 			using (var ms = new MemoryStream())
 			{
-				using (var g = Graphics.FromImage(bmp))
-					chart.PaintChart(g, new Rectangle(0, 0, w, h));
 				bmp.Save(ms, ImageFormat.Jpeg);
 				jpeg = ms.ToArray();
 			}

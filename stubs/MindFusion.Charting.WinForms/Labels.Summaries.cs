@@ -102,11 +102,14 @@ namespace MindFusion.Charting.WinForms
 		{
 			base.OnPaint(e);
 			IList summaries = SummaryValues;
-			var values = Series(Data).SelectMany(s => s).ToList();
-			if (summaries == null || summaries.Count == 0 || values.Count == 0)
+			if (summaries == null || summaries.Count == 0)
+				return;
+			var series = Series(Data);
+			var values = series.SelectMany(s => s).ToList();
+			if (values.Count == 0)
 				return;
 			double min, max;
-			ValueRange(Series(Data), out min, out max);
+			ValueRange(series, out min, out max);
 			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
 				Horizontal ? YAxisSettings : XAxisSettings, Horizontal);
 			for (int i = 0; i < summaries.Count; i++)

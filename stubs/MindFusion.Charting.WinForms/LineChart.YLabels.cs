@@ -11,9 +11,11 @@ namespace MindFusion.Charting.WinForms
 		protected override List<KeyValuePair<double, string>> ValueTicks(AxisSettings axis, double min, double max)
 		{
 			AxisLabelType type = axis.LabelType;
-			List<double> ys = Series(YData).FirstOrDefault();
-			if (!Horizontal || axis != YAxisSettings || YLabels == null || YLabels.Count == 0 || ys == null || type == AxisLabelType.Values ||
+			if (!Horizontal || axis != YAxisSettings || YLabels == null || YLabels.Count == 0 || type == AxisLabelType.Values ||
 				type == AxisLabelType.Value || type == AxisLabelType.Numeric || type == AxisLabelType.MinMaxValue || type == AxisLabelType.Manual)
+				return base.ValueTicks(axis, min, max);
+			List<double> ys = Series(YData).FirstOrDefault();
+			if (ys == null)
 				return base.ValueTicks(axis, min, max);
 			return ys.Select((v, i) => new KeyValuePair<double, string>(v, LabelAt(YLabels, 0, i)))
 				.Where(t => !string.IsNullOrEmpty(t.Value) && t.Key >= min && t.Key <= max).ToList();

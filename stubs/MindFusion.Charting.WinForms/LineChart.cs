@@ -60,7 +60,6 @@ namespace MindFusion.Charting.WinForms
 			if (xs.Count == 0 && double.IsNaN(XAxisSettings.MinValue))
 				xMin = 0;
 			Range(YAxisSettings, ys.SelectMany(s => s), out yMin, out yMax);
-			double x0 = xMin, x1 = xMax, y0 = yMin, y1 = yMax;
 			double maxSize = sizes.SelectMany(s => s).DefaultIfEmpty(1).Max();
 			var result = new List<List<Point2>>();
 			for (int s = 0; s < ys.Count; s++)
@@ -69,8 +68,8 @@ namespace MindFusion.Charting.WinForms
 				for (int i = 0; i < ys[s].Count; i++)
 				{
 					double x = xAt(s, i), y = ys[s][i];
-					float px = plot.Left + (float)((x - x0) / (x1 - x0)) * plot.Width;
-					float py = plot.Bottom - (float)((y - y0) / (y1 - y0)) * plot.Height;
+					float px = plot.Left + (float)((x - xMin) / (xMax - xMin)) * plot.Width;
+					float py = plot.Bottom - (float)((y - yMin) / (yMax - yMin)) * plot.Height;
 					float radius = ShapeSize(s) / 2;
 					if (Bubbles)
 					{

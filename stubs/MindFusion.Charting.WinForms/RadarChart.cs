@@ -81,7 +81,7 @@ namespace MindFusion.Charting.WinForms
 				for (int k = 1; k <= Math.Max(1, Span); k++)
 				{
 					float r = radius * k / Math.Max(1, Span);
-					if ((RadarStyle & RadarStyle.Circular) != 0 || RadarType == RadarType.Polar || RadarType == RadarType.GridRing)
+					if (Round)
 						g.DrawEllipse(grid, c.X - r, c.Y - r, 2 * r, 2 * r);
 					else
 						g.DrawPolygon(grid, Enumerable.Range(0, count).Select(i => at(0, i, min + (max - min) * k / Math.Max(1, Span))).ToArray());

@@ -25,7 +25,7 @@ namespace MindFusion.Charting.WinForms
 			ClientSize = new System.Drawing.Size(420, 260);
 			StartPosition = FormStartPosition.CenterParent;
 			Title.Text = chart.TitleText;
-			DataText.Text = string.Join(Environment.NewLine, Series(data).Select(s =>
+			DataText.Text = string.Join(Environment.NewLine, ChartBase.Series(data).Select(s =>
 				string.Join(", ", s.Select(v => v.ToString(CultureInfo.InvariantCulture)))));
 			var ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
 			var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
@@ -40,11 +40,6 @@ namespace MindFusion.Charting.WinForms
 			Controls.Add(buttons);
 			AcceptButton = ok;
 			CancelButton = cancel;
-		}
-
-		static System.Collections.Generic.List<System.Collections.Generic.List<double>> Series(IList data)
-		{
-			return ChartBase.Series(data);
 		}
 
 		/// <summary>Puts the dialog's title and data into the chart.</summary>

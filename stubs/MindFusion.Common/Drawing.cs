@@ -43,11 +43,6 @@ namespace MindFusion.Drawing
 
 		public abstract System.Drawing.Brush CreateGdiBrush(RectangleF bounds);
 
-		public System.Drawing.Brush CreateGdiBrush()
-		{
-			return CreateGdiBrush(new RectangleF(0, 0, 100, 100));
-		}
-
 		public virtual object Clone()
 		{
 			return MemberwiseClone();
