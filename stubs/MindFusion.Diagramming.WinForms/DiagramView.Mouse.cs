@@ -75,6 +75,12 @@ namespace MindFusion.Diagramming.WinForms
 			return f[i];
 		}
 
+		/// <summary>The rectangle with the two points as opposite corners.</summary>
+		static RectangleF Span(PointF a, PointF b)
+		{
+			return RectangleF.FromLTRB(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
+		}
+
 		static PointF[] Handles(RectangleF r, float s)
 		{
 			float cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2;
@@ -124,7 +130,7 @@ namespace MindFusion.Diagramming.WinForms
 					}
 				using (var dash = new Pen(Color.Black, 0) { DashStyle = DashStyle.Dot })
 				{
-					RectangleF d = RectangleF.FromLTRB(Math.Min(downDoc.X, curDoc.X), Math.Min(downDoc.Y, curDoc.Y), Math.Max(downDoc.X, curDoc.X), Math.Max(downDoc.Y, curDoc.Y));
+					RectangleF d = Span(downDoc, curDoc);
 					if (op == Op.CreateNode || op == Op.Rubber) g.DrawRectangle(dash, d.X, d.Y, d.Width, d.Height);
 					if (op == Op.CreateLink && downItem is DiagramNode)
 					{
@@ -280,7 +286,7 @@ namespace MindFusion.Diagramming.WinForms
 				case Op.Resize: FinishChange(was == Op.Move ? (DiagramNode)downItem : (DiagramNode)diagram.ActiveItem); break;
 				case Op.Rubber:
 					{
-						RectangleF r = RectangleF.FromLTRB(Math.Min(downDoc.X, p.X), Math.Min(downDoc.Y, p.Y), Math.Max(downDoc.X, p.X), Math.Max(downDoc.Y, p.Y));
+						RectangleF r = Span(downDoc, p);
 						if ((ModifierKeys & Keys.Control) == 0) diagram.Selection.Clear();
 						foreach (DiagramItem i in diagram.ZOrder) if (i.Visible && !i.Locked && r.Contains(i.GetBounds())) diagram.Selection.AddItem(i);
 						break;
@@ -340,7 +346,7 @@ namespace MindFusion.Diagramming.WinForms
 
 		void FinishNode(PointF p)
 		{
-			RectangleF r = RectangleF.FromLTRB(Math.Min(downDoc.X, p.X), Math.Min(downDoc.Y, p.Y), Math.Max(downDoc.X, p.X), Math.Max(downDoc.Y, p.Y));
+			RectangleF r = Span(downDoc, p);
 			if (r.Width < HandleSize || r.Height < HandleSize) return;
 			DiagramNode node = CreateNodeForBehavior();
 			if (node == null) return;

@@ -3,6 +3,7 @@
 // the stand-in's own plain XML format. Mouse handling is in DiagramView.Mouse.cs.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -43,7 +44,6 @@ namespace MindFusion.Diagramming.WinForms
 	{
 		public string DocumentName { get; set; } = "Diagram";
 		public Margins Margins { get; set; } = new Margins(50, 50, 50, 50);
-		public bool EnableShadows { get; set; } = true;
 	}
 
 	public partial class DiagramView : Control
@@ -151,8 +151,6 @@ namespace MindFusion.Diagramming.WinForms
 			get { Size s = ViewSize; return new RectangleF(scrollX, scrollY, s.Width / PixelsPerUnit, s.Height / PixelsPerUnit); }
 		}
 
-		public float ScrollX { get { return scrollX; } set { ScrollTo(value, scrollY); } }
-		public float ScrollY { get { return scrollY; } set { ScrollTo(scrollX, value); } }
 
 		public void ScrollTo(float x, float y)
 		{
@@ -302,7 +300,7 @@ namespace MindFusion.Diagramming.WinForms
 				c.Visible = cn.Visible;
 				if (hooked.Add(c)) c.MouseDown += (s, e) => OnControlMouseDown(c, e);
 			}
-			foreach (Control c in new List<Control>(Controls.Cast()))
+			foreach (Control c in Controls.Cast<Control>().ToList())
 				if (c != hScroll && c != vScroll && c != editor && !wanted.Contains(c)) Controls.Remove(c);
 			syncing = false;
 		}
@@ -450,10 +448,5 @@ namespace MindFusion.Diagramming.WinForms
 			using (var dlg = new PrintPreviewDialog { Document = CreatePrintDocument(), Width = 800, Height = 600, Text = PrintOptions.DocumentName })
 				dlg.ShowDialog(FindForm());
 		}
-	}
-
-	internal static class ControlExtensions
-	{
-		public static IEnumerable<Control> Cast(this Control.ControlCollection controls) { foreach (Control c in controls) yield return c; }
 	}
 }

@@ -69,7 +69,6 @@ namespace MindFusion.Diagramming
 		public bool SelectAfterCreate { get; set; } = true;
 		public bool ShowDisabledHandles { get; set; } = true;
 		public bool AllowSelfLoops { get; set; } = true;
-		public bool AllowUnconnectedLinks { get; set; }
 		public CustomDraw ShapeCustomDraw { get; set; }
 		public AutoResize AutoResize { get; set; }
 		public RestrictToBounds RestrictItemsToBounds { get; set; }
@@ -103,13 +102,13 @@ namespace MindFusion.Diagramming
 		}
 
 		public event EventHandler SelectionChanged;
-		public event EventHandler<LinkEventArgs> LinkActivated, LinkCreated, LinkDeactivated, LinkClicked, LinkDoubleClicked, LinkModified, LinkDeleted;
-		public event EventHandler<NodeEventArgs> NodeClicked, NodeCreated, NodeActivated, NodeDeactivated, TreeExpanded, TreeCollapsed, NodeDoubleClicked, NodeModified, NodeDeleted;
+		public event EventHandler<LinkEventArgs> LinkActivated, LinkCreated, LinkDeactivated, LinkClicked, LinkDoubleClicked;
+		public event EventHandler<NodeEventArgs> NodeClicked, NodeCreated, NodeActivated, NodeDeactivated, TreeExpanded, TreeCollapsed, NodeDoubleClicked, NodeModified;
 		public event EventHandler<DiagramEventArgs> Clicked, DoubleClicked, DrawForeground, DrawBackground;
 		public event EventHandler<DrawNodeEventArgs> DrawNode;
 		public event EventHandler<DrawLinkEventArgs> DrawLink;
 		public event EventHandler<CellValidationEventArgs> CellTextEditing;
-		public event EventHandler<NodeValidationEventArgs> NodeDeleting, NodeCreating;
+		public event EventHandler<NodeValidationEventArgs> NodeDeleting;
 		public event EventHandler<LinkValidationEventArgs> LinkCreating;
 		public event EventHandler<CellEventArgs> CellClicked, CellDoubleClicked;
 		public event EventHandler<SerializeTagEventArgs> SerializeTag, DeserializeTag;
@@ -172,12 +171,6 @@ namespace MindFusion.Diagramming
 		public DiagramNode FindNode(object tag)
 		{
 			foreach (DiagramNode n in Nodes) if (object.Equals(n.Tag, tag)) return n;
-			return null;
-		}
-
-		public DiagramLink FindLink(object tag)
-		{
-			foreach (DiagramLink l in Links) if (object.Equals(l.Tag, tag)) return l;
 			return null;
 		}
 
@@ -304,7 +297,6 @@ namespace MindFusion.Diagramming
 		public string SaveToString() { using (var m = new MemoryStream()) { SaveToStream(m); return System.Text.Encoding.UTF8.GetString(m.ToArray()); } }
 		public void LoadFromString(string text) { LoadFromStream(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text))); }
 
-		internal bool HasSerializeTag { get { return SerializeTag != null; } }
 		internal EventHandler<SerializeTagEventArgs> SerializeTagHandler { get { return SerializeTag; } }
 		internal EventHandler<SerializeTagEventArgs> DeserializeTagHandler { get { return DeserializeTag; } }
 
@@ -314,7 +306,6 @@ namespace MindFusion.Diagramming
 		internal void RaiseNodeCreated(DiagramNode n) { RaiseNode(NodeCreated, n); }
 		internal void RaiseNodeModified(DiagramNode n) { RaiseNode(NodeModified, n); }
 		internal void RaiseLinkCreated(DiagramLink l) { if (LinkCreated != null) LinkCreated(this, new LinkEventArgs(l)); }
-		internal void RaiseLinkModified(DiagramLink l) { if (LinkModified != null) LinkModified(this, new LinkEventArgs(l)); }
 		internal void RaiseNodeClicked(DiagramNode n, MouseButtons b, PointF p) { if (NodeClicked != null) NodeClicked(this, new NodeEventArgs(n, b, p)); }
 		internal void RaiseNodeDoubleClicked(DiagramNode n, MouseButtons b, PointF p) { if (NodeDoubleClicked != null) NodeDoubleClicked(this, new NodeEventArgs(n, b, p)); }
 		internal void RaiseLinkClicked(DiagramLink l, MouseButtons b, PointF p) { if (LinkClicked != null) LinkClicked(this, new LinkEventArgs(l, b, p)); }
@@ -383,7 +374,6 @@ namespace MindFusion.Diagramming
 		}
 		public TableNode CreateTableNode(float x, float y, float width, float height) { return Add(new TableNode(diagram), new RectangleF(x, y, width, height)); }
 		public TableNode CreateTableNode(RectangleF bounds) { return Add(new TableNode(diagram), bounds); }
-		public ContainerNode CreateContainerNode(float x, float y, float width, float height) { return Add(new ContainerNode(diagram), new RectangleF(x, y, width, height)); }
 		public VisioNode CreateVisioNode(float x, float y, float width, float height) { return Add(new VisioNode(diagram), new RectangleF(x, y, width, height)); }
 		public MapNode CreateMapNode(float x, float y, float width, float height, MapContent content)
 		{

@@ -18,14 +18,18 @@ namespace MindFusion.Svg
 {
 	public class SvgContent
 	{
-		public string Text { get; set; }
+		string text;
+		XmlDocument doc; // the parsed Text, kept until Text changes
+
+		public string Text { get { return text; } set { text = value; doc = null; } }
 
 		public void LoadImage(string fileName, RectangleF bounds)
 		{
-			string text = File.ReadAllText(fileName);
-			var doc = new XmlDocument { XmlResolver = null };
-			doc.LoadXml(text);
-			Text = text;
+			string content = File.ReadAllText(fileName);
+			var parsed = new XmlDocument { XmlResolver = null };
+			parsed.LoadXml(content);
+			Text = content;
+			doc = parsed;
 		}
 
 		static float F(XmlElement e, string name) { float v; return float.TryParse(Regex.Match(e.GetAttribute(name), @"-?[\d.]+").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0; }
@@ -50,8 +54,12 @@ namespace MindFusion.Svg
 		public void Draw(Graphics g, RectangleF rect)
 		{
 			if (string.IsNullOrEmpty(Text)) return;
-			var doc = new XmlDocument { XmlResolver = null };
-			doc.LoadXml(Text);
+			if (doc == null)
+			{
+				var parsed = new XmlDocument { XmlResolver = null };
+				parsed.LoadXml(Text);
+				doc = parsed;
+			}
 			XmlElement root = doc.DocumentElement;
 			string[] vb = root.GetAttribute("viewBox").Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
 			RectangleF box = vb.Length == 4 ? new RectangleF(float.Parse(vb[0], CultureInfo.InvariantCulture), float.Parse(vb[1], CultureInfo.InvariantCulture), float.Parse(vb[2], CultureInfo.InvariantCulture), float.Parse(vb[3], CultureInfo.InvariantCulture))

@@ -479,8 +479,6 @@ namespace MindFusion.Diagramming
 		public Diagram Parent { get; internal set; }
 		public DiagramItem MainItem { get; internal set; }
 		public object Tag { get; set; }
-		public bool AutoDeleteItems { get; set; }
-		public bool FollowMasterRotation { get; set; }
 
 		public bool Visible
 		{

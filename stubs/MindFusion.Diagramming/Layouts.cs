@@ -4,6 +4,7 @@
 // simulation, grids, circles and rows; links are then reset to straight, cascading or routed lines.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using MindFusion.Layout;
 
@@ -65,6 +66,15 @@ namespace MindFusion.Diagramming.Layout
 			return e;
 		}
 
+		/// <summary>The same neighbours with every link turned round.</summary>
+		protected static Dictionary<DiagramNode, List<DiagramNode>> Reversed(Dictionary<DiagramNode, List<DiagramNode>> edges, List<DiagramNode> nodes)
+		{
+			var rev = new Dictionary<DiagramNode, List<DiagramNode>>();
+			foreach (DiagramNode n in nodes) rev[n] = new List<DiagramNode>();
+			foreach (var kv in edges) foreach (DiagramNode s in kv.Value) rev[s].Add(kv.Key);
+			return rev;
+		}
+
 		protected static PointF Center(DiagramNode n) { return new PointF(n.Bounds.X + n.Bounds.Width / 2, n.Bounds.Y + n.Bounds.Height / 2); }
 		protected static void MoveCenter(DiagramNode n, float x, float y) { n.Move(x - n.Bounds.Width / 2, y - n.Bounds.Height / 2); }
 
@@ -109,9 +119,7 @@ namespace MindFusion.Diagramming.Layout
 		/// <summary>Orders each layer by its nodes' parents' places (one barycenter sweep).</summary>
 		protected static void Sweep(Diagram d, List<DiagramNode> nodes, List<List<DiagramNode>> layers)
 		{
-			var pred = new Dictionary<DiagramNode, List<DiagramNode>>();
-			foreach (DiagramNode n in nodes) pred[n] = new List<DiagramNode>();
-			foreach (var kv in Edges(d, nodes, true)) foreach (DiagramNode s in kv.Value) pred[s].Add(kv.Key);
+			var pred = Reversed(Edges(d, nodes, true), nodes);
 			for (int i = 1; i < layers.Count; i++)
 			{
 				var prev = layers[i - 1];
@@ -220,12 +228,7 @@ namespace MindFusion.Diagramming.Layout
 			if (nodes.Count == 0) return false;
 			var succ = Edges(d, nodes, true);
 			if (ReversedLinks)
-			{
-				var rev = new Dictionary<DiagramNode, List<DiagramNode>>();
-				foreach (DiagramNode n in nodes) rev[n] = new List<DiagramNode>();
-				foreach (var kv in succ) foreach (DiagramNode s in kv.Value) rev[s].Add(kv.Key);
-				succ = rev;
-			}
+				succ = Reversed(succ, nodes);
 			var hasParent = new HashSet<DiagramNode>();
 			foreach (var kv in succ) foreach (DiagramNode s in kv.Value) hasParent.Add(s);
 			var roots = new List<DiagramNode>();
@@ -562,10 +565,5 @@ namespace MindFusion.Diagramming.Layout
 			d.Invalidate();
 			return true;
 		}
-	}
-
-	internal static class Seq
-	{
-		public static IEnumerable<T> Concat<T>(this IEnumerable<T> a, IEnumerable<T> b) { foreach (T x in a) yield return x; foreach (T x in b) yield return x; }
 	}
 }

@@ -47,7 +47,6 @@ namespace MindFusion.Diagramming
 		public float HeadShapeSize { get; set; } = 5;
 		public Orientation CascadeOrientation { get; set; }
 		public bool Dynamic { get; set; }
-		public bool AutoRoute { get; set; }
 		public bool RetainForm { get; set; }
 		public Pen HeadPen { get { return headPen; } set { headPen = value; Repaint(); } }
 		public DiagramLinkStyle Style { get { return style; } set { style = value; Repaint(); } }
@@ -143,20 +142,26 @@ namespace MindFusion.Diagramming
 			if (Shape == LinkShape.Cascading)
 			{
 				bool vertical = CascadeOrientation == Orientation.Vertical || CascadeOrientation == Orientation.Auto && Math.Abs(b.Y - a.Y) > Math.Abs(b.X - a.X);
-				PointF s = vertical ? new PointF(a.X, Math.Sign(b.Y - a.Y) >= 0 ? origin.Bounds.Bottom : origin.Bounds.Top)
-					: new PointF(Math.Sign(b.X - a.X) >= 0 ? origin.Bounds.Right : origin.Bounds.Left, a.Y);
-				PointF e = vertical ? new PointF(b.X, Math.Sign(b.Y - a.Y) >= 0 ? destination.Bounds.Top : destination.Bounds.Bottom)
-					: new PointF(Math.Sign(b.X - a.X) >= 0 ? destination.Bounds.Left : destination.Bounds.Right, b.Y);
-				ControlPoints.Add(s);
-				if (vertical) { float my = (s.Y + e.Y) / 2; ControlPoints.Add(new PointF(s.X, my)); ControlPoints.Add(new PointF(e.X, my)); }
-				else { float mx = (s.X + e.X) / 2; ControlPoints.Add(new PointF(mx, s.Y)); ControlPoints.Add(new PointF(mx, e.Y)); }
-				ControlPoints.Add(e);
+				Elbow(a, b, vertical, Math.Sign(vertical ? b.Y - a.Y : b.X - a.X) >= 0);
 				return;
 			}
 			a = EndPoint(origin, OriginIndex, b);
 			b = EndPoint(destination, DestinationIndex, a);
 			if (Shape == LinkShape.Bezier) n = 3;
 			for (int i = 0; i <= n; i++) ControlPoints.Add(new PointF(a.X + (b.X - a.X) * i / n, a.Y + (b.Y - a.Y) * i / n));
+		}
+
+		/// <summary>Adds an orthogonal elbow path from the origin's side to the destination's, with its
+		/// bend halfway; <paramref name="forward"/>: the destination lies right of (or below) the origin.</summary>
+		void Elbow(PointF a, PointF b, bool vertical, bool forward)
+		{
+			RectangleF o = origin.Bounds, d = destination.Bounds;
+			PointF s = vertical ? new PointF(a.X, forward ? o.Bottom : o.Top) : new PointF(forward ? o.Right : o.Left, a.Y);
+			PointF e = vertical ? new PointF(b.X, forward ? d.Top : d.Bottom) : new PointF(forward ? d.Left : d.Right, b.Y);
+			ControlPoints.Add(s);
+			if (vertical) { float my = (s.Y + e.Y) / 2; ControlPoints.Add(new PointF(s.X, my)); ControlPoints.Add(new PointF(e.X, my)); }
+			else { float mx = (s.X + e.X) / 2; ControlPoints.Add(new PointF(mx, s.Y)); ControlPoints.Add(new PointF(mx, e.Y)); }
+			ControlPoints.Add(e);
 		}
 
 		int SegmentCountDefault() { return Parent != null ? Math.Max(1, Parent.LinkSegments) : 1; }
@@ -184,8 +189,6 @@ namespace MindFusion.Diagramming
 			Repaint();
 		}
 
-		public void UpdateFromPoints() { Repaint(); }
-
 		/// <summary>Routes the link around nodes: plainly, an orthogonal elbow path.</summary>
 		public void Route()
 		{
@@ -193,12 +196,7 @@ namespace MindFusion.Diagramming
 			PointF a = Center(origin.Bounds), b = Center(destination.Bounds);
 			ControlPoints.Clear();
 			bool horizontal = Math.Abs(b.X - a.X) >= Math.Abs(b.Y - a.Y);
-			PointF s = horizontal ? new PointF(b.X > a.X ? origin.Bounds.Right : origin.Bounds.Left, a.Y) : new PointF(a.X, b.Y > a.Y ? origin.Bounds.Bottom : origin.Bounds.Top);
-			PointF e = horizontal ? new PointF(b.X > a.X ? destination.Bounds.Left : destination.Bounds.Right, b.Y) : new PointF(b.X, b.Y > a.Y ? destination.Bounds.Top : destination.Bounds.Bottom);
-			ControlPoints.Add(s);
-			if (horizontal) { float mx = (s.X + e.X) / 2; ControlPoints.Add(new PointF(mx, s.Y)); ControlPoints.Add(new PointF(mx, e.Y)); }
-			else { float my = (s.Y + e.Y) / 2; ControlPoints.Add(new PointF(s.X, my)); ControlPoints.Add(new PointF(e.X, my)); }
-			ControlPoints.Add(e);
+			Elbow(a, b, !horizontal, horizontal ? b.X > a.X : b.Y > a.Y);
 			Repaint();
 		}
 
@@ -238,8 +236,10 @@ namespace MindFusion.Diagramming
 				using (GraphicsPath path = GetPath())
 					g.DrawPath(p, path);
 				int n = ControlPoints.Count;
-				Painter.DrawHead(g, HeadShape, ControlPoints[n - 2], ControlPoints[n - 1], HeadShapeSize, EffectiveHeadPen, Lookup(s => s.Brush) ?? new MindFusion.Drawing.SolidBrush(EffectiveHeadPen.Color));
-				Painter.DrawHead(g, BaseShape, ControlPoints[1], ControlPoints[0], HeadShapeSize, EffectiveHeadPen, Lookup(s => s.Brush) ?? new MindFusion.Drawing.SolidBrush(EffectiveHeadPen.Color));
+				Pen head = EffectiveHeadPen;
+				Brush headFill = Lookup(s => s.Brush) ?? new MindFusion.Drawing.SolidBrush(head.Color);
+				Painter.DrawHead(g, HeadShape, ControlPoints[n - 2], ControlPoints[n - 1], HeadShapeSize, head, headFill);
+				Painter.DrawHead(g, BaseShape, ControlPoints[1], ControlPoints[0], HeadShapeSize, head, headFill);
 				if (Text.Length > 0)
 				{
 					int m = (n - 1) / 2;

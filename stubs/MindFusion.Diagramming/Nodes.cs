@@ -24,7 +24,6 @@ namespace MindFusion.Diagramming
 		public float CaptionHeight { get; set; } = 5;
 		public bool AutoShrink { get; set; }
 		public bool AllowAddChildren { get; set; } = true;
-		public bool Foldable { get; set; }
 		public ContainerNodeStyle Style { get; set; }
 		public DiagramNodeCollection Children { get { return new DiagramNodeCollection(children); } }
 

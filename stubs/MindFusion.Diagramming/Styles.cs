@@ -5,6 +5,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Xml;
 using MindFusion.Diagramming.Serialization;
@@ -95,7 +96,7 @@ namespace MindFusion.Diagramming
 			var doc = new XmlDocument();
 			doc.LoadXml(text);
 			var c = new XmlPersistContext(doc, null);
-			foreach (XmlElement e in doc.DocumentElement.ChildNodes.OfType())
+			foreach (XmlElement e in doc.DocumentElement.ChildNodes.OfType<XmlElement>())
 				switch (e.Name)
 				{
 					case "ShapeNode": ShapeNodeStyle = (ShapeNodeStyle)new ShapeNodeStyle().Load(e, c); break;
@@ -159,12 +160,4 @@ namespace MindFusion.Diagramming
 
 	/// <summary>Marks a diagram as one that paints node effects.</summary>
 	public class EffectsProvider { }
-
-	internal static class XmlNodeListExtensions
-	{
-		public static System.Collections.Generic.IEnumerable<XmlElement> OfType(this XmlNodeList list)
-		{
-			foreach (XmlNode n in list) if (n is XmlElement) yield return (XmlElement)n;
-		}
-	}
 }

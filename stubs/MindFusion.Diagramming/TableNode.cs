@@ -125,28 +125,6 @@ namespace MindFusion.Diagramming
 			return RowCount - 1;
 		}
 
-		public int AddColumn()
-		{
-			RedimTable(ColumnCount + 1, RowCount);
-			return ColumnCount - 1;
-		}
-
-		public void DeleteRow(int row)
-		{
-			Rows.RemoveAt(row);
-			cells.RemoveAt(row);
-			Repaint();
-		}
-
-		public void InsertRow(int row)
-		{
-			Rows.Insert(row, new Row { table = this, Height = RowHeight });
-			var list = new List<Cell>();
-			for (int i = 0; i < ColumnCount; i++) list.Add(new Cell(this));
-			cells.Insert(row, list);
-			Repaint();
-		}
-
 		/// <summary>The widths the columns are painted with: fixed ones keep theirs, automatic ones share the rest.</summary>
 		float[] ColumnWidths()
 		{
@@ -216,9 +194,8 @@ namespace MindFusion.Diagramming
 		protected internal override void DrawContent(Graphics g)
 		{
 			RectangleF b = Bounds;
-			using (var path = new GraphicsPath())
+			using (GraphicsPath path = (Shape == SimpleShape.RoundedRectangle ? Shapes.RoundRect : Shapes.Rectangle).CreatePath(b))
 			{
-				path.AddPath(Shape == SimpleShape.RoundedRectangle ? Shapes.RoundRect.CreatePath(b) : Shapes.Rectangle.CreatePath(b), false);
 				using (System.Drawing.Brush br = EffectiveBrush.CreateGdiBrush(b)) g.FillPath(br, path);
 				Region clip = g.Clip;
 				g.SetClip(path, CombineMode.Intersect);

@@ -154,7 +154,6 @@ namespace MindFusion.Diagramming
 		}
 
 		internal void RecordAdd(DiagramItem item) { new AddRemoveCmd(item, true).Execute(); }
-		internal void RecordRemove(DiagramItem item) { new AddRemoveCmd(item, false).Execute(); }
 
 		public bool Undo()
 		{
