@@ -93,7 +93,7 @@ namespace MindFusion.Spreadsheet
 
 		public IStyle Style { get { return new RangeStyle(sheet, rect); } }
 
-		public Validation Validation { get { return new Validation(new RangeStyle(sheet, rect)); } }
+		public Validation Validation { get { return Style.Validation; } }
 
 		public ConditionalFormatCollection ConditionalFormats { get { return new ConditionalFormatCollection(sheet, rect); } }
 

@@ -26,7 +26,7 @@ namespace MindFusion.Spreadsheet.WinForms
 			startRow = AddNumber("Start at row", 1, 1, 1000000);
 		}
 
-		internal char Separator { get { return Separators[separator.SelectedIndex]; } set { separator.SelectedIndex = Array.IndexOf(Separators, value); } }
+		internal char Separator { get { return Separators[separator.SelectedIndex]; } }
 
 		/// <summary>Reads the file into the sheet from A1 (skipping lines before the start row).</summary>
 		public void Import(Worksheet sheet)
@@ -85,7 +85,7 @@ namespace MindFusion.Spreadsheet.WinForms
 			separator = AddChoice("Separator", CsvImportForm.SeparatorNames, "Comma");
 		}
 
-		internal char Separator { get { return CsvImportForm.Separators[separator.SelectedIndex]; } set { separator.SelectedIndex = Array.IndexOf(CsvImportForm.Separators, value); } }
+		internal char Separator { get { return CsvImportForm.Separators[separator.SelectedIndex]; } }
 
 		/// <summary>Writes the used area of the sheet as shown (formulas as their values).</summary>
 		public void Export(Worksheet sheet)

@@ -162,12 +162,10 @@ namespace MindFusion.Spreadsheet.WinForms
 		public InsertWorksheetForm(Workbook workbook) : base("Insert Worksheet")
 		{
 			this.workbook = workbook;
-			int n = workbook.Worksheets.Count + 1;
-			while (workbook.Worksheets["Sheet" + n] != null) n++;
 			position = AddChoice("Position", Values<InsertWorksheetPosition>(), InsertWorksheetPosition.AfterCurrent);
 			index = AddNumber("Index", workbook.Worksheets.Count, 0, workbook.Worksheets.Count);
 			count = AddNumber("Number of sheets", 1, 1, 50);
-			name = AddText("Name", "Sheet" + n);
+			name = AddText("Name", workbook.Worksheets.NextSheetName());
 		}
 
 		protected override bool Accept()

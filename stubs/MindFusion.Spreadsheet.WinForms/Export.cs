@@ -71,10 +71,17 @@ namespace MindFusion.Spreadsheet
 
 		public void Export(Worksheet sheet, string fileName)
 		{
+			using (var bmp = Render(sheet))
+				bmp.Save(fileName, ImageFormat.Png);
+		}
+
+		/// <summary>The picture of the sheet's used area.</summary>
+		internal Bitmap Render(Worksheet sheet)
+		{
 			var used = sheet.UsedRect;
 			float z = EnableZoom ? sheet.Zoom / 100f : 1;
 			int w = (int)((sheet.Columns.Offset(used.R + 1) + 50) * z), h = (int)((sheet.Rows.Offset(used.B + 1) + 25) * z);
-			using (var bmp = new Bitmap(Math.Min(w, 8000), Math.Min(h, 8000)))
+			var bmp = new Bitmap(Math.Min(w, 8000), Math.Min(h, 8000));
 			using (var g = Graphics.FromImage(bmp))
 			using (var view = new WorkbookView { Workbook = sheet.Workbook, ShowTabs = false, ShowFormulaBar = false, Size = bmp.Size })
 			{
@@ -90,8 +97,8 @@ namespace MindFusion.Spreadsheet
 				{
 					if (!EnableZoom) { sheet.Zoom = zoom; sheet.initCount--; }
 				}
-				bmp.Save(fileName, ImageFormat.Png);
 			}
+			return bmp;
 		}
 	}
 
@@ -138,22 +145,16 @@ namespace MindFusion.Spreadsheet
 	{
 		public void Export(Worksheet sheet, string fileName)
 		{
-			string png = Path.GetTempFileName();
 			byte[] jpeg;
 			int w, h;
-			try
+			using (var bmp = new ImageExporter { EnableZoom = true }.Render(sheet))
+			using (var ms = new MemoryStream())
 			{
-				new ImageExporter { EnableZoom = true }.Export(sheet, png);
-				using (var bmp = new Bitmap(png))
-				using (var ms = new MemoryStream())
-				{
-					w = bmp.Width;
-					h = bmp.Height;
-					bmp.Save(ms, ImageFormat.Jpeg);
-					jpeg = ms.ToArray();
-				}
+				w = bmp.Width;
+				h = bmp.Height;
+				bmp.Save(ms, ImageFormat.Jpeg);
+				jpeg = ms.ToArray();
 			}
-			finally { File.Delete(png); }
 			// page in points at 96 dpi
 			string pw = (w * 0.75).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture), ph = (h * 0.75).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
 			string content = "q " + pw + " 0 0 " + ph + " 0 0 cm /Im0 Do Q";

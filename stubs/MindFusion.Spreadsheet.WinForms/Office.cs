@@ -55,7 +55,7 @@ namespace MindFusion.Spreadsheet
 
 	public class ExcelExporter
 	{
-		static readonly XNamespace ns = "http://schemas.openxmlformats.org/spreadsheetml/2006/main", rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships",
+		internal static readonly XNamespace ns = "http://schemas.openxmlformats.org/spreadsheetml/2006/main", rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships",
 			pkg = "http://schemas.openxmlformats.org/package/2006/relationships", ct = "http://schemas.openxmlformats.org/package/2006/content-types";
 
 		public void Export(Workbook workbook, string fileName)
@@ -102,11 +102,9 @@ namespace MindFusion.Spreadsheet
 
 	public class ExcelImporter
 	{
-		static readonly XNamespace ns = "http://schemas.openxmlformats.org/spreadsheetml/2006/main", rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships",
-			pkg = "http://schemas.openxmlformats.org/package/2006/relationships";
-
 		public void Import(string fileName, Workbook workbook)
 		{
+			XNamespace ns = ExcelExporter.ns, rel = ExcelExporter.rel, pkg = ExcelExporter.pkg;
 			using (var zip = ZipFile.OpenRead(fileName))
 			{
 				var book = Office.Read(zip, "xl/workbook.xml");

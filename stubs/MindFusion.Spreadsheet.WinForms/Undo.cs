@@ -63,8 +63,6 @@ namespace MindFusion.Spreadsheet
 
 		public event EventHandler<UndoEventArgs> ActionRedone;
 
-		internal bool Replaying { get { return replaying; } }
-
 		internal void Record(Action undo, Action redo) { Push(new Command(this, undo, redo)); }
 
 		void Push(Command c)

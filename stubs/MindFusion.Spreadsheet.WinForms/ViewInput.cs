@@ -140,7 +140,8 @@ namespace MindFusion.Spreadsheet
 		{
 			var range = active.AutoFilter.Range;
 			if (!showAutoFilterRange || !active.AutoFilterMode || range == null) return -1;
-			for (int c = range.Left; c <= Math.Min(range.Right, active.UsedRect.R); c++)
+			int last = Math.Min(range.Right, active.UsedRect.R);
+			for (int c = range.Left; c <= last; c++)
 				if (FilterButton(c).Contains(sheetPoint)) return c;
 			return -1;
 		}
@@ -353,7 +354,7 @@ namespace MindFusion.Spreadsheet
 		bool Enter(Cell cell, string text)
 		{
 			object data = Parse(text);
-			var validation = new Validation(new RangeStyle(cell.sheet, new CellRect(cell.Column, cell.Row, cell.Column, cell.Row)));
+			var validation = cell.Style.Validation;
 			if (!validation.IsValid(data))
 			{
 				MessageBox.Show(this, validation.ErrorMessage ?? "The value is not valid for this cell.", "Validation", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -23,12 +23,13 @@ namespace MindFusion.Spreadsheet
 
 		internal Font FontOf(Worksheet s, int c, int r)
 		{
+			var cell = s.GetCell(c, r, false);
 			string name = (string)s.GetStyleValue(c, r, "FontName");
 			float size = (float)((double?)s.GetStyleValue(c, r, "FontSize") ?? 10);
 			var style = FontStyle.Regular;
 			if ((bool?)s.GetStyleValue(c, r, "FontBold") == true) style |= FontStyle.Bold;
 			if ((bool?)s.GetStyleValue(c, r, "FontItalic") == true) style |= FontStyle.Italic;
-			if ((bool?)s.GetStyleValue(c, r, "FontUnderline") == true || (s.GetCell(c, r, false) != null && s.GetCell(c, r, false).hyperlink != null))
+			if ((bool?)s.GetStyleValue(c, r, "FontUnderline") == true || (cell != null && cell.hyperlink != null))
 				style |= FontStyle.Underline;
 			string key = name + "|" + size + "|" + style;
 			Font f;
@@ -164,7 +165,9 @@ namespace MindFusion.Spreadsheet
 			foreach (var p in owners) PaintBorders(g, p.X, p.Y);
 			var filter = active.AutoFilter;
 			if (showAutoFilterRange && active.AutoFilterMode && filter.Range != null && filter.Range.Top >= visible.T && filter.Range.Top <= visible.B)
-				for (int c = Math.Max(filter.Range.Left, visible.L); c <= Math.Min(Math.Min(filter.Range.Right, visible.R), active.UsedRect.R); c++)
+			{
+				int last = Math.Min(Math.Min(filter.Range.Right, visible.R), active.UsedRect.R);
+				for (int c = Math.Max(filter.Range.Left, visible.L); c <= last; c++)
 				{
 					var fb = FilterButton(c);
 					g.FillRectangle(SystemBrushes.Control, fb);
@@ -172,6 +175,7 @@ namespace MindFusion.Spreadsheet
 					float mx = fb.X + fb.Width / 2, my = fb.Y + fb.Height / 2;
 					g.FillPolygon(filter.Criteria.ContainsKey(c) ? Brushes.RoyalBlue : Brushes.Black, new[] { new PointF(mx - 4, my - 2), new PointF(mx + 4, my - 2), new PointF(mx, my + 3) });
 				}
+			}
 			// selection
 			var sel = st.Sel;
 			if (st.Objects.Count == 0 && sel.Intersects(visible))

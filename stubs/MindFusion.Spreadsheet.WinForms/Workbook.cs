@@ -89,14 +89,18 @@ namespace MindFusion.Spreadsheet
 
 		public Worksheet Insert(int index) { return Insert(index, null); }
 
+		/// <summary>The first free name "SheetN", counting from the number of sheets plus one.</summary>
+		internal string NextSheetName()
+		{
+			int n = list.Count + 1;
+			while (this["Sheet" + n] != null) n++;
+			return "Sheet" + n;
+		}
+
 		public Worksheet Insert(int index, string name)
 		{
 			if (string.IsNullOrEmpty(name))
-			{
-				int n = list.Count + 1;
-				while (this["Sheet" + n] != null) n++;
-				name = "Sheet" + n;
-			}
+				name = NextSheetName();
 			var sheet = new Worksheet(workbook, name);
 			index = Math.Max(0, Math.Min(index, list.Count));
 			InsertSheet(index, sheet);

@@ -154,14 +154,13 @@ namespace MindFusion.Spreadsheet
 		internal object GetStyleValue(int c, int r, string key)
 		{
 			object v;
-			if (conditionalFormats.Count > 0)
-				for (int i = conditionalFormats.Count - 1; i >= 0; i--)
-				{
-					var cf = conditionalFormats[i];
-					if (cf.Rect.Contains(c, r) && cf.Bag.TryGetValue(key, out v) && cf.IsMet(GetCell(c, r, false)))
-						return v;
-				}
 			var cell = GetCell(c, r, false);
+			for (int i = conditionalFormats.Count - 1; i >= 0; i--)
+			{
+				var cf = conditionalFormats[i];
+				if (cf.Rect.Contains(c, r) && cf.Bag.TryGetValue(key, out v) && cf.IsMet(cell))
+					return v;
+			}
 			if (cell != null && cell.style != null && cell.style.TryGetValue(key, out v))
 				return v;
 			for (int i = layers.Count - 1; i >= 0; i--)
@@ -361,7 +360,7 @@ namespace MindFusion.Spreadsheet
 		}
 
 		/// <summary>Indexes with stored data in [from, to], or every index for short spans.</summary>
-		internal IEnumerable<int> Span(int from, int to, bool create)
+		internal IEnumerable<int> Span(int from, int to)
 		{
 			if (to - from < 5000)
 				return Enumerable.Range(from, to - from + 1);
@@ -424,7 +423,7 @@ namespace MindFusion.Spreadsheet
 
 		void Each(Action<HeaderData> set, bool create)
 		{
-			foreach (int i in owner.Span(from, to, create))
+			foreach (int i in owner.Span(from, to))
 			{
 				var d = owner.Get(i, create);
 				if (d != null) set(d);
