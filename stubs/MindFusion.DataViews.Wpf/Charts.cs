@@ -358,6 +358,9 @@ namespace MindFusion.DataViews.Wpf
 
 	public class ActivityChart : BaseChart
 	{
+		static readonly Pen boxPen = new Pen(Brushes.Gray, 1), signPen = new Pen(Brushes.Black, 1), arrowPen = new Pen(Brushes.DimGray, 1);
+		static readonly Brush barFill = new SolidColorBrush(Color.FromRgb(0x9E, 0xC5, 0xE8));
+
 		enum Part { None, Box, Bar, End, Dot }
 
 		ActivityViewModel dragged;
@@ -408,7 +411,9 @@ namespace MindFusion.DataViews.Wpf
 			return a.parent == null ? 0 : Level(a.parent) + 1;
 		}
 
-		Rect BoxRect(ActivityViewModel a, int row) { return new Rect(4 + 14 * Level(a), RowTop(row) + 7, 10, 10); }
+		static double Indent(ActivityViewModel a) { return 4 + 14 * Level(a); }
+
+		Rect BoxRect(ActivityViewModel a, int row) { return new Rect(Indent(a), RowTop(row) + 7, 10, 10); }
 		Point DotAt(ActivityViewModel a, int row) { return new Point(X(a.EndTime) + 8, RowTop(row) + RowHeight / 2); }
 
 		/// <summary>The dependency's arrow: out of one end of From, into one end of To.</summary>
@@ -585,18 +590,17 @@ namespace MindFusion.DataViews.Wpf
 		protected override void DrawRows(DrawingContext dc, double width, double height)
 		{
 			List<ActivityViewModel> rows = Rows();
-			var fill = new SolidColorBrush(Color.FromRgb(0x9E, 0xC5, 0xE8));
 			for (int row = firstRow; row < rows.Count && RowTop(row) < height; row++)
 			{
 				ActivityViewModel a = rows[row];
-				double y = RowTop(row), x1 = X(a.StartTime), x2 = X(a.EndTime), indent = 4 + 14 * Level(a);
+				double y = RowTop(row), x1 = X(a.StartTime), x2 = X(a.EndTime), indent = Indent(a);
 				if (a.IsSummary)
 				{
 					Rect box = BoxRect(a, row);
-					dc.DrawRectangle(Brushes.White, new Pen(Brushes.Gray, 1), box);
-					dc.DrawLine(new Pen(Brushes.Black, 1), new Point(box.Left + 2, box.Top + 5), new Point(box.Right - 2, box.Top + 5));
+					dc.DrawRectangle(Brushes.White, boxPen, box);
+					dc.DrawLine(signPen, new Point(box.Left + 2, box.Top + 5), new Point(box.Right - 2, box.Top + 5));
 					if (!a.IsExpanded)
-						dc.DrawLine(new Pen(Brushes.Black, 1), new Point(box.Left + 5, box.Top + 2), new Point(box.Left + 5, box.Bottom - 2));
+						dc.DrawLine(signPen, new Point(box.Left + 5, box.Top + 2), new Point(box.Left + 5, box.Bottom - 2));
 				}
 				DrawText(dc, a.ActivityName, indent + 14, y + 5, NamesWidth - indent - 16, Brushes.Black);
 
@@ -619,15 +623,14 @@ namespace MindFusion.DataViews.Wpf
 				}
 				else
 				{
-					dc.DrawRectangle(fill, BarPen, new Rect(x1, y + 6, x2 - x1, 12));
+					dc.DrawRectangle(barFill, BarPen, new Rect(x1, y + 6, x2 - x1, 12));
 					dc.DrawRectangle(Brushes.SteelBlue, null, new Rect(x1, y + 10, (x2 - x1) * a.Progress, 4));
 				}
-				dc.DrawEllipse(Brushes.LightGray, new Pen(Brushes.Gray, 1), DotAt(a, row), 3, 3);
+				dc.DrawEllipse(Brushes.LightGray, boxPen, DotAt(a, row), 3, 3);
 				dc.Pop();
 			}
 
 			dc.PushClip(new RectangleGeometry(new Rect(NamesWidth, HeaderHeight, Math.Max(0, width - NamesWidth), height)));
-			var arrowPen = new Pen(Brushes.DimGray, 1);
 			foreach (DependencyViewModel d in Project.dependencies)
 			{
 				Point[] route = Route(d, rows);
@@ -653,6 +656,8 @@ namespace MindFusion.DataViews.Wpf
 
 	public class ResourceChart : BaseChart
 	{
+		static readonly Brush allocationFill = new SolidColorBrush(Color.FromRgb(0xB8, 0xD8, 0xA8));
+
 		public event EventHandler<ProjectMouseEventArgs> AllocationClicked;
 
 		protected override int RowCount { get { return Project == null ? 0 : Project.resources.Count; } }
@@ -694,7 +699,6 @@ namespace MindFusion.DataViews.Wpf
 
 		protected override void DrawRows(DrawingContext dc, double width, double height)
 		{
-			var fill = new SolidColorBrush(Color.FromRgb(0xB8, 0xD8, 0xA8));
 			for (int row = firstRow; row < Project.resources.Count && RowTop(row) < height; row++)
 			{
 				ResourceViewModel r = Project.resources[row];
@@ -703,7 +707,7 @@ namespace MindFusion.DataViews.Wpf
 				foreach (ResourceAllocationViewModel a in Project.allocations.Where(x => x.resource == r))
 				{
 					Rect bar = BarRect(a, row);
-					dc.DrawRectangle(fill, BarPen, bar);
+					dc.DrawRectangle(allocationFill, BarPen, bar);
 					DrawText(dc, a.activity.ActivityName, bar.X + 3, bar.Y - 1, bar.Width - 4, Brushes.Black);
 				}
 				dc.Pop();

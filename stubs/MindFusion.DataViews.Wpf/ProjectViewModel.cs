@@ -289,8 +289,7 @@ namespace MindFusion.DataViews.Wpf
 		{
 			start = newStart;
 			end = newEnd;
-			Changed("StartTime");
-			Changed("EndTime");
+			Changed("StartTime", "EndTime");
 			if (parent != null)
 				parent.Fit();
 		}
@@ -313,11 +312,12 @@ namespace MindFusion.DataViews.Wpf
 			ModelItem.Set(Model, "Progress", progress);
 		}
 
-		void Changed(string property)
+		void Changed(params string[] properties)
 		{
 			Sync();
 			if (PropertyChanged != null)
-				PropertyChanged(this, new PropertyChangedEventArgs(property));
+				foreach (string property in properties)
+					PropertyChanged(this, new PropertyChangedEventArgs(property));
 			project.OnChanged();
 		}
 
@@ -675,8 +675,19 @@ namespace MindFusion.DataViews.Wpf
 				composite.Add(pair);
 				return;
 			}
-			undoStack.Push(new List<Action[]> { pair });
+			PushStep(new List<Action[]> { pair });
+		}
+
+		/// <summary>Makes the step the one Undo takes back; what could be redone is dropped.</summary>
+		void PushStep(List<Action[]> step)
+		{
+			undoStack.Push(step);
 			redoStack.Clear();
+			RaiseCommands();
+		}
+
+		void RaiseCommands()
+		{
 			undoCommand.Raise();
 			redoCommand.Raise();
 		}
@@ -695,10 +706,7 @@ namespace MindFusion.DataViews.Wpf
 			composite = null;
 			if (step.Count == 0)
 				return;
-			undoStack.Push(step);
-			redoStack.Clear();
-			undoCommand.Raise();
-			redoCommand.Raise();
+			PushStep(step);
 		}
 
 		public void ExecuteCommand(ChangeItemCommand command)
@@ -724,8 +732,7 @@ namespace MindFusion.DataViews.Wpf
 				replaying = false;
 			}
 			to.Push(step);
-			undoCommand.Raise();
-			redoCommand.Raise();
+			RaiseCommands();
 			OnChanged();
 		}
 	}
