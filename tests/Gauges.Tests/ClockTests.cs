@@ -24,7 +24,11 @@ namespace MindFusion.Tests
 				Ui.Pump(1300);
 				Assert.NotEqual(before, second.Value);
 				Assert.InRange((DateTime.Now.Second - second.Value + 60) % 60, 0, 1);
-				// the hands are the form's own bars in their own colour
+				// the hands are the form's own bars in their own colour (set upright and level, so that
+				// their count of whole pixels does not depend on the time of the run)
+				((Pointer)clock.GetElementByName("HourHand")).Value = 0;
+				((Pointer)clock.GetElementByName("MinuteHand")).Value = 15;
+				second.Value = 30;
 				int hand = System.Drawing.Color.FromArgb(94, 98, 99).ToArgb(), count = 0;
 				using (var bmp = GaugeScan.Picture(clock))
 					for (int x = 0; x < bmp.Width; x++)
