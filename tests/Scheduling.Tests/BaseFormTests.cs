@@ -1,6 +1,6 @@
 // 019 Scheduling BaseForm, through the example sample built on it: the menus added on first
 // activation, File > Exit, Help > About. Activation needs a window manager: when none raises it
-// on this display, Ui.Activate starts openbox for the rest of the run.
+// on this display, Ui.ShowActivated starts openbox for the rest of the run.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,13 +13,6 @@ namespace MindFusion.Tests
 {
 	public class BaseFormTests
 	{
-		// Shows the form and waits for its activation, where BaseForm builds its menus.
-		static void ShowActivated(Form form)
-		{
-			form.Show();
-			Ui.Activate(form);
-		}
-
 		static ToolStripMenuItem[] Menus(Form form)
 		{
 			return form.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripMenuItem>().ToArray();
@@ -37,7 +30,7 @@ namespace MindFusion.Tests
 			{
 				using (var form = new ExampleForm())
 				{
-					ShowActivated(form);
+					Ui.ShowActivated(form);
 					Assert.Equal(new[] { "&File", "&Help" }, Menus(form).Select(m => m.Text));
 					Find(form, "&File", "E&xit");
 					Find(form, "&Help", "&About");
@@ -63,7 +56,7 @@ namespace MindFusion.Tests
 			{
 				using (var form = new WithMenus())
 				{
-					ShowActivated(form);
+					Ui.ShowActivated(form);
 					Assert.Equal(new[] { "Tools", "F&ile", "&Help" }, Menus(form).Select(m => m.Text));
 					Find(form, "F&ile", "E&xit");
 					Find(form, "&Help", "&About");
@@ -77,7 +70,7 @@ namespace MindFusion.Tests
 			Ui.Run(() =>
 			{
 				var form = new ExampleForm();
-				ShowActivated(form);
+				Ui.ShowActivated(form);
 				Find(form, "&File", "E&xit").PerformClick();
 				Ui.Pump();
 				Assert.True(form.IsDisposed);
@@ -91,7 +84,7 @@ namespace MindFusion.Tests
 			{
 				using (var form = new ExampleForm())
 				{
-					ShowActivated(form);
+					Ui.ShowActivated(form);
 					Form shown = null;
 					var timer = new System.Windows.Forms.Timer { Interval = 100 };
 					timer.Tick += (s, e) =>

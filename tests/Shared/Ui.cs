@@ -75,15 +75,19 @@ namespace MindFusion.Tests
 			} while (DateTime.Now < until);
 		}
 	
-		/// <summary>Makes the form the active window (keys sent with SendKeys go to the active window,
-		/// and some forms build their menus on activation), starting openbox on this display when
-		/// nothing activates it.</summary>
-		public static void Activate(Form form)
+		/// <summary>Makes the form the active window (keys sent with SendKeys go to the active window),
+		/// starting openbox on this display when nothing activates it.</summary>
+		public static void Activate(Form form) { WaitActivated(form, Form.ActiveForm == form, form.Activate); }
+
+		/// <summary>Shows the form and waits for its Activated event (some forms build their menus
+		/// there), starting openbox on this display when nothing activates it.</summary>
+		public static void ShowActivated(Form form) { WaitActivated(form, false, form.Show); }
+
+		static void WaitActivated(Form form, bool active, Action start)
 		{
-			bool active = Form.ActiveForm == form;
 			EventHandler seen = (s, e) => active = true;
 			form.Activated += seen;
-			form.Activate();
+			start();
 			for (int i = 0; i < 20 && !active; i++) Pump();
 			if (!active && windowManager == null)
 			{
