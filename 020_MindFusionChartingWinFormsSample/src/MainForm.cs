@@ -250,6 +250,7 @@ namespace MindFusion.Charting.WinForms.Samples.CS.CompletePrint
 			FillData();
 
 			PrintPreviewDialog dlg = new PrintPreviewDialog();
+			document.PrintController = new StandardPrintController(); // Mono leaves the last preview's or print's controller on the document
 			dlg.Document = document;
 			dlg.ShowDialog();
 		}
@@ -473,6 +474,7 @@ namespace MindFusion.Charting.WinForms.Samples.CS.CompletePrint
 			if (dlg.ShowDialog() == DialogResult.OK)
 			{
 				document.PrinterSettings = dlg.PrinterSettings;
+				document.PrintController = new StandardPrintController(); // Mono leaves the last preview's controller on the document
 				document.Print();
 			}
 		}

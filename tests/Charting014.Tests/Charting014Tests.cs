@@ -245,12 +245,15 @@ namespace MindFusion.Tests
 				var document = Get<System.Drawing.Printing.PrintDocument>(form, "document");
 				Answer(() => Get<Button>(form, "btnPageSettings").PerformClick(), "Landscape", "OK");
 				Assert.True(document.DefaultPageSettings.Landscape);
-				int jobs = 0;
-				document.BeginPrint += (o, e) => jobs++;
+				int jobs = Ui.PrintedJobs();
 				Assert.Contains("&All", Answer(() => Get<Button>(form, "btnPrint").PerformClick(), "OK"));
-				Assert.Equal(1, jobs);
-				Assert.False(document.PrintController.IsPreview);
+				Assert.Equal(jobs + 1, Ui.PrintedJobs());
 				Assert.Equal(Get<ArrayList>(form, "names").Count, Get<int>(form, "recordsPrinted"));
+				// A print after a preview is printed too.
+				Answer(() => Get<Button>(form, "btnPrintPreview").PerformClick());
+				Assert.Equal(jobs + 1, Ui.PrintedJobs());
+				Answer(() => Get<Button>(form, "btnPrint").PerformClick(), "OK");
+				Assert.Equal(jobs + 2, Ui.PrintedJobs());
 				form.Close();
 			});
 		}
