@@ -255,6 +255,8 @@ namespace MindFusion.DataViews.Wpf
 
 		protected void DrawText(DrawingContext dc, string text, double x, double y, double maxWidth, Brush brush)
 		{
+			// Within the part in view: WPF refuses a MaxTextWidth of millions of pixels, which a cell or bar of fine units spans.
+			maxWidth = Math.Min(maxWidth, ActualWidth - Math.Max(0, x));
 			if (string.IsNullOrEmpty(text) || maxWidth < 6)
 				return;
 			var ft = new FormattedText(text, CultureInfo.CurrentCulture, FlowDirection.LeftToRight, face, 11, brush);
