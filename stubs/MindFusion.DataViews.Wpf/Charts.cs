@@ -440,6 +440,7 @@ namespace MindFusion.DataViews.Wpf
 			return (p - (a + t * ab)).Length;
 		}
 
+		/// <summary>The part under a point; activity is set where the point is on an activity's name, bar or dot.</summary>
 		Part HitTest(Point p, out ActivityViewModel activity, out DependencyViewModel dependency)
 		{
 			activity = null;
@@ -494,7 +495,7 @@ namespace MindFusion.DataViews.Wpf
 				a.IsExpanded = !a.IsExpanded;
 				return;
 			}
-			RaiseClick(part == Part.None ? null : a, d, false);
+			RaiseClick(a, d, false);
 			bool autoSummary = a != null && a.IsSummary && a.ScheduleMode == ScheduleMode.Auto;
 			if (part == Part.Dot || part == Part.End || (part == Part.Bar && !autoSummary))
 			{
@@ -583,8 +584,8 @@ namespace MindFusion.DataViews.Wpf
 			{
 				ActivityViewModel a;
 				DependencyViewModel d;
-				Part part = HitTest(e.GetPosition(this), out a, out d);
-				RaiseClick(part == Part.None || part == Part.Box ? null : a, d, true);
+				HitTest(e.GetPosition(this), out a, out d);
+				RaiseClick(a, d, true);
 			}
 			base.OnMouseRightButtonDown(e);
 		}
