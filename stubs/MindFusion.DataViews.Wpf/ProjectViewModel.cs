@@ -4,7 +4,8 @@
 // composite operations. The model items are the caller's own classes, read and written by property
 // name: a task's Name, Start, End, Progress and Parent; a link's From, To and Type; an asset's Title
 // and Description; an allocation's Asset and Task (a missing property is skipped).
-// No scheduling engine: an activity in Auto mode only spans its children.
+// No scheduling engine: a summary spans its children while it is Auto or its times were never set,
+// and takes their progress, weighted by duration, while its progress was never set.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -216,7 +217,7 @@ namespace MindFusion.DataViews.Wpf
 		DateTime start = DateTime.Today, end = DateTime.Today.AddDays(1);
 		double progress;
 		ScheduleMode mode;
-		bool expanded = true;
+		bool expanded = true, timesSet, progressSet;
 
 		internal ActivityViewModel(ProjectViewModel project, ActivityViewModel parent, object model)
 		{
@@ -261,7 +262,7 @@ namespace MindFusion.DataViews.Wpf
 		public double Progress
 		{
 			get { return progress; }
-			set { progress = Math.Max(0, Math.Min(1, value)); Changed("Progress"); }
+			set { progress = Math.Max(0, Math.Min(1, value)); progressSet = true; Changed("Progress"); if (parent != null) parent.Fit(); }
 		}
 
 		public ScheduleMode ScheduleMode
@@ -287,6 +288,7 @@ namespace MindFusion.DataViews.Wpf
 
 		internal void SetTimes(DateTime newStart, DateTime newEnd)
 		{
+			timesSet = true;
 			start = newStart;
 			end = newEnd;
 			Changed("StartTime", "EndTime");
@@ -294,14 +296,17 @@ namespace MindFusion.DataViews.Wpf
 				parent.Fit();
 		}
 
-		/// <summary>An Auto activity with children spans them.</summary>
+		/// <summary>A summary spans its children while Auto or never given times, and takes their progress while never given one.</summary>
 		internal void Fit()
 		{
-			if (mode != ScheduleMode.Auto || children.Count == 0)
+			if (children.Count == 0)
 				return;
-			DateTime s = children.Min(c => c.start), e = children.Max(c => c.end);
-			if (s != start || e != end)
-				SetTimes(s, e);
+			double ticks = children.Sum(c => (double)(c.end - c.start).Ticks);
+			if (!progressSet && ticks > 0)
+				progress = children.Sum(c => c.progress * (c.end - c.start).Ticks) / ticks;
+			bool set = timesSet, spans = mode == ScheduleMode.Auto || !set;
+			SetTimes(spans ? children.Min(c => c.start) : start, spans ? children.Max(c => c.end) : end);
+			timesSet = set;
 		}
 
 		internal void Sync()
