@@ -218,9 +218,11 @@ namespace MindFusion.Spreadsheet
 		{
 			var m = Regex.Match(crit ?? "", @"^(<=|>=|<>|<|>|=)?(.*)$");
 			string op = m.Groups[1].Value;
-			double x, y;
-			int c = value is double && double.TryParse(m.Groups[2].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out y)
-				? ((double)value).CompareTo(y) : string.Compare(Str(value), m.Groups[2].Value, StringComparison.OrdinalIgnoreCase);
+			double y;
+			bool number = double.TryParse(m.Groups[2].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out y);
+			// a numeric criterion with <, >, <= or >= matches numbers only, not text or empty cells
+			if (number && !(value is double) && op.Length > 0 && op != "=" && op != "<>") return false;
+			int c = number && value is double ? ((double)value).CompareTo(y) : string.Compare(Str(value), m.Groups[2].Value, StringComparison.OrdinalIgnoreCase);
 			return op == "<" ? c < 0 : op == ">" ? c > 0 : op == "<=" ? c <= 0 : op == ">=" ? c >= 0 : op == "<>" ? c != 0 : c == 0;
 		}
 

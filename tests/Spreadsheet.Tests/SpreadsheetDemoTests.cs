@@ -47,6 +47,7 @@ namespace MindFusion.Tests
 				Assert.True(view.ActiveWorksheet.Cells["A21"].IsMerged);
 				var formulas = book.Worksheets["Formula Examples"];
 				Assert.Equal(55.0, formulas.Cells["C3"].Value);
+				Assert.Equal(6.0, formulas.Cells["C6"].Value);
 				Assert.Equal("/SUM_0.htm", formulas.Cells["E3"].Hyperlink.SubTarget);
 				Assert.Equal(Color.Red, formulas.Cells["A32"].Style.TextColor);
 				var objects = book.Worksheets["Objects"];
