@@ -278,7 +278,7 @@ namespace MindFusion.Spreadsheet
 			get
 			{
 				int top = showFormulaBar ? BarHeight : 0;
-				return new Rectangle(0, top, Math.Max(0, ClientSize.Width - vScroll.Width), Math.Max(0, ClientSize.Height - top - TabHeight));
+				return new Rectangle(0, top, Math.Max(0, ClientSize.Width - vScroll.Width), Math.Max(0, ClientSize.Height - top - (showTabs ? TabHeight : 0)));
 			}
 		}
 

@@ -112,7 +112,10 @@ namespace MindFusion.Tests
 						Answering(() => Menu("fileToolStripMenuItem", "exportToolStripMenuItem"), FileDialog, Pick(Temp("out" + ext)));
 				}
 				using (var png = new System.Drawing.Bitmap(Temp("out.png")))
+				{
 					Assert.True(png.Width > 400 && png.Height > 400);
+					Assert.Contains(Enumerable.Range(1, 10), d => png.GetPixel(png.Width / 2, png.Height - d).R < 100); // the last row's bottom border
+				}
 				Assert.StartsWith("%PDF-1.4", File.ReadAllText(Temp("out.pdf")));
 				var csv = File.ReadAllLines(Temp("out.csv"));
 				Assert.StartsWith("1\tOne\t55\t=SUM(A3:B12)\tReturns the sum", csv[2]);
