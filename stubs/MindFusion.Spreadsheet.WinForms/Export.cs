@@ -39,6 +39,12 @@ namespace MindFusion.Spreadsheet
 				string header = (HeaderFormat ?? "").Replace("%D", DateTime.Now.ToShortDateString()).Replace("%W", doc.DocumentName)
 					.Replace("%P", page.ToString()).Replace("%S", sheet.Name);
 				var m = e.MarginBounds;
+				// Mono's printer Graphics places text in points whatever the page unit: print in points, scaled to hundredths of an inch
+				if (!doc.PrintController.IsPreview)
+				{
+					e.Graphics.PageUnit = GraphicsUnit.Point;
+					e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+				}
 				using (var font = new Font(FontFamily.GenericSansSerif, 9))
 					e.Graphics.DrawString(header, font, Brushes.Black, m.Left, m.Top - 40);
 				using (var view = new WorkbookView { Workbook = workbook, ShowTabs = false, ShowFormulaBar = false, Size = m.Size })

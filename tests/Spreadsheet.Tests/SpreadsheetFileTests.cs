@@ -159,8 +159,19 @@ namespace MindFusion.Tests
 					f.Close();
 				}));
 				int before = Ui.PrintedJobs();
+				var since = DateTime.Now.AddSeconds(-1);
 				Key(Keys.Control | Keys.P);
 				Assert.Equal(before + 1, Ui.PrintedJobs());
+				// cups-pdf writes the pages into ~/PDF: they hold right-aligned text such as C4's average
+				string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), text = "";
+				for (int i = 0; i < 150 && !text.Contains("5.5"); i++, System.Threading.Thread.Sleep(200))
+					if (Directory.Exists(folder))
+						text = string.Concat(Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since).Select(f =>
+						{
+							var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+							return p.StandardOutput.ReadToEnd();
+						}));
+				Assert.Contains("5.5", text);
 			});
 		}
 
