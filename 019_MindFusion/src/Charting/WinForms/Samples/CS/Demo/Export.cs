@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 
 using MindFusion.Charting.WinForms;
 using MindFusion.Charting;
@@ -96,7 +97,12 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 				dialog.Filter = "XML files (*.xml)|*.xml";
 				dialog.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath);
 				if (dialog.ShowDialog(this) == DialogResult.OK)
-					loadXml(dialog.FileName);
+				{
+					// A file that cannot be read as a chart is reported, and the chart stays as it was.
+					try { loadXml(dialog.FileName); }
+					catch (XmlException exc) { MessageBox.Show(exc.Message); }
+					catch (IOException exc) { MessageBox.Show(exc.Message); }
+				}
 			}
 		}
 
@@ -112,7 +118,11 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 
 		private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			radarChart1.PaintChart(e.Graphics, new Rectangle(e.MarginBounds.Location, radarChart1.Size));
+			// The chart as on screen, scaled down where it is larger than the page's margins.
+			float scale = Math.Min(1, Math.Min((float)e.MarginBounds.Width / radarChart1.Width, (float)e.MarginBounds.Height / radarChart1.Height));
+			e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
+			e.Graphics.ScaleTransform(scale, scale);
+			radarChart1.PaintChart(e.Graphics, new Rectangle(Point.Empty, radarChart1.Size));
 		}
 
 		protected override void Dispose( bool disposing )
