@@ -12,7 +12,7 @@ namespace MindFusion.Charting.WinForms
 	public class ChartWizard : Form
 	{
 		public readonly TextBox Title = new TextBox { Dock = DockStyle.Top };
-		public readonly TextBox DataText = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Both };
+		public readonly TextBox DataText = new TextBox { Dock = DockStyle.Fill, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Both };
 		public readonly Button ApplyButton = new Button { Text = "Apply" };
 		readonly ChartBase chart;
 		readonly Action<IList> setData;
