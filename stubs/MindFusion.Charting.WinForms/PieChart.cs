@@ -1,5 +1,6 @@
 // Stand-in for the component library's pie chart: paints its data as slices (one pulled out by
-// PieceOutIndex, a hole for rings) with inner and outer labels; HitTest uses the same geometry.
+// PieceOutIndex, a hole for rings, 3D pies tilted on a side) with inner labels and outer labels
+// on pointers; HitTest uses the same geometry.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ namespace MindFusion.Charting.WinForms
 			XLabels = new LabelsCollection();
 		}
 
-		public IList InnerLabels { get { return Get<IList>(new StringCollection()); } set { Set(value); } }
+		public IList InnerLabels { get { return Get<IList>(null); } set { Set(value); } }
 		public IList OuterLabels { get { return Get<IList>(new StringCollection()); } set { Set(value); } }
 		public LabelType InnerLabelType { get { return Get(LabelType.None); } set { Set(value); } }
 		public LabelType OuterLabelType { get { return Get(LabelType.None); } set { Set(value); } }
@@ -30,7 +31,7 @@ namespace MindFusion.Charting.WinForms
 		public float PointerLength { get { return Get(10f); } set { Set(value); } }
 		public float StartAngle { get { return Get(0f); } set { Set(value); } }
 		public float Pie3DTension { get { return Get(0f); } set { Set(value); } }
-		public float Pie3DThickness { get { return Get(0f); } set { Set(value); } }
+		public float Pie3DThickness { get { return Get(10f); } set { Set(value); } }
 		public int DoughnutThickness { get { return Get(50); } set { Set(value); } }
 		public float RadiusLength { get { return Get(float.NaN); } set { Set(value); } }
 
@@ -41,13 +42,19 @@ namespace MindFusion.Charting.WinForms
 			return series.Count == 0 ? new List<double>() : series[0];
 		}
 
-		/// <summary>The circle the pie is painted in.</summary>
+		/// <summary>A 3D pie is seen at a slant: its circle squashed to this share of its height about its
+		/// centre, with a side Pie3DThickness deep below it.</summary>
+		float Tilt { get { return PieType == PieType.ThreeD || PieType == PieType._3D ? 0.6f : 1; } }
+
+		float Depth { get { return Tilt < 1 ? Pie3DThickness : 0; } }
+
+		/// <summary>The circle the pie is painted in (before a 3D pie's squashing).</summary>
 		protected RectangleF PieRect(RectangleF area)
 		{
-			float radius = Math.Max(5, Math.Min(area.Width, area.Height) / 2 - 30 - PointerLength);
+			float radius = Math.Max(5, Math.Min(area.Width, (area.Height - Depth) / Tilt) / 2 - 30 - PointerLength);
 			if (!float.IsNaN(RadiusLength) && RadiusLength > 0)
 				radius = Math.Min(radius, RadiusLength);
-			return new RectangleF(area.Left + area.Width / 2 - radius, area.Top + area.Height / 2 - radius, 2 * radius, 2 * radius);
+			return new RectangleF(area.Left + area.Width / 2 - radius, area.Top + (area.Height - Depth) / 2 - radius, 2 * radius, 2 * radius);
 		}
 
 		/// <summary>Start and sweep angles of each slice, and the offset of the pulled-out one.</summary>
@@ -80,6 +87,16 @@ namespace MindFusion.Charting.WinForms
 			var slices = Slices(pie);
 			Font font = LabelFont ?? new Font(FontName, 8);
 			double total = values.Sum(v => Math.Abs(v));
+			float cy = pie.Y + pie.Height / 2, tilt = Tilt;
+			var state = g.Save();
+			g.TranslateTransform(0, cy * (1 - tilt));
+			g.ScaleTransform(1, tilt);
+			// A 3D pie's side: each slice repeated Depth times, a pixel lower each time, in a darker shade.
+			for (float k = Depth; k > 0; k--)
+				for (int i = 0; i < slices.Count; i++)
+					using (var b = new SolidBrush(System.Windows.Forms.ControlPaint.Dark(BrushAt(i) != null ? BrushAt(i).MainColor : Color.SteelBlue)))
+						if (slices[i].Item2 > 0)
+							g.FillPie(b, pie.X + slices[i].Item3.X, pie.Y + slices[i].Item3.Y + k / tilt, pie.Width, pie.Height, slices[i].Item1, slices[i].Item2);
 			for (int i = 0; i < slices.Count; i++)
 			{
 				var s = slices[i];
@@ -92,30 +109,41 @@ namespace MindFusion.Charting.WinForms
 					using (var p = GdiPen(OutlinePen, Color.DimGray))
 						g.DrawPie(p, r.X, r.Y, r.Width, r.Height, s.Item1, s.Item2);
 				}
-				double mid = (s.Item1 + s.Item2 / 2) * Math.PI / 180;
-				PointF c = new PointF(r.X + r.Width / 2, r.Y + r.Height / 2);
-				string inner = Label(InnerLabelType, InnerLabels, InnerLabelFormat, i, values[i], total);
-				if (!string.IsNullOrEmpty(inner))
-				{
-					float d = r.Width / 2 * InnerLabelPosition / 100;
-					SizeF size = g.MeasureString(inner, font);
-					LabelBox.Draw(g, inner, font, c.X + (float)Math.Cos(mid) * d - size.Width / 2,
-						c.Y + (float)Math.Sin(mid) * d - size.Height / 2, InnerLabelBorder, InnerLabelBackground, null);
-				}
-				string outer = Label(OuterLabelType, OuterLabels, OuterLabelFormat, i, values[i], total);
-				if (!string.IsNullOrEmpty(outer))
-				{
-					float d = r.Width / 2 + PointerLength + 4;
-					SizeF size = g.MeasureString(outer, font);
-					float x = c.X + (float)Math.Cos(mid) * d, y = c.Y + (float)Math.Sin(mid) * d;
-					LabelBox.Draw(g, outer, font, Math.Cos(mid) < 0 ? x - size.Width : x, y - size.Height / 2, OuterLabelBorder, OuterLabelBackground, null);
-				}
 			}
 			if (PieType == PieType.Ring)
 			{
 				float hole = pie.Width * (1 - Math.Max(10, Math.Min(90, DoughnutThickness)) / 100f);
-				using (var b = new SolidBrush(BackColor))
+				using (var b = GdiBrush(BackgroundBrush, BackColor, ClientRectangle))
 					g.FillEllipse(b, pie.X + (pie.Width - hole) / 2, pie.Y + (pie.Height - hole) / 2, hole, hole);
+			}
+			g.Restore(state);
+			for (int i = 0; i < slices.Count; i++)
+			{
+				var s = slices[i];
+				double mid = (s.Item1 + s.Item2 / 2) * Math.PI / 180;
+				PointF c = new PointF(pie.X + pie.Width / 2 + s.Item3.X, cy + s.Item3.Y);
+				// The point at distance d from the slice's centre toward its middle, as painted.
+				Func<float, PointF> at = d => new PointF(c.X + (float)Math.Cos(mid) * d, cy + (c.Y + (float)Math.Sin(mid) * d - cy) * tilt);
+				string inner = Label(InnerLabelType, InnerLabels, InnerLabelFormat, i, values[i], total);
+				// With Data, InnerLabels (when given) show the values of the pieces whose entry has a text only.
+				if (InnerLabelType == LabelType.Data && InnerLabels != null && string.IsNullOrEmpty(LabelAt(InnerLabels, 0, i)))
+					inner = null;
+				if (!string.IsNullOrEmpty(inner))
+				{
+					SizeF size = g.MeasureString(inner, font);
+					PointF p = at(pie.Width / 2 * InnerLabelPosition / 100);
+					LabelBox.Draw(g, inner, font, p.X - size.Width / 2, p.Y - size.Height / 2, InnerLabelBorder, InnerLabelBackground, null);
+				}
+				string outer = Label(OuterLabelType, OuterLabels, OuterLabelFormat, i, values[i], total);
+				if (!string.IsNullOrEmpty(outer))
+				{
+					SizeF size = g.MeasureString(outer, font);
+					PointF edge = at(pie.Width / 2), end = at(pie.Width / 2 + PointerLength), p = at(pie.Width / 2 + PointerLength + 4);
+					// The pointer: from the slice's edge, PointerLength long, toward the label.
+					using (var pen = GdiPen(OutlinePen, Color.DimGray))
+						g.DrawLine(pen, edge, end);
+					LabelBox.Draw(g, outer, font, Math.Cos(mid) < 0 ? p.X - size.Width : p.X, p.Y - size.Height / 2, OuterLabelBorder, OuterLabelBackground, null);
+				}
 			}
 		}
 
@@ -144,10 +172,11 @@ namespace MindFusion.Charting.WinForms
 			RectangleF pie = PieRect(ContentArea());
 			var values = Values();
 			var slices = Slices(pie);
+			float cy = pie.Y + pie.Height / 2;
+			double py = cy + (y - cy) / Tilt;  // the point on the pie before a 3D pie's squashing
 			for (int i = 0; i < slices.Count; i++)
 			{
-				float cx = pie.X + pie.Width / 2 + slices[i].Item3.X, cy = pie.Y + pie.Height / 2 + slices[i].Item3.Y;
-				double dx = x - cx, dy = y - cy;
+				double dx = x - (pie.X + pie.Width / 2 + slices[i].Item3.X), dy = py - (cy + slices[i].Item3.Y);
 				if (Math.Sqrt(dx * dx + dy * dy) > pie.Width / 2)
 					continue;
 				double a = Math.Atan2(dy, dx) * 180 / Math.PI;
