@@ -1,5 +1,5 @@
-// Stand-in for the component library's bar chart: paints its series as bars (clustered or stacked,
-// vertical or horizontal) with inner and top labels; HitTest uses the same geometry.
+// Stand-in for the component library's bar chart: paints its series as bars (clustered, stacked or
+// stacked to 100 %, vertical or horizontal) with inner and top labels; HitTest uses the same geometry.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -48,7 +48,7 @@ namespace MindFusion.Charting.WinForms
 			if (Stacked)
 			{
 				int n = series.Count == 0 ? 0 : series.Max(s => s.Count);
-				all = Enumerable.Range(0, n).Select(i => series.Where(s => i < s.Count).Sum(s => s[i]));
+				all = Enumerable.Range(0, n).Select(i => BarSeriesLayout == BarSeriesLayout.Stacked100 ? 100 : series.Where(s => i < s.Count).Sum(s => s[i]));
 			}
 			Range(YAxisSettings, all, out min, out max);
 		}
@@ -70,14 +70,16 @@ namespace MindFusion.Charting.WinForms
 			float zero = scale(Math.Max(min, Math.Min(max, 0)));
 			for (int i = 0; i < count; i++)
 			{
-				double stack = 0;
+				double stack = 0, sum = series.Where(s => i < s.Count).Sum(s => s[i]);
 				for (int s = 0; s < series.Count; s++)
 				{
 					if (i >= series[s].Count)
 						continue;
 					double v = series[s][i];
-					float start = Stacked ? scale(stack) : zero, end = Stacked ? scale(stack + v) : scale(v);
-					stack += v;
+					// Stacked 100%: each bar's share of its stack, so every stack is 100 high.
+					double h = BarSeriesLayout == BarSeriesLayout.Stacked100 && sum != 0 ? 100 * v / sum : v;
+					float start = Stacked ? scale(stack) : zero, end = Stacked ? scale(stack + h) : scale(v);
+					stack += h;
 					float across = i * group + (group - width * slots) / 2 + (Stacked ? 0 : s * width);
 					float lo = Math.Min(start, end), hi = Math.Max(start, end);
 					RectangleF r = horizontal
