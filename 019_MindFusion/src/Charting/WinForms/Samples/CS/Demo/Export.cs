@@ -118,11 +118,14 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 
 		private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			// The chart as on screen, scaled down where it is larger than the page's margins.
-			float scale = Math.Min(1, Math.Min((float)e.MarginBounds.Width / radarChart1.Width, (float)e.MarginBounds.Height / radarChart1.Height));
-			e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
-			e.Graphics.ScaleTransform(scale, scale);
-			radarChart1.PaintChart(e.Graphics, new Rectangle(Point.Empty, radarChart1.Size));
+			// The chart's picture as on screen, scaled down into the page's margins. A picture for Mono,
+			// whose printer graphics place text drawn on them too far from the top left corner.
+			using (Bitmap bitmap = new Bitmap(radarChart1.Width, radarChart1.Height))
+			{
+				radarChart1.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+				float scale = Math.Min(1, Math.Min((float)e.MarginBounds.Width / bitmap.Width, (float)e.MarginBounds.Height / bitmap.Height));
+				e.Graphics.DrawImage(bitmap, e.MarginBounds.Left, e.MarginBounds.Top, bitmap.Width * scale, bitmap.Height * scale);
+			}
 		}
 
 		protected override void Dispose( bool disposing )
