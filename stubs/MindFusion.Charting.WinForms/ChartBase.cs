@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using MindFusion.Drawing;
@@ -293,6 +294,18 @@ namespace MindFusion.Charting.WinForms
 		{
 			PenCollection pens = ChartPens;
 			return pens == null || pens.Count == 0 ? null : pens[i % pens.Count];
+		}
+
+		/// <summary>Series in painting order: the longest (largest sum) or largest first, so the smaller
+		/// ones stay in view; else as given.</summary>
+		protected static IEnumerable<int> PaintOrder(List<List<double>> series, SortSeriesBy sort)
+		{
+			var order = Enumerable.Range(0, series.Count);
+			if (sort == SortSeriesBy.Longest || sort == SortSeriesBy.Sum)
+				return order.OrderByDescending(s => series[s].Sum());
+			if (sort == SortSeriesBy.Value || sort == SortSeriesBy.MaxNumber)
+				return order.OrderByDescending(s => series[s].DefaultIfEmpty(0).Max());
+			return order;
 		}
 
 		protected static System.Drawing.Brush GdiBrush(MindFusion.Drawing.Brush brush, Color fallback, RectangleF bounds)

@@ -1,6 +1,6 @@
 // Stand-in for the component library's radar chart, continued: section rings filled in turn with
-// SectionBrushes (over a 3D shadow in Background3D), the inner axis' ring labels, labels at the outer
-// axes, series painted as arcs, and the order series are painted in. Plain, written from the callers.
+// SectionBrushes (over a 3D shadow in Background3D), the inner axis' ring labels, labels outside the
+// rim, series painted as arcs, and the order series are painted in. Plain, written from the callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -73,23 +73,14 @@ namespace MindFusion.Charting.WinForms
 			}
 		}
 
-		/// <summary>The label at outer axis <paramref name="i"/>: OuterLabels, else OuterAxisLabels.</summary>
-		string OuterLabel(int i)
+		/// <summary>A label just outside the rim at <paramref name="at"/>, on the side away from the centre.</summary>
+		void PaintOuterLabel(Graphics g, string label, PointF c, PointF at, Font font, Border border, MindFusion.Drawing.Brush background)
 		{
-			string label = LabelAt(OuterLabels, 0, i);
-			return string.IsNullOrEmpty(label) ? LabelAt(OuterAxisLabels, 0, i) : label;
-		}
-
-		/// <summary>Series in painting order: the longest (largest sum) or largest first, so the smaller
-		/// ones stay in view; else as given.</summary>
-		IEnumerable<int> PaintOrder(List<List<double>> series)
-		{
-			var order = Enumerable.Range(0, series.Count);
-			if (SortSeriesBy == SortSeriesBy.Longest || SortSeriesBy == SortSeriesBy.Sum)
-				return order.OrderByDescending(s => series[s].Sum());
-			if (SortSeriesBy == SortSeriesBy.Value)
-				return order.OrderByDescending(s => series[s].DefaultIfEmpty(0).Max());
-			return order;
+			if (string.IsNullOrEmpty(label))
+				return;
+			SizeF size = g.MeasureString(label, font);
+			LabelBox.Draw(g, label, font, at.X + (at.X < c.X - 1 ? -size.Width : at.X > c.X + 1 ? 0 : -size.Width / 2),
+				at.Y + (at.Y < c.Y ? -size.Height : 0), border, background, null);
 		}
 
 		/// <summary>A series as arcs: each value a sector centred on its axis, as wide as the axes' spacing

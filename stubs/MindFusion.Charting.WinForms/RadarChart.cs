@@ -1,5 +1,6 @@
 // Stand-in for the component library's radar chart: one axis per item, each series painted as a
-// polygon (filled for solid radars) with its point shapes and the outer labels at the axes.
+// polygon (filled for solid radars, on top of the ones before for stacked radars) with its point
+// shapes, the outer axis labels at the axes and the outer labels at the segments between them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -53,12 +54,20 @@ namespace MindFusion.Charting.WinForms
 		protected override void PaintContent(Graphics g, RectangleF area)
 		{
 			var series = Series(Data);
+			// Stacked: each series is drawn on top of the ones before it.
+			for (int s = 1; RadarType == RadarType.Stacked && s < series.Count; s++)
+				for (int i = 0; i < series[s].Count && i < series[s - 1].Count; i++)
+					series[s][i] += series[s - 1][i];
 			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
 			if (count == 0)
 				return;
 			double min = double.IsNaN(MinValue) ? 0 : MinValue;
 			double max = double.IsNaN(MaxValue) ? Math.Max(min + 1, series.SelectMany(s => s).Max()) : MaxValue;
-			float radius = Math.Max(5, Math.Min(area.Width, area.Height) / 2 - 25);
+			Font font = LabelFont ?? new Font(FontName, 8);
+			// Room at the sides for the widest outer label.
+			float widest = OuterLabels.Cast<object>().Concat(OuterAxisLabels.Cast<object>())
+				.Select(o => g.MeasureString(Convert.ToString(o), font).Width).DefaultIfEmpty(0).Max();
+			float radius = Math.Max(5, Math.Min(area.Width / 2 - widest, area.Height / 2) - 25);
 			if (!float.IsNaN(RadiusLength) && RadiusLength > 0)
 				radius = Math.Min(radius, RadiusLength);
 			var c = new PointF(area.Left + area.Width / 2, area.Top + area.Height / 2);
@@ -73,7 +82,6 @@ namespace MindFusion.Charting.WinForms
 				float d = (float)((v - min) / (max - min)) * radius;
 				return new PointF(c.X + (float)Math.Cos(angle(s, i)) * d, c.Y + (float)Math.Sin(angle(s, i)) * d);
 			};
-			Font font = LabelFont ?? new Font(FontName, 8);
 			PaintSections(g, c, radius, count, at, min, max);
 			using (var axis = GdiPen(OuterAxisPen ?? AxisPen, Color.Gray))
 			using (var grid = GdiPen(GridPen, Color.LightGray))
@@ -90,16 +98,15 @@ namespace MindFusion.Charting.WinForms
 				{
 					PointF end = at(0, i, max);
 					g.DrawLine(axis, c, end);
-					string label = OuterLabel(i);
-					if (!string.IsNullOrEmpty(label))
-					{
-						SizeF size = g.MeasureString(label, font);
-						LabelBox.Draw(g, label, font, end.X + (end.X < c.X - 1 ? -size.Width : end.X > c.X + 1 ? 0 : -size.Width / 2),
-							end.Y + (end.Y < c.Y ? -size.Height : 0), OuterLabelBorder, OuterLabelBackground, null);
-					}
+					if (OuterAxisLabelType != AxisLabelType.Empty)
+						PaintOuterLabel(g, LabelAt(OuterAxisLabels, 0, i), c, end, font, OuterAxisLabelBorder, OuterAxisLabelBackground);
+					// A segment's label: midway between its axis and the next, at the rim.
+					double mid = angle(0, i) + Math.PI / count;
+					PaintOuterLabel(g, LabelAt(OuterLabels, 0, i), c, new PointF(c.X + (float)Math.Cos(mid) * radius,
+						c.Y + (float)Math.Sin(mid) * radius), font, OuterLabelBorder, OuterLabelBackground);
 				}
 			}
-			foreach (int s in PaintOrder(series))
+			foreach (int s in RadarType == RadarType.Stacked ? Enumerable.Range(0, series.Count).Reverse() : PaintOrder(series, SortSeriesBy))
 			{
 				var pts = series[s].Select((v, i) => at(s, i, v)).ToArray();
 				if (pts.Length < 2)
