@@ -313,9 +313,9 @@ namespace MindFusion.Charting.WinForms
 			return brush != null ? brush.CreateGdiBrush(bounds) : new System.Drawing.SolidBrush(fallback);
 		}
 
-		protected static System.Drawing.Pen GdiPen(MindFusion.Drawing.Pen pen, Color fallback)
+		protected static System.Drawing.Pen GdiPen(MindFusion.Drawing.Pen pen, Color fallback, RectangleF bounds = default(RectangleF))
 		{
-			return pen != null ? pen.CreateGdiPen() : new System.Drawing.Pen(fallback);
+			return pen != null ? pen.CreateGdiPen(bounds) : new System.Drawing.Pen(fallback);
 		}
 
 		/// <summary>A number from a list item: numbers, numeric strings and dates (as OLE dates).</summary>

@@ -140,7 +140,7 @@ namespace MindFusion.Charting.WinForms
 		public IList HorGridBrushes { get { return Get<IList>(new BrushCollection()); } set { Set(value); } }
 		public bool Stacked { get { return Get(false); } set { Set(value); } }
 		public NumberFormat LabelFormat { get { return Get(NumberFormat.Normal); } set { Set(value); } }
-		public StringAlignment LabelAlignment { get { return Get(StringAlignment.Center); } set { Set(value); } }
+		public StringAlignment LabelAlignment { get { return Get(StringAlignment.Far); } set { Set(value); } }
 		public Border LabelBorder { get { return Get(Border.None); } set { Set(value); } }
 		public MindFusion.Drawing.Brush LabelBorderBackground { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
 		public MindFusion.Drawing.Pen LabelBorderOutline { get { return Get<MindFusion.Drawing.Pen>(null); } set { Set(value); } }

@@ -123,10 +123,12 @@ namespace MindFusion.Charting.WinForms
 				}
 		}
 
-		/// <summary>The 3D ribbons and filled areas of all series, the last series at the back.</summary>
+		/// <summary>The 3D ribbons and filled areas of all series, the last series at the back, or by
+		/// SortSeriesBy the largest.</summary>
 		void PaintAreas(Graphics g, List<List<Point2>> series, RectangleF plot, double min, double max)
 		{
-			for (int s = series.Count - 1; s >= 0; s--)
+			var values = series.Select(points => points.Select(p => p.Value).ToList()).ToList();
+			foreach (int s in SortSeriesBy == SortSeriesBy.None ? Enumerable.Range(0, series.Count).Reverse() : PaintOrder(values, SortSeriesBy))
 			{
 				var pts = series[s].Select(p => p.Center).ToArray();
 				Paint3D(g, s, pts, plot);

@@ -1,5 +1,6 @@
 // Stand-in for the component library's line chart: paints each Y series against its X series (or
-// the item number) as lines, areas, point shapes or bubbles; HitTest uses the same geometry.
+// the item number) as lines, areas, point shapes or bubbles within the plot, with point labels; HitTest
+// uses the same geometry.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -106,36 +107,57 @@ namespace MindFusion.Charting.WinForms
 			var series = Layout(plot, out xMin, out xMax, out yMin, out yMax);
 			PaintAxes(g, area, yMin, yMax, null, false, YAxisSettings, XAxisSettings);
 			PaintXAxis(g, plot, xMin, xMax);
+			// Areas and lines are clipped to the plot and points outside it left out, as a zoom shows
+			// part of the data.
+			var state = g.Save();
+			g.IntersectClip(plot);
 			PaintAreas(g, series, plot, yMin, yMax);
+			g.Restore(state);
 			PaintHorGrid(g, plot, yMin, yMax);
 			Font font = LabelFont ?? new Font(FontName, 8);
 			for (int s = 0; s < series.Count; s++)
 			{
 				var pts = series[s].Select(p => p.Center).ToArray();
 				if (pts.Length > 1 && !Bubbles && (LineType & ~(LineTypes.Area | LineTypes.ErrorBars | LineTypes.Secondary)) != 0)
-					using (var p = GdiPen(PenAt(s), Color.SteelBlue))
+					using (var p = GdiPen(PenAt(s), Color.SteelBlue, plot))
 					{
 						if ((LineType & LineTypes.DashDot) != 0)
 							p.DashStyle = DashStyle.DashDot;
+						state = g.Save();
+						g.IntersectClip(plot);
 						if (Curved)
 							g.DrawCurve(p, pts);
 						else
 							g.DrawLines(p, pts);
+						g.Restore(state);
 					}
-				foreach (Point2 p in series[s])
+				foreach (Point2 p in series[s].Where(p => RectangleF.Inflate(plot, 1, 1).Contains(p.Center)))
 				{
 					Shape shape = Bubbles ? Shape.Circle : ShapeOf(s);
 					if (shape != Shape.None)
 						PaintShape(g, shape, p, Bubbles ? BrushAt(s) : ShapeBrush(s), ShapePen(s));
-					string label = PointLabel(p);
+					string label = PointLabel(p, series[s]);
 					if (!string.IsNullOrEmpty(label))
 					{
 						SizeF size = g.MeasureString(label, font);
-						LabelBox.Draw(g, label, font, p.Center.X - size.Width / 2, p.Center.Y - p.Radius - size.Height, LabelBorder, LabelBorderBackground, LabelBorderOutline);
+						// LabelAlignment: Far above the point, Near below it, Center on it.
+						float y = LabelAlignment == StringAlignment.Far ? p.Center.Y - p.Radius - size.Height
+							: LabelAlignment == StringAlignment.Near ? p.Center.Y + p.Radius : p.Center.Y - size.Height / 2;
+						LabelBox.Draw(g, label, font, p.Center.X - size.Width / 2, y, LabelBorder, LabelBorderBackground, LabelBorderOutline);
 					}
 				}
 			}
 			PaintY2(g, area, plot, xMin, xMax);
+		}
+
+		/// <summary>Legend swatches in the lines' colours (a pen's own brush where it has one); a filled
+		/// chart's in its areas' brushes.</summary>
+		protected override IList<Tuple<string, MindFusion.Drawing.Brush>> LegendItems()
+		{
+			var items = base.LegendItems();
+			for (int i = 0; i < items.Count && !Filled && !Bubbles && PenAt(i) != null; i++)
+				items[i] = Tuple.Create(items[i].Item1, PenAt(i).Brush ?? new MindFusion.Drawing.SolidBrush(PenAt(i).Color));
+			return items;
 		}
 
 		MindFusion.Drawing.Brush ShapeBrush(int s)
@@ -150,7 +172,7 @@ namespace MindFusion.Charting.WinForms
 			return p != null && p.Count > 0 ? p[s % p.Count] : null;
 		}
 
-		string PointLabel(Point2 p)
+		string PointLabel(Point2 p, List<Point2> series)
 		{
 			switch (LabelType)
 			{
@@ -161,6 +183,11 @@ namespace MindFusion.Charting.WinForms
 				case LabelType.Value:
 				case LabelType.Values:
 					return FormatNumber(p.Value, YAxisSettings.NumberFormat);
+				case LabelType.Percent:
+				case LabelType.Percents:
+				case LabelType.Percentage:
+					double sum = series.Sum(q => q.Value);
+					return sum == 0 ? "0%" : Math.Round(100 * p.Value / sum).ToString() + "%";
 				default:
 					return LabelAt(Labels, p.Series, p.Index);
 			}

@@ -261,7 +261,14 @@ namespace MindFusion.Drawing
 
 		public System.Drawing.Pen CreateGdiPen()
 		{
-			var pen = new System.Drawing.Pen(Color, Width);
+			return CreateGdiPen(RectangleF.Empty);
+		}
+
+		/// <summary>A pen made from a brush paints with that brush over <paramref name="bounds"/> (with
+		/// the brush's main colour where no bounds are given).</summary>
+		public System.Drawing.Pen CreateGdiPen(RectangleF bounds)
+		{
+			var pen = Brush != null && !bounds.IsEmpty ? new System.Drawing.Pen(Brush.CreateGdiBrush(bounds), Width) : new System.Drawing.Pen(Color, Width);
 			if (DashStyle != DashStyle.Custom)
 				pen.DashStyle = DashStyle;
 			if (CompoundArray != null && CompoundArray.Length > 1)
