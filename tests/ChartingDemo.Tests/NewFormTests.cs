@@ -98,6 +98,10 @@ namespace MindFusion.Tests
 				var barChart = F<BarChart>(bars, "barChart1");
 				Assert.Equal(BarSeriesLayout.Stacked, barChart.BarSeriesLayout);
 				Assert.True(barChart.Horizontal);
+				F<CheckBox>(bars, "cbHorizontal").Checked = false;
+				F<ComboBox>(bars, "cbLayout").SelectedIndex = 2;
+				int top = Ui.PointWhere(barChart, (x, y) => barChart.HitTest(x, y) is Bar).Y + 2;
+				Assert.Equal(5, Enumerable.Range(0, barChart.Width).Select(x => barChart.HitTest(x, top) as Bar).Where(b => b != null).Select(b => b.Index).Distinct().Count());
 				var lines = Open(main, 8);
 				F<ComboBox>(lines, "cbLineType").SelectedIndex = 1;
 				F<CheckBox>(lines, "cbShapes").Checked = true;
