@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 
 using MindFusion.Charting.WinForms;
 using MindFusion.Charting;
@@ -96,7 +97,12 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 				dialog.Filter = "XML files (*.xml)|*.xml";
 				dialog.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath);
 				if (dialog.ShowDialog(this) == DialogResult.OK)
-					loadXml(dialog.FileName);
+				{
+					// A file that cannot be read as a chart is reported, and the chart stays as it was.
+					try { loadXml(dialog.FileName); }
+					catch (XmlException exc) { MessageBox.Show(exc.Message); }
+					catch (IOException exc) { MessageBox.Show(exc.Message); }
+				}
 			}
 		}
 
@@ -112,7 +118,14 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 
 		private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			radarChart1.PaintChart(e.Graphics, new Rectangle(e.MarginBounds.Location, radarChart1.Size));
+			// The chart's picture as on screen, scaled down into the page's margins. A picture for Mono,
+			// whose printer graphics place text drawn on them too far from the top left corner.
+			using (Bitmap bitmap = new Bitmap(radarChart1.Width, radarChart1.Height))
+			{
+				radarChart1.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+				float scale = Math.Min(1, Math.Min((float)e.MarginBounds.Width / bitmap.Width, (float)e.MarginBounds.Height / bitmap.Height));
+				e.Graphics.DrawImage(bitmap, e.MarginBounds.Left, e.MarginBounds.Top, bitmap.Width * scale, bitmap.Height * scale);
+			}
 		}
 
 		protected override void Dispose( bool disposing )
