@@ -67,6 +67,25 @@ namespace MindFusion.Tests
 		}
 
 		[Fact]
+		public void DraggingTheBottomSplitterResizesItsPanelUpTo87Pixels()
+		{
+			Ui.Run(() =>
+			{
+				var form = Start();
+				var splitter = F<Splitter>(form, "_vSplitter2");
+				var panel = F<Panel>(form, "_bottomPanelFrame");
+				Ui.Mouse(splitter, "MouseDown", MouseButtons.Left, 10, 2);
+				Ui.Mouse(splitter, "MouseUp", MouseButtons.Left, 10, 2);
+				Assert.Equal(87, panel.Height);
+				Ui.Mouse(splitter, "MouseDown", MouseButtons.Left, 10, 2);
+				Ui.Mouse(splitter, "MouseMove", MouseButtons.Left, 10, 22);
+				Ui.Mouse(splitter, "MouseUp", MouseButtons.Left, 10, 22);
+				Assert.Equal(67, panel.Height);
+				form.Close();
+			});
+		}
+
+		[Fact]
 		public void CollapsingAndExpandingAFolderSwapsItsIcon()
 		{
 			Ui.Run(() =>

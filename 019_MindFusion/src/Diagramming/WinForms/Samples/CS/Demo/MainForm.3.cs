@@ -99,8 +99,10 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
         private void OnSplitterMoved(object sender, System.Windows.Forms.SplitterEventArgs e)
         {
             // The second splitter may never sit past 87 pixels. Any drag beyond that is snapped
-            // back each time the splitter moves.
-            if (_vSplitter2.SplitPosition > 87)
+            // back each time the splitter moves. The panel's height, not SplitPosition: for Mono,
+            // whose SplitPosition reads the dragged place while the mouse is held and whose setter
+            // raises SplitterMoved again.
+            if (_bottomPanelFrame.Height > 87)
                 _vSplitter2.SplitPosition = 87;
         }
 
