@@ -118,6 +118,7 @@ namespace MindFusion.Tests
 				Assert.Equal(1, tab.SelectedIndex);
 				Assert.False(F<Panel>(form, "_panelDiagram").Visible);
 				Assert.True(F<Panel>(form, "_panelCode").Visible);
+				Answering(() => Click(form, "_btnShow"), "Flowchart", f => f.Close());
 				form.Close();
 			});
 		}

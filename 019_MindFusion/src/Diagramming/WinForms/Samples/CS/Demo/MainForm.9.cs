@@ -818,10 +818,11 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 				p.IncludeDebugInformation = false;
 				p.WarningLevel = 4;
 				p.TreatWarningsAsErrors = false;
-				p.ReferencedAssemblies.Add("system.dll");
-				p.ReferencedAssemblies.Add("system.xml.dll");
-				p.ReferencedAssemblies.Add("system.drawing.dll");
-				p.ReferencedAssemblies.Add("system.windows.forms.dll");
+				// Named in their own case for Mono, whose compiler looks them up on a case-sensitive file system.
+				p.ReferencedAssemblies.Add("System.dll");
+				p.ReferencedAssemblies.Add("System.Xml.dll");
+				p.ReferencedAssemblies.Add("System.Drawing.dll");
+				p.ReferencedAssemblies.Add("System.Windows.Forms.dll");
 				p.ReferencedAssemblies.Add("MindFusion.Common.dll");
 				p.ReferencedAssemblies.Add("MindFusion.Diagramming.dll");
 				p.ReferencedAssemblies.Add("MindFusion.Diagramming.WinForms.dll");
