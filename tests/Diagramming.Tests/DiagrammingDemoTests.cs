@@ -27,6 +27,10 @@ namespace MindFusion.Tests
 				Assert.Contains(diagram.Nodes, n => n.Text == "In stock?");
 				Assert.Equal(7, diagram.Links.Count);
 				Assert.True(F<Control>(form, "_description").Visible);
+				var view = F<Control>(form, "_diagramView");
+				var viewArea = view.RectangleToScreen(view.ClientRectangle);
+				Form overview = F<Form>(form, "_overview");
+				Assert.True(overview.Visible && viewArea.Contains(overview.Location) && viewArea.Contains(overview.Right, overview.Top));
 				form.Close();
 			});
 		}

@@ -306,7 +306,6 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 			_overview = new OverviewForm();
 			_overview.Owner = this;
 			_overview.SetView(_diagramView);
-			_overview.Show();
 
 			// Loaded from the executable's folder; a missing file throws here and stops
 			// construction.
@@ -363,18 +362,15 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 			// because only then the view's dimensions are known.
 			base.OnLayout(levent);
 
-			// OnLayout runs many times; the flag keeps the overview from being moved back after
-			// the user drags it.
-			if (!_initialized)
+			// OnLayout runs many times; the overview follows the view's corner until the user drags
+			// it (for Mono: a window manager maximizes the form only after its first layouts).
+			if (_overview != null && _overview.Location == _overviewPlace)
 			{
-				_initialized = true;
+				// Screen coordinates of the view's top-right corner; the overview's right edge is
+				// placed 20 px to its left and its top 100 px below it.
+				Point overviewCoords = _diagramView.PointToScreen(new Point(_diagramView.Width, 0));
 
-				// Screen coordinates of the view's top-right corner; the overview is placed 20 px
-				// to its left and 100 px below it.
-				Point overviewCoords = _diagramView.PointToScreen(new Point(_diagramView.Right, _diagramView.Top));
-
-				if (_overview != null)
-					_overview.Location = new Point(overviewCoords.X - 20, overviewCoords.Y + 100);
+				_overview.Location = _overviewPlace = new Point(overviewCoords.X - 20 - _overview.Width, overviewCoords.Y + 100);
 			}
 		}
 

@@ -552,13 +552,16 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 		}
 
 		/// <summary>
-		/// Enables the undo command and sets default history capacity.
+		/// Enables the undo command, sets default history capacity and shows the overview.
 		/// </summary>
 		private void OnLoad(object sender, System.EventArgs e)
 		{
 			_diagram.UndoManager.UndoEnabled = true;
 			// The undo history keeps up to 200 actions.
 			_diagram.UndoManager.History.Capacity = 200;
+			// Shown with the form, not before it: for Mono, a window manager keeps the owned overview
+			// above the form only when the form was mapped first.
+			_overview.Show();
 		}
 
 		private void OnOverview(object sender, System.EventArgs e)

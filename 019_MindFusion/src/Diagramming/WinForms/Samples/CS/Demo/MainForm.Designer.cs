@@ -308,7 +308,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
         private TriangularLayoutPanel _triangularLayoutPanel;
         private OneWayLayoutPanel _oneWayLayoutPanel;
 
-        private bool _initialized;
+        private System.Drawing.Point _overviewPlace;
         private System.Collections.SortedList hostRefMap;
         private string mapRoot;
         private string visioStencilRoot;
