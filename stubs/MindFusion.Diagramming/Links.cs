@@ -1,8 +1,11 @@
 // Stand-in for the component library's DiagramLink: a polyline (or cascading / bezier line)
-// between two nodes, painted with its head, hit-tested along its segments.
+// between two nodes, painted with its head, hit-tested along its segments; routed round the other
+// nodes by a plain grid search.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Xml;
 using MindFusion.Diagramming.Serialization;
 using Brush = MindFusion.Drawing.Brush;
@@ -189,15 +192,105 @@ namespace MindFusion.Diagramming
 			Repaint();
 		}
 
-		/// <summary>Routes the link around nodes: plainly, an orthogonal elbow path.</summary>
+		/// <summary>Routes the link round the other nodes (see <see cref="GridRoute"/>); an orthogonal
+		/// elbow path where no way is found.</summary>
 		public void Route()
 		{
 			if (origin == null || destination == null) return;
 			PointF a = Center(origin.Bounds), b = Center(destination.Bounds);
 			ControlPoints.Clear();
+			List<PointF> way = Parent != null && origin != destination ? GridRoute() : null;
 			bool horizontal = Math.Abs(b.X - a.X) >= Math.Abs(b.Y - a.Y);
-			Elbow(a, b, !horizontal, horizontal ? b.X > a.X : b.Y > a.Y);
+			if (way != null) ControlPoints.AddRange(way);
+			else Elbow(a, b, !horizontal, horizontal ? b.X > a.X : b.Y > a.Y);
 			Repaint();
+		}
+
+		/// <summary>A plain grid search: the grid's lines run along the nodes' edges, the other visible
+		/// nodes kept a margin off (not those under an end, nor those holding another node: lanes and
+		/// backgrounds); the cheapest way (length, plus a cost for each bend) from a side's middle of the
+		/// origin to one of the destination, or null.</summary>
+		List<PointF> GridRoute()
+		{
+			RectangleF o = origin.Bounds, d = destination.Bounds;
+			float m = Math.Min(Math.Min(o.Width, o.Height), Math.Min(d.Width, d.Height)) / 4, bend = 4 * m;
+			if (m <= 0) return null;
+			var blocks = new List<RectangleF> { o, d };
+			foreach (DiagramNode n in Parent.Nodes)
+			{
+				RectangleF r = n.Bounds;
+				r.Inflate(m, m);
+				if (n != origin && n != destination && n.Visible && !r.Contains(Center(o)) && !r.Contains(Center(d))
+					&& !Parent.Nodes.Any(k => k != n && n.Bounds.Contains(k.Bounds))) blocks.Add(r);
+			}
+			// Sides 0-3: right, bottom, left, top; a side's outward direction has its number.
+			Func<RectangleF, int, float, PointF> side = (r, i, off) => new PointF(
+				i == 0 ? r.Right + off : i == 2 ? r.Left - off : r.X + r.Width / 2, i == 1 ? r.Bottom + off : i == 3 ? r.Top - off : r.Y + r.Height / 2);
+			var xs = new SortedSet<float>();
+			var ys = new SortedSet<float>();
+			foreach (RectangleF r in blocks) { xs.Add(r.Left); xs.Add(r.Right); ys.Add(r.Top); ys.Add(r.Bottom); }
+			for (int i = 0; i < 4; i++) foreach (RectangleF r in new[] { o, d }) { xs.Add(side(r, i, m).X); ys.Add(side(r, i, m).Y); }
+			float[] X = xs.ToArray(), Y = ys.ToArray();
+			int nx = X.Length, ny = Y.Length;
+			int[] dx = { 1, 0, -1, 0 }, dy = { 0, 1, 0, -1 };
+			// Whether the step from grid point (i, j) to (i + 1, j), or to (i, j + 1), passes inside a node.
+			bool[,] across = new bool[nx, ny], down = new bool[nx, ny];
+			foreach (RectangleF r in blocks)
+			{
+				int a = Array.BinarySearch(X, r.Left), b = Array.BinarySearch(X, r.Right), c = Array.BinarySearch(Y, r.Top), e = Array.BinarySearch(Y, r.Bottom);
+				for (int i = a; i <= b; i++)
+					for (int j = c; j <= e; j++)
+					{
+						if (i < b && j > c && j < e) across[i, j] = true;
+						if (j < e && i > a && i < b) down[i, j] = true;
+					}
+			}
+			var cost = new float[nx * ny * 4];
+			var prev = new int[cost.Length];
+			for (int k = 0; k < cost.Length; k++) { cost[k] = float.MaxValue; prev[k] = -1; }
+			// A*: a way's cost so far plus at least what remains, the distance to the margin round the destination.
+			var queue = new SortedSet<Tuple<float, int>>();
+			Func<int, float> rest = id => Math.Max(0, Math.Abs(X[id / 4 / ny] - Center(d).X) - d.Width / 2 - m) + Math.Max(0, Math.Abs(Y[id / 4 % ny] - Center(d).Y) - d.Height / 2 - m);
+			Func<PointF, int, int> state = (p, dir) => ((Array.BinarySearch(X, p.X) * ny) + Array.BinarySearch(Y, p.Y)) * 4 + dir;
+			int[] exits = Enumerable.Range(0, 4).Select(i => state(side(d, i, m), 0) / 4).ToArray();
+			for (int i = 0; i < 4; i++) { int s = state(side(o, i, m), i); cost[s] = m; queue.Add(Tuple.Create(m + rest(s), s)); }
+			int best = -1, bestSide = 0;
+			float bestCost = float.MaxValue;
+			while (queue.Count > 0 && queue.Min.Item1 < bestCost)
+			{
+				Tuple<float, int> top = queue.Min;
+				queue.Remove(top);
+				int id = top.Item2, dir = id % 4, ix = id / 4 / ny, iy = id / 4 % ny;
+				if (top.Item1 > cost[id] + rest(id)) continue;
+				// The way ends outside a side of the destination, then goes in, against that side's outward direction.
+				int at = Array.IndexOf(exits, id / 4);
+				float end = at < 0 ? float.MaxValue : cost[id] + (dir != (at + 2) % 4 ? bend : 0);
+				if (end < bestCost) { bestCost = end; best = id; bestSide = at; }
+				for (int nd = 0; nd < 4; nd++)
+				{
+					int jx = ix + dx[nd], jy = iy + dy[nd];
+					if (nd == (dir + 2) % 4 || jx < 0 || jy < 0 || jx >= nx || jy >= ny) continue;
+					if (nd % 2 == 0 ? across[Math.Min(ix, jx), iy] : down[ix, Math.Min(iy, jy)]) continue;
+					int next = (jx * ny + jy) * 4 + nd;
+					float c = cost[id] + Math.Abs(X[jx] - X[ix]) + Math.Abs(Y[jy] - Y[iy]) + (nd != dir ? bend : 0);
+					if (c < cost[next]) { cost[next] = c; prev[next] = id; queue.Add(Tuple.Create(c + rest(next), next)); }
+				}
+			}
+			if (best < 0) return null;
+			var points = new List<PointF> { side(d, bestSide, 0) };
+			for (int k = best; k >= 0; k = prev[k])
+			{
+				points.Add(new PointF(X[k / 4 / ny], Y[k / 4 % ny]));
+				if (prev[k] < 0) points.Add(side(o, k % 4, 0));
+			}
+			points.Reverse();
+			// Only the bends are kept.
+			var way = new List<PointF>();
+			foreach (PointF p in points)
+				if (way.Count >= 2 && (way[way.Count - 2].X == p.X && way[way.Count - 1].X == p.X || way[way.Count - 2].Y == p.Y && way[way.Count - 1].Y == p.Y))
+					way[way.Count - 1] = p;
+				else way.Add(p);
+			return way;
 		}
 
 		internal override void Offset(float dx, float dy)

@@ -193,15 +193,16 @@ namespace MindFusion.Tests
 				Menu(form, "_menuItemObject", "_menuUnlock");
 				Assert.All(d.Items, i => Assert.False(i.Locked));
 
-				DiagramLink order = d.Links.First(l => l.Origin.Text == "Place order");
-				order.ControlPoints.RemoveRange(1, order.ControlPoints.Count - 2);
-				Menu(form, "_menuItemArrow", "_menuItemRouteAll");
-				Assert.Equal(4, order.ControlPoints.Count);
-
 				Select(form, check);
 				Menu(form, "_menuItemObject", "_menuItemDelete");
 				Assert.DoesNotContain(check, d.Nodes.Cast<DiagramNode>());
 				Assert.DoesNotContain(d.Links, l => l.Origin == check || l.Destination == check);
+
+				Choose(form, "Routing");
+				Menu(form, "_menuItemArrow", "_menuItemRouteAll");
+				var way = d.Links.First(l => l.Origin.Text == "Start" && l.Destination.Text == "End").ControlPoints;
+				Assert.All(way.Zip(way.Skip(1), (p, q) => RectangleF.FromLTRB(Math.Min(p.X, q.X), Math.Min(p.Y, q.Y), Math.Max(p.X, q.X), Math.Max(p.Y, q.Y))),
+					s => Assert.True((s.Width == 0 || s.Height == 0) && !s.IntersectsWith(Node(form, "Obstacle").Bounds)));
 
 				Choose(form, "Patient diagram");
 				Select(form, d.Nodes[0]);
