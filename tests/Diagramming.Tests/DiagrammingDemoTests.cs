@@ -27,6 +27,10 @@ namespace MindFusion.Tests
 				Assert.Contains(diagram.Nodes, n => n.Text == "In stock?");
 				Assert.Equal(7, diagram.Links.Count);
 				Assert.True(F<Control>(form, "_description").Visible);
+				var view = F<Control>(form, "_diagramView");
+				var viewArea = view.RectangleToScreen(view.ClientRectangle);
+				Form overview = F<Form>(form, "_overview");
+				Assert.True(overview.Visible && viewArea.Contains(overview.Location) && viewArea.Contains(overview.Right, overview.Top));
 				form.Close();
 			});
 		}
@@ -67,6 +71,25 @@ namespace MindFusion.Tests
 		}
 
 		[Fact]
+		public void DraggingTheBottomSplitterResizesItsPanelUpTo87Pixels()
+		{
+			Ui.Run(() =>
+			{
+				var form = Start();
+				var splitter = F<Splitter>(form, "_vSplitter2");
+				var panel = F<Panel>(form, "_bottomPanelFrame");
+				Ui.Mouse(splitter, "MouseDown", MouseButtons.Left, 10, 2);
+				Ui.Mouse(splitter, "MouseUp", MouseButtons.Left, 10, 2);
+				Assert.Equal(87, panel.Height);
+				Ui.Mouse(splitter, "MouseDown", MouseButtons.Left, 10, 2);
+				Ui.Mouse(splitter, "MouseMove", MouseButtons.Left, 10, 22);
+				Ui.Mouse(splitter, "MouseUp", MouseButtons.Left, 10, 22);
+				Assert.Equal(67, panel.Height);
+				form.Close();
+			});
+		}
+
+		[Fact]
 		public void CollapsingAndExpandingAFolderSwapsItsIcon()
 		{
 			Ui.Run(() =>
@@ -99,6 +122,7 @@ namespace MindFusion.Tests
 				Assert.Equal(1, tab.SelectedIndex);
 				Assert.False(F<Panel>(form, "_panelDiagram").Visible);
 				Assert.True(F<Panel>(form, "_panelCode").Visible);
+				Answering(() => Click(form, "_btnShow"), "Flowchart", f => f.Close());
 				form.Close();
 			});
 		}
