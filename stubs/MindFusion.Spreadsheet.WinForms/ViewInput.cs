@@ -242,6 +242,12 @@ namespace MindFusion.Spreadsheet
 			return base.IsInputKey(keyData);
 		}
 
+		/// <summary>A typed character starts editing the cell rather than acting as a menu or tool-strip mnemonic.</summary>
+		protected override bool IsInputChar(char charCode)
+		{
+			return !char.IsControl(charCode) || base.IsInputChar(charCode);
+		}
+
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
