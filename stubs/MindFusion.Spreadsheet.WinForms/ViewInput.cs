@@ -248,6 +248,17 @@ namespace MindFusion.Spreadsheet
 			return !char.IsControl(charCode) || base.IsInputChar(charCode);
 		}
 
+		/// <summary>Copy, cut and paste keys are the view's own (or its text boxes'), before any menu shortcut of the form's.</summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (keyData == (Keys.Control | Keys.C) || keyData == (Keys.Control | Keys.X) || keyData == (Keys.Control | Keys.V))
+			{
+				if (Focused) OnKeyDown(new KeyEventArgs(keyData));
+				return Focused;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
