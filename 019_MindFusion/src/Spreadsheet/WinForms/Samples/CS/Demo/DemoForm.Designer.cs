@@ -2045,6 +2045,7 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo {
 			// 
 			this.objectLineSizeToolStripTextBox.Name = "objectLineSizeToolStripTextBox";
 			this.objectLineSizeToolStripTextBox.Size = new System.Drawing.Size(61, 25);
+			this.objectLineSizeToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(61, 0); // for Mono, which sizes a ToolStripTextBox to its text
 			this.objectLineSizeToolStripTextBox.ToolTipText = "Line Size";
 			this.objectLineSizeToolStripTextBox.Leave += OnLineSizeTextBoxLeave;
 			this.objectLineSizeToolStripTextBox.TextChanged += OnLineSizeChanged;

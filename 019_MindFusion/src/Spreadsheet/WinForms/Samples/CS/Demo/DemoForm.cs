@@ -307,6 +307,12 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
 		public DemoForm()
 		{
 			InitializeComponent();
+            // For Mono, which lays the top strips out before they have their widths and then keeps items and strips where they were.
+            foreach (ToolStrip strip in this.toolStripContainer1.TopToolStripPanel.Controls)
+            {
+                strip.Width = strip.GetPreferredSize(Size.Empty).Width;
+                strip.PerformLayout();
+            }
 
             InitializePaths();
             
