@@ -106,7 +106,6 @@ namespace MindFusion.Tests
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
 			Ui.Pump(50);
 			Assert.False(list.Visible, "colour list closed");
-			split.PerformButtonClick();
 			return list;
 		}
 

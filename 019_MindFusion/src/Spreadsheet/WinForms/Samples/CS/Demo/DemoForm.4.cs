@@ -366,6 +366,8 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
 			hst.Margin = p.Margin;
 
             ToolStripDropDown dropDown = new ToolStripDropDown();
+            // Closing applies the list's color here rather than on the list's LostFocus, which Mono does not raise in a drop-down.
+            dropDown.Closed += (s, e) => ((ToolStripSplitButton)btn).PerformButtonClick();
 			dropDown.Padding = p.Padding;
 			
             dropDown.Items.Add(hst);

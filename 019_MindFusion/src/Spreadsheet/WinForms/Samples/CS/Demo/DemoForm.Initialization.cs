@@ -24,21 +24,17 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
                            .Select(kc => Color.FromKnownColor(kc)));
 
             this.splits.Add(backgroundToolStripSplitButton, new ListBox() { Tag = Color.Transparent });
-            // Choosing from the drop-down list and moving focus away applies the color. Clicking
-            // the main button applies the current choice again.
-            splits[backgroundToolStripSplitButton].LostFocus += (s, e) => UpdateCellBackgroundColor();
+            // Closing the drop-down list applies the chosen color through the main button
+            // (OnToolStripDropDownOpening). Clicking the main button applies the current choice again.
             backgroundToolStripSplitButton.ButtonClick += (s, e) => UpdateCellBackgroundColor();
 
             this.splits.Add(fontColorToolStripSplitButton, new ListBox() { Tag = Color.Black });
-            splits[fontColorToolStripSplitButton].LostFocus += (s, e) => UpdateCellTextColor();
             fontColorToolStripSplitButton.ButtonClick += (s, e) => UpdateCellTextColor();
 
             this.splits.Add(objectLineColorToolStripSplitButton, new ListBox() { Tag = Color.Transparent });
-            splits[objectLineColorToolStripSplitButton].LostFocus += (s, e) => UpdateObjectLineColor();
             objectLineColorToolStripSplitButton.ButtonClick += (s, e) => UpdateObjectLineColor();
 
             this.splits.Add(objectFillColorToolStripSplitButton, new ListBox() { Tag = Color.White });
-            splits[objectFillColorToolStripSplitButton].LostFocus += (s, e) => UpdateObjectFill();
             objectFillColorToolStripSplitButton.ButtonClick += (s, e) => UpdateObjectFill();
 
             foreach (var p in this.splits)
