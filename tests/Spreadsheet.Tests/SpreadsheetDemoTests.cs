@@ -80,6 +80,27 @@ namespace MindFusion.Tests
 		}
 
 		[Fact]
+		public void ToolbarButtonsLieWhereTheyAreClicked()
+		{
+			Ui.Run(() =>
+			{
+				WorkbookView view;
+				var form = Start(out view);
+				form.ActiveSheet = view.Workbook.Worksheets["Objects"];
+				Ui.Pump(100);
+				var panel = Field<ToolStripContainer>(form, "toolStripContainer1").TopToolStripPanel;
+				foreach (var strip in new[] { "tstStandard", "tstFormat", "tstObjectProperties" }.Select(n => Field<ToolStrip>(form, n)))
+				{
+					Assert.True(panel.ClientRectangle.Contains(strip.Bounds), strip.Name + " lies in its panel");
+					foreach (ToolStripItem item in strip.Items)
+						if (item.Visible && !(item is ToolStripSeparator))
+							Assert.Same(item, strip.GetItemAt(item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2));
+				}
+				form.Close();
+			});
+		}
+
+		[Fact]
 		public void SelectingCellsShowsTheirAddressAndSum()
 		{
 			Ui.Run(() =>
