@@ -16,7 +16,7 @@ namespace MindFusion.Spreadsheet.WinForms.StandardForms
 	public class StandardForm : Form
 	{
 		readonly TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill };
-		protected readonly FlowLayoutPanel Buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Bottom, AutoSize = true };
+		protected readonly FlowLayoutPanel Buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Bottom, AutoSize = true, WrapContents = false };
 
 		protected StandardForm(string title)
 		{
@@ -29,12 +29,28 @@ namespace MindFusion.Spreadsheet.WinForms.StandardForms
 			Padding = new Padding(8);
 			var ok = new Button { Text = "OK" };
 			var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-			ok.Click += (s, e) => { if (Accept()) DialogResult = DialogResult.OK; };
+			ok.Click += (s, e) =>
+			{
+				// Mono's NumericUpDown can keep its old value after one typed edit: take the typed numbers.
+				foreach (var number in table.Controls.OfType<NumericUpDown>())
+				{
+					decimal typed;
+					if (decimal.TryParse(number.Text, out typed)) number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, typed));
+				}
+				if (Accept()) DialogResult = DialogResult.OK;
+			};
 			Buttons.Controls.AddRange(new Control[] { cancel, ok });
 			Controls.Add(table);
 			Controls.Add(Buttons);
 			AcceptButton = ok;
 			CancelButton = cancel;
+		}
+
+		/// <summary>Makes the dialog as wide as its row of buttons, which Mono leaves out of its size.</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			table.MinimumSize = new Size(Buttons.PreferredSize.Width, 0);
+			base.OnLoad(e);
 		}
 
 		/// <summary>Checks the fields when OK is pressed; false keeps the dialog open.</summary>
