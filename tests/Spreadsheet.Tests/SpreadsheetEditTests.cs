@@ -133,6 +133,7 @@ namespace MindFusion.Tests
 				Show("Formula Examples");
 				Answering(() => Key(Keys.Control | Keys.F), "FindReplaceForm", (Action<Form>)(f =>
 				{
+					Assert.All(All(f).OfType<Button>(), b => Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(b.RectangleToScreen(b.ClientRectangle))), b.Text + " inside"));
 					Field(f, "Find what").Text = "seven";
 					Press(f, "Find Next");
 					Assert.Equal("B9", form.ActiveCell.ToString());

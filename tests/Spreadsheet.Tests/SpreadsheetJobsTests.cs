@@ -185,7 +185,6 @@ namespace MindFusion.Tests
 					var box = c as ComboBox;
 					if (box != null && box.DropDownStyle == ComboBoxStyle.DropDownList)
 						box.SelectedIndex = box.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(labelsAndValues[i + 1]);
-					else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(labelsAndValues[i + 1], System.Globalization.CultureInfo.InvariantCulture);
 					else if (c is CheckBox) ((CheckBox)c).Checked = labelsAndValues[i + 1] == "true";
 					else c.Text = labelsAndValues[i + 1];
 				}
