@@ -105,11 +105,16 @@ namespace MindFusion.Tests
 			return Ui.PointWhere(view, (x, y) => view.CellAt(new System.Drawing.Point(x, y)) == new System.Drawing.Point(column, row));
 		}
 
-		/// <summary>Types text into the active cell and presses Enter.</summary>
+		/// <summary>Types text into the active cell and presses Enter; the first key is offered to the form's
+		/// mnemonics first, as Mono's message loop does.</summary>
 		void Type(string text)
 		{
 			foreach (char c in text.Take(1))
+			{
+				var msg = Message.Create(view.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+				Assert.False(view.PreProcessMessage(ref msg), "typed " + c + " taken as a mnemonic");
 				typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new KeyPressEventArgs(c) });
+			}
 			var editor = view.Controls.OfType<TextBox>().Last(t => t.Visible);
 
 			editor.Text = text;
