@@ -189,8 +189,15 @@ namespace MindFusion.Diagramming
 	public class TreeViewItemCollection : Collection<TreeViewItem>
 	{
 		readonly TreeViewItem owner;
+		internal TreeViewNode Node;
 		internal TreeViewItemCollection(TreeViewItem owner) { this.owner = owner; }
-		protected override void InsertItem(int index, TreeViewItem item) { item.ParentItem = owner; base.InsertItem(index, item); }
+		protected override void InsertItem(int index, TreeViewItem item)
+		{
+			item.ParentItem = owner;
+			item.Children.Node = Node;
+			base.InsertItem(index, item);
+			if (Node != null) Node.Repaint();
+		}
 	}
 
 	public class TreeViewNode : DiagramNode
@@ -200,7 +207,7 @@ namespace MindFusion.Diagramming
 		{
 			Parent = diagram;
 			Bounds = new RectangleF(0, 0, 40, 30);
-			RootItems = new TreeViewItemCollection(null);
+			RootItems = new TreeViewItemCollection(null) { Node = this };
 		}
 
 		public string Caption { get; set; } = "TreeView";
