@@ -53,7 +53,7 @@ namespace MindFusion.Diagramming.WinForms
 		readonly HScrollBar hScroll = new HScrollBar { Visible = false };
 		readonly VScrollBar vScroll = new VScrollBar { Visible = false };
 		readonly HashSet<Control> hooked = new HashSet<Control>();
-		bool syncing;
+		bool syncing, magnifier;
 
 		public DiagramView()
 		{
@@ -92,7 +92,7 @@ namespace MindFusion.Diagramming.WinForms
 		public bool AllowInplaceEdit { get; set; }
 		public bool AutoScroll { get; set; } = true;
 		public bool ShowToolTips { get; set; } = true;
-		public bool MagnifierEnabled { get; set; }
+		public bool MagnifierEnabled { get { return magnifier; } set { magnifier = value; Invalidate(); } }
 		public float MagnifierFactor { get; set; } = 200;
 		public int MagnifierWidth { get; set; } = 150;
 		public PrintOptions PrintOptions { get; } = new PrintOptions();
@@ -198,6 +198,10 @@ namespace MindFusion.Diagramming.WinForms
 			bool h = AutoScroll && b.Width > v.Width + 0.01f, vv = AutoScroll && b.Height > v.Height + 0.01f;
 			hScroll.Visible = h;
 			vScroll.Visible = vv;
+			// The view keeps to the diagram's bounds, whichever side of the origin they lie.
+			v = Viewport;
+			scrollX = Math.Max(b.X, Math.Min(scrollX, b.Right - v.Width));
+			scrollY = Math.Max(b.Y, Math.Min(scrollY, b.Bottom - v.Height));
 			if (h) { hScroll.Maximum = Math.Max(1, (int)(b.Width * k)); hScroll.LargeChange = Math.Max(1, ViewSize.Width); hScroll.Value = Math.Max(0, Math.Min(hScroll.Maximum, (int)((scrollX - b.X) * k))); }
 			if (vv) { vScroll.Maximum = Math.Max(1, (int)(b.Height * k)); vScroll.LargeChange = Math.Max(1, ViewSize.Height); vScroll.Value = Math.Max(0, Math.Min(vScroll.Maximum, (int)((scrollY - b.Y) * k))); }
 		}
@@ -213,6 +217,14 @@ namespace MindFusion.Diagramming.WinForms
 			base.OnMouseWheel(e);
 			if ((ModifierKeys & Keys.Control) != 0) { if (e.Delta > 0) ZoomIn(); else ZoomOut(); }
 			else ScrollTo(scrollX, scrollY - e.Delta / 120f * 20 / PixelsPerUnit);
+		}
+
+		/// <summary>Mono's default handling passes a context-menu message the view leaves unhandled to its
+		/// parent (a Ruler), whose menu would then open over the view: kept here.</summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == 0x7B && ContextMenuStrip == null) return;
+			base.WndProc(ref m);
 		}
 
 		/// <summary>Sets up a graphics to draw in diagram units at the view's zoom and scroll.</summary>
