@@ -262,14 +262,20 @@ namespace MindFusion.Diagramming.Layout
 				var pos = new Dictionary<DiagramNode, PointF>();
 				if (Type == TreeLayoutType.Radial) Radial(r, children, pos, 0, (float)(2 * Math.PI), 0);
 				else Place(r, children, pos, 0, 0, horizontal);
+				// The tree's extent counts the nodes' edges, so that its first nodes start at the margins.
+				bool swap = horizontal && Type != TreeLayoutType.Radial;
 				float minA = float.MaxValue, minB = float.MaxValue, maxA = float.MinValue, maxB = float.MinValue;
-				foreach (var kv in pos) { minA = Math.Min(minA, kv.Value.X); maxA = Math.Max(maxA, kv.Value.X); minB = Math.Min(minB, kv.Value.Y); maxB = Math.Max(maxB, kv.Value.Y); }
+				foreach (var kv in pos)
+				{
+					float halfA = (swap ? kv.Key.Bounds.Height : kv.Key.Bounds.Width) / 2, halfB = (swap ? kv.Key.Bounds.Width : kv.Key.Bounds.Height) / 2;
+					minA = Math.Min(minA, kv.Value.X - halfA); maxA = Math.Max(maxA, kv.Value.X + halfA); minB = Math.Min(minB, kv.Value.Y - halfB); maxB = Math.Max(maxB, kv.Value.Y + halfB);
+				}
 				bool side = MultipleGraphsPlacement != MultipleGraphsPlacement.Vertical;
 				foreach (var kv in pos)
 				{
 					float a = kv.Value.X - minA, b = flip ? maxB - kv.Value.Y : kv.Value.Y - minB;
 					if (side) a += offset; else b += offset;
-					float x = horizontal && Type != TreeLayoutType.Radial ? b : a, y = horizontal && Type != TreeLayoutType.Radial ? a : b;
+					float x = swap ? b : a, y = swap ? a : b;
 					MoveCenter(kv.Key, d.Bounds.X + Margins.Width + x, d.Bounds.Y + Margins.Height + y);
 					Report(++done, nodes.Count);
 				}
