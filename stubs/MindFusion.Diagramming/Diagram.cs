@@ -18,7 +18,7 @@ namespace MindFusion.Diagramming
 		RectangleF bounds = new RectangleF(0, 0, 210, 297);
 		Brush backBrush = new MindFusion.Drawing.SolidBrush(Color.White);
 		Theme theme;
-		bool showGrid;
+		bool showGrid, shadowEffects = true, embossEffects;
 		DiagramItem activeItem;
 
 		public Diagram()
@@ -34,6 +34,7 @@ namespace MindFusion.Diagramming
 			Factory = new Factory(this);
 			Selection = new Selection(this);
 			UndoManager = new UndoManager(this);
+			NodeEffects.Changed = Invalidate;
 		}
 
 		public DiagramNodeCollection Nodes { get; private set; }
@@ -76,8 +77,8 @@ namespace MindFusion.Diagramming
 		public ShadowsStyle ShadowsStyle { get; set; } = ShadowsStyle.OneLevel;
 		public EffectsProvider EffectsProvider { get; set; }
 		public NodeEffectCollection NodeEffects { get; } = new NodeEffectCollection();
-		public bool EnableShadowEffects { get; set; } = true;
-		public bool EnableEmbossEffects { get; set; }
+		public bool EnableShadowEffects { get { return shadowEffects; } set { shadowEffects = value; Invalidate(); } }
+		public bool EnableEmbossEffects { get { return embossEffects; } set { embossEffects = value; Invalidate(); } }
 		public float TableRowHeight { get; set; } = 5;
 		public float TableCaptionHeight { get; set; } = 5;
 		public int TableColumnCount { get; set; } = 2;

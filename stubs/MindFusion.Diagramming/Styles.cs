@@ -125,13 +125,16 @@ namespace MindFusion.Diagramming
 	/// <summary>Base of node effects; each paints a plain overlay over a node's outline.</summary>
 	public abstract class NodeEffect
 	{
+		internal NodeEffectCollection Owner;
+		internal void Changed() { if (Owner != null && Owner.Changed != null) Owner.Changed(); }
 		internal abstract void Apply(Graphics g, GraphicsPath outline, RectangleF bounds);
 	}
 
 	/// <summary>A light sheen over the node's upper half (style 1), whole face (2) or lower edge (3).</summary>
 	public class GlassEffect : NodeEffect
 	{
-		public GlassEffectType Type { get; set; }
+		GlassEffectType type;
+		public GlassEffectType Type { get { return type; } set { type = value; Changed(); } }
 
 		internal override void Apply(Graphics g, GraphicsPath outline, RectangleF r)
 		{
@@ -156,7 +159,13 @@ namespace MindFusion.Diagramming
 		}
 	}
 
-	public class NodeEffectCollection : Collection<NodeEffect> { }
+	/// <summary>The diagram's node effects; a change repaints the diagram.</summary>
+	public class NodeEffectCollection : Collection<NodeEffect>
+	{
+		internal Action Changed;
+		protected override void InsertItem(int index, NodeEffect item) { item.Owner = this; base.InsertItem(index, item); item.Changed(); }
+		protected override void RemoveItem(int index) { base.RemoveItem(index); if (Changed != null) Changed(); }
+	}
 
 	/// <summary>Marks a diagram as one that paints node effects.</summary>
 	public class EffectsProvider { }
