@@ -431,7 +431,8 @@ namespace MindFusion.Diagramming.WinForms
 			cmd.Execute();
 		}
 
-		// Printing: the diagram scaled to fit the page.
+		// Printing: the diagram scaled to fit the page. It is painted on a picture at 2 pixels per
+		// hundredth of an inch first, as Mono's printer graphics misplace text laid out in a rectangle.
 		PrintDocument CreatePrintDocument()
 		{
 			var doc = new PrintDocument { DocumentName = PrintOptions.DocumentName };
@@ -440,13 +441,18 @@ namespace MindFusion.Diagramming.WinForms
 			{
 				RectangleF b = diagram.Bounds;
 				Rectangle m = e.MarginBounds;
-				Graphics g = e.Graphics;
-				float k = Math.Min(m.Width / b.Width, m.Height / b.Height);
-				g.TranslateTransform(m.X, m.Y);
-				g.ScaleTransform(k, k);
-				g.TranslateTransform(-b.X, -b.Y);
-				g.SmoothingMode = SmoothingMode;
-				Painter.DrawDiagram(g, diagram, b, true);
+				using (var page = new Bitmap(m.Width * 2, m.Height * 2))
+				{
+					using (Graphics g = Graphics.FromImage(page))
+					{
+						float k = Math.Min(page.Width / b.Width, page.Height / b.Height);
+						g.ScaleTransform(k, k);
+						g.TranslateTransform(-b.X, -b.Y);
+						g.SmoothingMode = SmoothingMode;
+						Painter.DrawDiagram(g, diagram, b, true);
+					}
+					e.Graphics.DrawImage(page, m);
+				}
 			};
 			return doc;
 		}
