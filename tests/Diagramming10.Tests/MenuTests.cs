@@ -235,6 +235,11 @@ namespace MindFusion.Tests
 
 				var menu = F<ContextMenuStrip>(form, "_menuRuler");
 				Assert.Same(menu, ruler.ContextMenuStrip);
+				// a right-click's context-menu message in the view leaves the ruler's menu closed
+				var view = F<DiagramView>(form, "_diagramView");
+				Point at = view.PointToScreen(new Point(100, 100));
+				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { Message.Create(view.Handle, 0x7B, view.Handle, (IntPtr)(at.X | at.Y << 16)) });
+				Assert.False(menu.Visible);
 				foreach (var unit in new[] { Tuple.Create("_menuInches", MeasureUnit.Inch), Tuple.Create("_menuPixels", MeasureUnit.Pixel), Tuple.Create("_menuPoints", MeasureUnit.Point),
 					Tuple.Create("_menuPercents", MeasureUnit.Percent), Tuple.Create("_menuMillimeters", MeasureUnit.Millimeter) })
 				{

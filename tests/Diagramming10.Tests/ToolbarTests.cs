@@ -14,6 +14,14 @@ namespace MindFusion.Tests
 	{
 		static bool Checked(Form form, string button) { return ((ToolStripButton)F<ToolStripItem>(form, button)).Checked; }
 
+		/// <summary>Counts the view's repaint requests from now on.</summary>
+		static Func<int> Repaints(Form form)
+		{
+			int count = 0;
+			F<DiagramView>(form, "_diagramView").Invalidated += (s, e) => count++;
+			return () => count;
+		}
+
 		[Fact]
 		public void ZoomButtonsAndTheMagnifier()
 		{
@@ -32,8 +40,10 @@ namespace MindFusion.Tests
 				Assert.Equal(100, view.ZoomFactor);
 				Tool(form, "_toolBarMagnifier");
 				Assert.True(view.MagnifierEnabled && Checked(form, "_toolBarMagnifier"));
+				var repaints = Repaints(form);
 				Tool(form, "_toolBarMagnifier");
 				Assert.False(view.MagnifierEnabled || Checked(form, "_toolBarMagnifier"));
+				Assert.True(repaints() > 0);
 				form.Close();
 			});
 		}
@@ -75,28 +85,31 @@ namespace MindFusion.Tests
 			{
 				var form = Start();
 				Diagram d = Diagram(form);
+				var repaints = Repaints(form);
+				// each toggle repaints the view at once
+				Action<string> toggle = button => { int before = repaints(); Tool(form, button); Assert.True(repaints() > before, button); };
 				Tool(form, "_toolBarGrid");
 				Assert.True(d.ShowGrid && Checked(form, "_toolBarGrid"));
 				bool shadows = d.EnableShadowEffects;
-				Tool(form, "_toolBarShadows");
+				toggle("_toolBarShadows");
 				Assert.Equal(!shadows, d.EnableShadowEffects);
 				Assert.Equal(!shadows, Checked(form, "_toolBarShadows"));
-				Tool(form, "_toolBarEmboss");
+				toggle("_toolBarEmboss");
 				Assert.True(d.EnableEmbossEffects && Checked(form, "_toolBarEmboss"));
-				Tool(form, "_toolBarGlass1");
-				Tool(form, "_toolBarGlass3");
+				toggle("_toolBarGlass1");
+				toggle("_toolBarGlass3");
 				var glass = d.NodeEffects.OfType<GlassEffect>().Single();
 				Assert.Equal(GlassEffectType.Style3, glass.Type);
 				Assert.True(Checked(form, "_toolBarGlass3") && !Checked(form, "_toolBarGlass1"));
-				Tool(form, "_toolBarGlass3");
+				toggle("_toolBarGlass3");
 				Assert.Empty(d.NodeEffects.OfType<GlassEffect>());
-				Tool(form, "_toolBarAero");
+				toggle("_toolBarAero");
 				Assert.Single(d.NodeEffects.OfType<AeroEffect>());
 				Assert.True(Checked(form, "_toolBarAero"));
 				Choose(form, "Hierarchy chart");
 				Assert.True(d.EnableEmbossEffects);
 				Assert.Single(d.NodeEffects.OfType<AeroEffect>());
-				Tool(form, "_toolBarAero");
+				toggle("_toolBarAero");
 				Assert.Empty(d.NodeEffects.OfType<AeroEffect>());
 				form.Close();
 			});

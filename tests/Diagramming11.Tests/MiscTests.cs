@@ -160,6 +160,11 @@ namespace MindFusion.Tests
 				Assert.Contains(d.Nodes, n => n.Text == "Mary Jones");
 				Assert.Equal(3, d.Nodes.Count(n => n.Text == "person"));
 				Assert.Equal(d.Nodes.Count - 2, d.Links.Count);
+				// loaded again, the tree stays where it was and the view shows the diagram from its corner
+				float x = Node(form, "people").Bounds.X;
+				Click(form, "_showSampleBtn");
+				Assert.Equal(x, Node(form, "people").Bounds.X, 3);
+				Assert.Equal(d.Bounds.Location, F<DiagramView>(form, "_diagramView").Viewport.Location);
 
 				string file = System.IO.Path.GetTempFileName();
 				System.IO.File.WriteAllText(file, "<people><person><name>Zoe</name></person></people>");

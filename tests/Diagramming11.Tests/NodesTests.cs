@@ -53,8 +53,11 @@ namespace MindFusion.Tests
 				// a right-click on an item offers Add..., which adds a child item
 				ClickAt(form, at, MouseButtons.Right);
 				var menu = ShownMenu();
+				int shown = 0;
+				F<MindFusion.Diagramming.WinForms.DiagramView>(form, "_diagramView").Invalidated += (s, e) => shown += cat.Children.Count;
 				Answering(() => menu.Items[0].PerformClick(), "AddTreeViewItemForm", Fill("Add", "_labelEdit", "Cub"));
 				Assert.Equal("Cub", cat.Children.Single().Label);
+				Assert.True(shown > 0, "the view repaints once the item is there");
 				form.Close();
 			});
 		}
@@ -94,7 +97,11 @@ namespace MindFusion.Tests
 				Assert.True(panel.Visible);
 				var boss = d.Nodes.First(n => n.Bounds.Y == 10 && n.Bounds.X == 10);
 				var before = d.Nodes.Select(n => n.Bounds).ToList();
+				RectangleF page = d.Bounds;
 				All(panel).OfType<Button>().First(b => b.Text == "Layout").PerformClick();
+				// the tree starts at the layout's margins, so the bounds fitted round it keep their corner
+				Assert.Equal(page.X, d.Bounds.X, 3);
+				Assert.Equal(page.Y, d.Bounds.Y, 3);
 				Assert.NotEqual(before, d.Nodes.Select(n => n.Bounds).ToList());
 				Assert.True(d.Nodes.Where(n => n != boss).All(n => n.Bounds.Top > boss.Bounds.Bottom));
 				form.Close();
