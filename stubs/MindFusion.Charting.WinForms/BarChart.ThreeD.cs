@@ -20,9 +20,13 @@ namespace MindFusion.Charting.WinForms
 		/// <summary>The direction and length of the depth: back and up to the right.</summary>
 		SizeF DepthVector { get { return new SizeF(Depth3D * 0.75f, -Depth3D * 0.5f); } }
 
-		/// <summary>Category labels: the cluster labels for groups and clusters, else XLabels.</summary>
-		List<string> Categories(List<List<double>> series, int count)
+		/// <summary>Category labels: YLabels of a horizontal chart, the cluster labels for groups and
+		/// clusters, else XLabels.</summary>
+		List<string> Categories(List<List<double>> series)
 		{
+			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
+			if (Horizontal && YLabels != null && YLabels.Count > 0)
+				return Enumerable.Range(0, count).Select(i => LabelAt(YLabels, 0, i)).ToList();
 			if (Grouped && ClusterLabels.Count > 0)
 			{
 				int n = BarType == BarType.DataGroups3D ? series.Count : count;

@@ -50,7 +50,7 @@ namespace MindFusion.Charting.WinForms
 				int n = series.Count == 0 ? 0 : series.Max(s => s.Count);
 				all = Enumerable.Range(0, n).Select(i => series.Where(s => i < s.Count).Sum(s => s[i]));
 			}
-			Range(YAxisSettings, all, out min, out max);
+			Range(Horizontal ? XAxisSettings : YAxisSettings, all, out min, out max);
 		}
 
 		/// <summary>Lays out every bar inside the plot rectangle.</summary>
@@ -94,11 +94,7 @@ namespace MindFusion.Charting.WinForms
 			var series = Series(Data);
 			double min, max;
 			ValueRange(series, out min, out max);
-			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
-			var categories = Categories(series, count);
-			if (Horizontal && YLabels != null && YLabels.Count > 0)
-				categories = Enumerable.Range(0, count).Select(i => LabelAt(YLabels, 0, i)).ToList();
-			RectangleF plot = PaintAxes(g, area, min, max, categories, Horizontal,
+			RectangleF plot = PaintAxes(g, area, min, max, Categories(series), Horizontal,
 				Horizontal ? XAxisSettings : YAxisSettings, Horizontal ? YAxisSettings : XAxisSettings);
 			PaintY2Axis(g, area, plot);
 			var bars = LayoutBars(plot, series, min, max);
@@ -141,10 +137,11 @@ namespace MindFusion.Charting.WinForms
 		void PaintCylinder(Graphics g, System.Drawing.Brush b, RectangleF r)
 		{
 			float cap = (Horizontal ? r.Height : r.Width) * Math.Max(10, Math.Min(100, CylinderTension)) / 100 / 2;
-			RectangleF near = Horizontal ? new RectangleF(r.Left - cap / 2, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Bottom - cap / 2, r.Width, cap);
+			RectangleF near = Horizontal ? new RectangleF(r.Left, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Bottom - cap, r.Width, cap);
 			RectangleF far = Horizontal ? new RectangleF(r.Right - cap / 2, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Top - cap / 2, r.Width, cap);
 			g.FillEllipse(b, near);
-			g.FillRectangle(b, r);
+			// The near cap starts at the axis, off the category labels.
+			g.FillRectangle(b, Horizontal ? RectangleF.FromLTRB(r.Left + cap / 2, r.Top, r.Right, r.Bottom) : RectangleF.FromLTRB(r.Left, r.Top, r.Right, r.Bottom - cap / 2));
 			g.FillEllipse(b, far);
 			using (var p = GdiPen(OutlinePen, Color.FromArgb(120, Color.Gray)))
 				g.DrawEllipse(p, far);
@@ -180,7 +177,7 @@ namespace MindFusion.Charting.WinForms
 			double min, max;
 			ValueRange(series, out min, out max);
 			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
-				Horizontal ? YAxisSettings : XAxisSettings, Horizontal);
+				Horizontal ? YAxisSettings : XAxisSettings, Horizontal, Categories(series));
 			foreach (BarRect bar in LayoutBars(plot, series, min, max))
 				if (bar.Bounds.Contains(x, y))
 					return new Bar(bar.Series, bar.Index, bar.Value);

@@ -19,6 +19,7 @@ namespace MindFusion.Charting.WinForms
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		int initializing;
+		VScrollBar scrollBar;
 
 		protected ChartBase()
 		{
@@ -403,6 +404,10 @@ namespace MindFusion.Charting.WinForms
 			{
 				min = Math.Min(min, 0);
 				if (max > 0) max = max * 1.1;
+				// Out to whole steps, so that the ticks stand at round values.
+				double step = double.IsNaN(axis.AxisDelta) || axis.AxisDelta <= 0 ? NiceStep(max - min) : axis.AxisDelta;
+				min = Math.Floor(min / step) * step;
+				max = Math.Ceiling(max / step) * step;
 			}
 			else if (axis.StartDateTime != DateTime.MinValue)
 			{
@@ -414,6 +419,13 @@ namespace MindFusion.Charting.WinForms
 			if (max <= min) max = min + 1;
 		}
 
+		/// <summary>A round step (1, 2 or 5 times a power of ten) that parts a span in about five.</summary>
+		static double NiceStep(double span)
+		{
+			double raw = span > 0 ? span / 5 : 1, power = Math.Pow(10, Math.Floor(Math.Log10(raw))), f = raw / power;
+			return (f < 1.5 ? 1 : f < 3 ? 2 : f < 7 ? 5 : 10) * power;
+		}
+
 		/// <summary>The values where an axis is marked: every AxisDelta (or time span), else five steps.</summary>
 		protected static List<double> Ticks(AxisSettings axis, double min, double max)
 		{
@@ -421,7 +433,7 @@ namespace MindFusion.Charting.WinForms
 			if (axis.DataFormat == DataFormat.DateTime && axis.TimeSpan > TimeSpan.Zero)
 				step = axis.TimeSpan.TotalDays;
 			if (double.IsNaN(step) || step <= 0 || (max - min) / step > 100)
-				step = (max - min) / 5;
+				step = NiceStep(max - min);
 			var ticks = new List<double>();
 			for (double v = min; v <= max + step * 1e-6; v += step)
 				ticks.Add(v);
@@ -451,7 +463,9 @@ namespace MindFusion.Charting.WinForms
 		protected RectangleF PaintAxes(Graphics g, RectangleF area, double min, double max,
 			IList<string> categories, bool horizontal, AxisSettings valueAxis, AxisSettings categoryAxis)
 		{
-			RectangleF plot = PlotRect(area, valueAxis, categoryAxis, horizontal);
+			RectangleF plot = PlotRect(area, valueAxis, categoryAxis, horizontal, categories);
+			if (plot.Bottom > area.Bottom)
+				g.IntersectClip(area);
 			if (PlotAreaBrush != null)
 				using (var b = PlotAreaBrush.CreateGdiBrush(plot))
 					g.FillRectangle(b, plot);
@@ -522,12 +536,41 @@ namespace MindFusion.Charting.WinForms
 			return plot;
 		}
 
-		/// <summary>The plot rectangle inside <paramref name="area"/>, leaving room for axis labels;
-		/// an axis with an AxisLength gets that length, within the room there is.</summary>
-		protected RectangleF PlotRect(RectangleF area, AxisSettings valueAxis, AxisSettings categoryAxis, bool horizontal)
+		/// <summary>The plot rectangle inside <paramref name="area"/>, leaving room for axis labels (at the
+		/// left as wide as the longest category label); an axis with an AxisLength gets that length, within
+		/// the room there is. With ResizeType.Scroll, a horizontal chart's rows keep a readable height and
+		/// the plot runs below the area, moved up by the scroll bar.</summary>
+		protected RectangleF PlotRect(RectangleF area, AxisSettings valueAxis, AxisSettings categoryAxis, bool horizontal,
+			IList<string> categories = null)
 		{
-			float left = area.Left + 45 + Offset, top = area.Top + 15, bottom = area.Bottom - 30;
+			float room = 45;
+			Font font = categoryAxis.LabelFont ?? LabelFont ?? new Font(FontName, 8);
+			if (horizontal && categories != null)
+				using (var bmp = new Bitmap(1, 1))
+				using (var g = Graphics.FromImage(bmp))
+					foreach (string c in categories)
+						room = Math.Max(room, g.MeasureString(c ?? "", font).Width + 6);
+			float left = area.Left + room + Offset, top = area.Top + 15, bottom = area.Bottom - 30;
 			float width = Math.Max(1, area.Right - 10 - left), height = Math.Max(1, bottom - top);
+			if (horizontal && categories != null && Convert.ToString(ResizeType) == "Scroll")
+			{
+				float need = categories.Count * (font.GetHeight() + 6);
+				if (scrollBar == null)
+				{
+					scrollBar = new VScrollBar { Dock = DockStyle.Right };
+					scrollBar.ValueChanged += delegate { Invalidate(); };
+					Controls.Add(scrollBar);
+				}
+				scrollBar.Visible = need > height;
+				if (need > height)
+				{
+					scrollBar.LargeChange = (int)height;
+					scrollBar.Maximum = (int)(need - height) + scrollBar.LargeChange - 1;
+					width = Math.Max(1, width - scrollBar.Width);
+					top -= scrollBar.Value;
+					height = need;
+				}
+			}
 			float xLength = (horizontal ? valueAxis : categoryAxis).AxisLength;
 			float yLength = (horizontal ? categoryAxis : valueAxis).AxisLength;
 			if (!float.IsNaN(xLength) && xLength > 0) width = Math.Min(width, xLength);

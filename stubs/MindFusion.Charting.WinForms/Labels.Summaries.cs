@@ -111,7 +111,7 @@ namespace MindFusion.Charting.WinForms
 			double min, max;
 			ValueRange(series, out min, out max);
 			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
-				Horizontal ? YAxisSettings : XAxisSettings, Horizontal);
+				Horizontal ? YAxisSettings : XAxisSettings, Horizontal, Categories(series));
 			for (int i = 0; i < summaries.Count; i++)
 			{
 				Summary kind = (Summary)summaries[i];
