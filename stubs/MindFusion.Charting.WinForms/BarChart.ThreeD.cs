@@ -94,15 +94,33 @@ namespace MindFusion.Charting.WinForms
 			}
 		}
 
-		/// <summary>The second Y axis at the plot's right, its range from Y2Data, with its labels and title.</summary>
+		/// <summary>A second Y axis is shown for Y2Data, or for the range a program sets on it.</summary>
+		bool ShowsY2
+		{
+			get { return !Horizontal && (Series(Y2Data).Any(s => s.Count > 0) || !double.IsNaN(Y2AxisSettings.MaxValue)); }
+		}
+
+		/// <summary>The area less room at its right for the second Y axis' labels, beyond the bars' depth.</summary>
+		RectangleF WithY2Room(RectangleF area)
+		{
+			if (!ShowsY2)
+				return area;
+			double min, max;
+			Range(Y2AxisSettings, Series(Y2Data).SelectMany(s => s), out min, out max);
+			Font font = Y2AxisSettings.LabelFont ?? LabelFont ?? new Font(FontName, 8);
+			float w = Ticks(Y2AxisSettings, min, max).Max(v => (float)System.Windows.Forms.TextRenderer.MeasureText(Y2AxisSettings.Format(v), font).Width);
+			return new RectangleF(area.Left, area.Top, Math.Max(1, area.Width - w - (ThreeD ? DepthVector.Width : 0)), area.Height);
+		}
+
+		/// <summary>The second Y axis at the plot's right, its range from Y2Data and its own settings, with
+		/// its labels (beyond the bars' depth) and title.</summary>
 		void PaintY2Axis(Graphics g, RectangleF area, RectangleF plot)
 		{
-			var values = Series(Y2Data).SelectMany(s => s).ToList();
-			if (values.Count == 0 || Horizontal)
+			if (!ShowsY2)
 				return;
 			AxisSettings axis = Y2AxisSettings;
 			double min, max;
-			Range(axis, values, out min, out max);
+			Range(axis, Series(Y2Data).SelectMany(s => s), out min, out max);
 			Font font = axis.LabelFont ?? LabelFont ?? new Font(FontName, 8);
 			using (var pen = GdiPen(AxisPen, Color.Gray))
 				g.DrawLine(pen, plot.Right, plot.Top, plot.Right, plot.Bottom);
@@ -112,7 +130,7 @@ namespace MindFusion.Charting.WinForms
 				{
 					string text = axis.Format(v);
 					float y = plot.Bottom - (float)((v - min) / (max - min)) * plot.Height;
-					g.DrawString(text, font, b, plot.Right + 3, y - g.MeasureString(text, font).Height / 2);
+					g.DrawString(text, font, b, plot.Right + (ThreeD ? DepthVector.Width : 0) + 3, y - g.MeasureString(text, font).Height / 2);
 				}
 				if (!string.IsNullOrEmpty(axis.TitleLabel))
 				{

@@ -94,7 +94,7 @@ namespace MindFusion.Charting.WinForms
 			var series = Series(Data);
 			double min, max;
 			ValueRange(series, out min, out max);
-			RectangleF plot = PaintAxes(g, area, min, max, Categories(series), Horizontal,
+			RectangleF plot = PaintAxes(g, WithY2Room(area), min, max, Categories(series), Horizontal,
 				Horizontal ? XAxisSettings : YAxisSettings, Horizontal ? YAxisSettings : XAxisSettings);
 			PaintY2Axis(g, area, plot);
 			var bars = LayoutBars(plot, series, min, max);
@@ -121,15 +121,22 @@ namespace MindFusion.Charting.WinForms
 					SizeF s = g.MeasureString(inner, font);
 					LabelBox.Draw(g, inner, font, InnerLabelAt(bar.Bounds, s), InnerLabelBorder, InnerLabelBackground, InnerLabelOutline);
 				}
+			}
+			// Top labels after all the bars, so that no bar covers one; turned by TopLabelRotAngle about their foot.
+			foreach (BarRect bar in bars)
+			{
 				string top = Label(TopLabelType, TopLabels, TopLabelFormat, bar, series);
-				if (!string.IsNullOrEmpty(top))
-				{
-					SizeF s = g.MeasureString(top, font);
-					if (Horizontal)
-						LabelBox.Draw(g, top, font, bar.Bounds.Right + TopLabelOffset, bar.Bounds.Y + (bar.Bounds.Height - s.Height) / 2, TopLabelBorder, TopLabelBackground, TopLabelOutline);
-					else
-						LabelBox.Draw(g, top, font, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2, bar.Bounds.Y - s.Height - TopLabelOffset, TopLabelBorder, TopLabelBackground, TopLabelOutline);
-				}
+				if (string.IsNullOrEmpty(top))
+					continue;
+				SizeF s = g.MeasureString(top, font);
+				var state = g.Save();
+				if (Horizontal)
+					g.TranslateTransform(bar.Bounds.Right + TopLabelOffset, bar.Bounds.Y + bar.Bounds.Height / 2);
+				else
+					g.TranslateTransform(bar.Bounds.X + bar.Bounds.Width / 2, bar.Bounds.Y - TopLabelOffset);
+				g.RotateTransform(-TopLabelRotAngle);
+				LabelBox.Draw(g, top, font, Horizontal ? 0 : -s.Width / 2, Horizontal ? -s.Height / 2 : -s.Height, TopLabelBorder, TopLabelBackground, TopLabelOutline);
+				g.Restore(state);
 			}
 		}
 
@@ -176,7 +183,7 @@ namespace MindFusion.Charting.WinForms
 			var series = Series(Data);
 			double min, max;
 			ValueRange(series, out min, out max);
-			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
+			RectangleF plot = PlotRect(WithY2Room(ContentArea()), Horizontal ? XAxisSettings : YAxisSettings,
 				Horizontal ? YAxisSettings : XAxisSettings, Horizontal, Categories(series));
 			foreach (BarRect bar in LayoutBars(plot, series, min, max))
 				if (bar.Bounds.Contains(x, y))

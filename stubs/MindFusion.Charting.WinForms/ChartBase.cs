@@ -242,15 +242,17 @@ namespace MindFusion.Charting.WinForms
 			bool bottom = LegendPosition == Position.Bottom || LegendPosition == Position.DockBottom ||
 				LegendPosition == Position.South || LegendPosition == Position.BottomInside;
 			bool top = LegendPosition == Position.Top || LegendPosition == Position.NW, left = LegendPosition == Position.Left;
-			int columns = bottom || top ? Math.Max(1, LegendColumns) : 1;
-			float width = bottom || top ? area.Width : Math.Max(20, LegendWidth);
-			if (!bottom && !top)
-				foreach (var item in items)
-					width = Math.Max(width, g.MeasureString(item.Item1, font).Width + row + 2 * LegendBorderMargin);
+			// LegendWidth wide, or as wide as its columns of entries need, within the area.
+			int columns = Math.Max(1, LegendColumns);
+			float width = Math.Max(20, LegendWidth);
+			foreach (var item in items)
+				width = Math.Max(width, columns * (g.MeasureString(item.Item1, font).Width + 2 * row) - row + 2 * LegendBorderMargin);
+			width = Math.Min(width, area.Width);
+			float x0 = area.Left + (area.Width - width) * (LegendAlignment == Alignment.Center ? 0.5f : LegendAlignment == Alignment.Far ? 1 : 0);
 			float height = row * ((items.Count + columns - 1) / columns) + 2 * LegendBorderMargin;
 			RectangleF box = bottom
-				? new RectangleF(area.Left, area.Bottom - height - LegendOffset, width, height)
-				: top ? new RectangleF(area.Left, area.Top + LegendOffset, width, height)
+				? new RectangleF(x0, area.Bottom - height - LegendOffset, width, height)
+				: top ? new RectangleF(x0, area.Top + LegendOffset, width, height)
 				: left ? new RectangleF(area.Left + LegendOffset, area.Top, width, height)
 				: new RectangleF(area.Right - width - LegendOffset, area.Top, width, height);
 			if (draw)
@@ -304,6 +306,23 @@ namespace MindFusion.Charting.WinForms
 		protected static System.Drawing.Pen GdiPen(MindFusion.Drawing.Pen pen, Color fallback)
 		{
 			return pen != null ? pen.CreateGdiPen() : new System.Drawing.Pen(fallback);
+		}
+
+		/// <summary>A point shape of radius <paramref name="r"/>: a rhombus, a triangle, a circle or a square.</summary>
+		protected static void PaintShape(Graphics g, Shape shape, PointF center, float r, MindFusion.Drawing.Brush brush, MindFusion.Drawing.Pen pen)
+		{
+			float x = center.X, y = center.Y;
+			var bounds = new RectangleF(x - r, y - r, 2 * r, 2 * r);
+			PointF[] poly = null;
+			if (shape == Shape.Rhombus)
+				poly = new[] { new PointF(x, y - r), new PointF(x + r, y), new PointF(x, y + r), new PointF(x - r, y) };
+			else if (shape == Shape.Triangle)
+				poly = new[] { new PointF(x, y - r), new PointF(x + r, y + r), new PointF(x - r, y + r) };
+			using (var b = GdiBrush(brush, Color.SteelBlue, bounds))
+			using (var pn = GdiPen(pen, Color.DimGray))
+				if (poly != null) { g.FillPolygon(b, poly); g.DrawPolygon(pn, poly); }
+				else if (shape == Shape.Circle) { g.FillEllipse(b, bounds); g.DrawEllipse(pn, bounds); }
+				else { g.FillRectangle(b, bounds); g.DrawRectangle(pn, bounds.X, bounds.Y, bounds.Width, bounds.Height); }
 		}
 
 		/// <summary>A number from a list item: numbers, numeric strings and dates (as OLE dates).</summary>
@@ -405,7 +424,7 @@ namespace MindFusion.Charting.WinForms
 				min = Math.Min(min, 0);
 				if (max > 0) max = max * 1.1;
 				// Out to whole steps, so that the ticks stand at round values.
-				double step = double.IsNaN(axis.AxisDelta) || axis.AxisDelta <= 0 ? NiceStep(max - min) : axis.AxisDelta;
+				double step = double.IsNaN(axis.AxisDelta) || axis.AxisDelta <= 0 ? NiceStep((max - min) / 5) : axis.AxisDelta;
 				min = Math.Floor(min / step) * step;
 				max = Math.Ceiling(max / step) * step;
 			}
@@ -419,11 +438,14 @@ namespace MindFusion.Charting.WinForms
 			if (max <= min) max = min + 1;
 		}
 
-		/// <summary>A round step (1, 2 or 5 times a power of ten) that parts a span in about five.</summary>
-		static double NiceStep(double span)
+		/// <summary>A round step (1, 2 or 5 times a power of ten) near <paramref name="raw"/>, or not below it
+		/// when <paramref name="up"/>.</summary>
+		protected static double NiceStep(double raw, bool up = false)
 		{
-			double raw = span > 0 ? span / 5 : 1, power = Math.Pow(10, Math.Floor(Math.Log10(raw))), f = raw / power;
-			return (f < 1.5 ? 1 : f < 3 ? 2 : f < 7 ? 5 : 10) * power;
+			if (!(raw > 0))
+				return 1;
+			double power = Math.Pow(10, Math.Floor(Math.Log10(raw))), f = raw / power;
+			return (f <= (up ? 1 : 1.5) ? 1 : f <= (up ? 2 : 3) ? 2 : f <= (up ? 5 : 7) ? 5 : 10) * power;
 		}
 
 		/// <summary>The values where an axis is marked: every AxisDelta (or time span), else five steps.</summary>
@@ -433,19 +455,19 @@ namespace MindFusion.Charting.WinForms
 			if (axis.DataFormat == DataFormat.DateTime && axis.TimeSpan > TimeSpan.Zero)
 				step = axis.TimeSpan.TotalDays;
 			if (double.IsNaN(step) || step <= 0 || (max - min) / step > 100)
-				step = NiceStep(max - min);
+				step = NiceStep((max - min) / 5);
 			var ticks = new List<double>();
 			for (double v = min; v <= max + step * 1e-6; v += step)
 				ticks.Add(v);
 			return ticks;
 		}
 
-		/// <summary>Whether grid lines stand at the value axis' ticks: Horizontal and Vertical grids only
-		/// in their own direction, every other grid but None.</summary>
+		/// <summary>Whether the value axis has grid lines: Horizontal and Vertical grids only in their own
+		/// direction, every other grid but None and Chess.</summary>
 		protected virtual bool ValueGrid(bool horizontal)
 		{
 			GridType t = GridType;
-			return t != GridType.None && (t != GridType.Vertical || horizontal) && (t != GridType.Horizontal || !horizontal);
+			return t != GridType.None && t != GridType.Chess && (t != GridType.Vertical || horizontal) && (t != GridType.Horizontal || !horizontal);
 		}
 
 		/// <summary>The value axis' marks and their texts: the ticks in the axis' format.</summary>
@@ -469,6 +491,13 @@ namespace MindFusion.Charting.WinForms
 			if (PlotAreaBrush != null)
 				using (var b = PlotAreaBrush.CreateGdiBrush(plot))
 					g.FillRectangle(b, plot);
+			// A Chess grid: squares GridWidth wide from the axes' corner, every other one filled with GridBrush.
+			float size = GridWidth > 0 ? GridWidth : 20;
+			if (GridType == GridType.Chess)
+				using (var b = GdiBrush(GridBrush, System.Drawing.Color.Gainsboro, plot))
+					for (int r = 0; r * size < plot.Height; r++)
+						for (int c = r % 2; c * size < plot.Width; c += 2)
+							g.FillRectangle(b, RectangleF.Intersect(plot, new RectangleF(plot.Left + c * size, plot.Bottom - (r + 1) * size, size, size)));
 			Font font = LabelFont ?? new Font(FontName, 8);
 			using (var gridPen = GdiPen(GridPen, System.Drawing.Color.LightGray))
 			using (var axisPen = GdiPen(AxisPen, System.Drawing.Color.Gray))
@@ -482,18 +511,22 @@ namespace MindFusion.Charting.WinForms
 					if (horizontal)
 					{
 						float x = plot.Left + f * plot.Width;
-						if (ValueGrid(true)) g.DrawLine(gridPen, x, plot.Top, x, plot.Bottom);
+						if (ValueGrid(true) && GridWidth <= 0) g.DrawLine(gridPen, x, plot.Top, x, plot.Bottom);
 						SizeF s = g.MeasureString(text, valueAxis.LabelFont ?? font);
 						g.DrawString(text, valueAxis.LabelFont ?? font, labelBrush, x - s.Width / 2, plot.Bottom + 3);
 					}
 					else
 					{
 						float y = plot.Bottom - f * plot.Height;
-						if (ValueGrid(false)) g.DrawLine(gridPen, plot.Left, y, plot.Right, y);
+						if (ValueGrid(false) && GridWidth <= 0) g.DrawLine(gridPen, plot.Left, y, plot.Right, y);
 						SizeF s = g.MeasureString(text, valueAxis.LabelFont ?? font);
 						g.DrawString(text, valueAxis.LabelFont ?? font, labelBrush, plot.Left - s.Width - 3, y - s.Height / 2);
 					}
 				}
+				// With a GridWidth, the grid lines stand that many pixels apart instead of at the ticks.
+				for (float d = size; GridWidth > 0 && ValueGrid(horizontal) && d < (horizontal ? plot.Width : plot.Height); d += size)
+					if (horizontal) g.DrawLine(gridPen, plot.Left + d, plot.Top, plot.Left + d, plot.Bottom);
+					else g.DrawLine(gridPen, plot.Left, plot.Bottom - d, plot.Right, plot.Bottom - d);
 				for (int i = 0; categories != null && i < categories.Count; i++)
 				{
 					if (string.IsNullOrEmpty(categories[i]))
@@ -514,26 +547,55 @@ namespace MindFusion.Charting.WinForms
 				}
 				g.DrawLine(axisPen, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
 				g.DrawLine(axisPen, plot.Left, plot.Top, plot.Left, plot.Bottom);
-				if (!string.IsNullOrEmpty(valueAxis.TitleLabel))
+				PaintDivisionLabel(g, valueAxis, plot, horizontal ? LabelDepth(null, valueAxis, valueAxis.LabelFont ?? font) : 0);
+				// The bottom axis' title below its labels, the left axis' title above the axis.
+				foreach (AxisSettings axis in new[] { valueAxis, categoryAxis })
 				{
-					Font tf = valueAxis.TitleLabelFont ?? font;
-					SizeF s = g.MeasureString(valueAxis.TitleLabel, tf);
-					using (var tb = GdiBrush(valueAxis.TitleLabelBrush, System.Drawing.Color.Black, plot))
-						if (horizontal)
-							g.DrawString(valueAxis.TitleLabel, tf, tb, plot.Left + (plot.Width - s.Width) / 2, plot.Bottom + 18);
+					if (string.IsNullOrEmpty(axis.TitleLabel) || (axis == categoryAxis && categories == null))
+						continue;
+					Font tf = axis.TitleLabelFont ?? font;
+					SizeF s = g.MeasureString(axis.TitleLabel, tf);
+					using (var tb = GdiBrush(axis.TitleLabelBrush, System.Drawing.Color.Black, plot))
+						if ((axis == valueAxis) == horizontal)
+							g.DrawString(axis.TitleLabel, tf, tb, plot.Left + (plot.Width - s.Width) / 2,
+								plot.Bottom + LabelDepth(horizontal ? null : categories, axis, axis.LabelFont ?? font));
 						else
-							g.DrawString(valueAxis.TitleLabel, tf, tb, Math.Max(area.Left, plot.Left - s.Width - 2), plot.Top - s.Height - 2);
+							g.DrawString(axis.TitleLabel, tf, tb, Math.Max(area.Left, plot.Left - s.Width - 2), plot.Top - s.Height - 2);
 				}
-				// A horizontal chart's category axis (Y) has its title above it.
-				if (horizontal && !string.IsNullOrEmpty(categoryAxis.TitleLabel))
-					using (var tb = GdiBrush(categoryAxis.TitleLabelBrush, System.Drawing.Color.Black, plot))
-						g.DrawString(categoryAxis.TitleLabel, categoryAxis.TitleLabelFont ?? font, tb, area.Left,
-							plot.Top - g.MeasureString(categoryAxis.TitleLabel, categoryAxis.TitleLabelFont ?? font).Height - 2);
 			}
 			if (PlotAreaOutlinePen != null)
 				using (var p = PlotAreaOutlinePen.CreateGdiPen())
 					g.DrawRectangle(p, plot.X, plot.Y, plot.Width, plot.Height);
 			return plot;
+		}
+
+		/// <summary>An axis' DivisionLabel at its far end: above a left axis (<paramref name="depth"/> 0), else at
+		/// the right, <paramref name="depth"/> below the plot.</summary>
+		protected void PaintDivisionLabel(Graphics g, AxisSettings axis, RectangleF plot, float depth)
+		{
+			if (string.IsNullOrEmpty(axis.DivisionLabel))
+				return;
+			Font font = axis.LabelFont ?? LabelFont ?? new Font(FontName, 8);
+			SizeF s = g.MeasureString(axis.DivisionLabel, font);
+			using (var b = GdiBrush(axis.LabelBrush, System.Drawing.Color.Black, plot))
+				g.DrawString(axis.DivisionLabel, font, b, depth > 0 ? plot.Right - s.Width : plot.Left + 3, depth > 0 ? plot.Bottom + depth : plot.Top - s.Height - 2);
+		}
+
+		/// <summary>How far below the plot an axis' labels reach: a row, and rotated labels the drop of the
+		/// longest one.</summary>
+		protected static float LabelDepth(IEnumerable<string> labels, AxisSettings axis, Font font)
+		{
+			float drop = 0, sin = (float)Math.Abs(Math.Sin(axis.RotationAngle * Math.PI / 180));
+			foreach (string s in labels ?? new string[0])
+				if (s != null)
+					drop = Math.Max(drop, TextRenderer.MeasureText(s, font).Width * sin);
+			return 3 + font.GetHeight() + drop;
+		}
+
+		/// <summary>The room an axis' title takes, none without one.</summary>
+		protected float TitleHeight(AxisSettings axis)
+		{
+			return string.IsNullOrEmpty(axis.TitleLabel) ? 0 : (axis.TitleLabelFont ?? LabelFont ?? new Font(FontName, 8)).GetHeight() + 4;
 		}
 
 		/// <summary>The plot rectangle inside <paramref name="area"/>, leaving room for axis labels (at the
@@ -550,7 +612,10 @@ namespace MindFusion.Charting.WinForms
 				using (var g = Graphics.FromImage(bmp))
 					foreach (string c in categories)
 						room = Math.Max(room, g.MeasureString(c ?? "", font).Width + 6);
-			float left = area.Left + room + Offset, top = area.Top + 15, bottom = area.Bottom - 30;
+			AxisSettings bottomAxis = horizontal ? valueAxis : categoryAxis;
+			float depth = LabelDepth(horizontal ? null : categories, bottomAxis, bottomAxis.LabelFont ?? LabelFont ?? new Font(FontName, 8));
+			float left = area.Left + room + Offset, top = area.Top + 15;
+			float bottom = area.Bottom - (categories == null ? 30 : Math.Max(30, depth + TitleHeight(bottomAxis)));
 			float width = Math.Max(1, area.Right - 10 - left), height = Math.Max(1, bottom - top);
 			if (horizontal && categories != null && Convert.ToString(ResizeType) == "Scroll")
 			{

@@ -110,7 +110,7 @@ namespace MindFusion.Charting.WinForms
 				return;
 			double min, max;
 			ValueRange(series, out min, out max);
-			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
+			RectangleF plot = PlotRect(WithY2Room(ContentArea()), Horizontal ? XAxisSettings : YAxisSettings,
 				Horizontal ? YAxisSettings : XAxisSettings, Horizontal, Categories(series));
 			for (int i = 0; i < summaries.Count; i++)
 			{

@@ -77,6 +77,13 @@ namespace MindFusion.Charting.WinForms
 			return rows;
 		}
 
+		/// <summary>How far below the plot the X labels reach, with all their rows.</summary>
+		float XLabelDepth(Font font)
+		{
+			IList labels = XLabels, first = labels.Count > 0 && labels[0] is IList ? (IList)labels[0] : labels;
+			return LabelDepth(first.Cast<object>().Select(o => o as string), XAxisSettings, font) + (XLabelRows(true) - 1) * font.GetHeight();
+		}
+
 		/// <summary>The further rows of X labels: series r's labels at series r's X values, a line lower
 		/// for each row.</summary>
 		void PaintXLabelRows(Graphics g, RectangleF plot, double min, double max, Font font, bool useLabels)
@@ -121,6 +128,19 @@ namespace MindFusion.Charting.WinForms
 						g.DrawString(right, font, b, plot.Right - GridLabelOffset - s.Width, y - s.Height / 2);
 					}
 				}
+		}
+
+		/// <summary>The custom grid's bands between HorGridPoints, filled with HorGridBrushes in turn.</summary>
+		void PaintHorGridBands(Graphics g, RectangleF plot, double min, double max)
+		{
+			IList brushes = HorGridBrushes, points = HorGridPoints;
+			for (int k = 0; CustomGrid && brushes.Count > 0 && k + 1 < points.Count; k++)
+			{
+				float a = At(plot, ToNumber(points[k]), min, max), b = At(plot, ToNumber(points[k + 1]), min, max);
+				var band = RectangleF.FromLTRB(plot.Left, Math.Min(a, b), plot.Right, Math.Max(a, b));
+				using (var fill = ((MindFusion.Drawing.Brush)brushes[k % brushes.Count]).CreateGdiBrush(band))
+					g.FillRectangle(fill, band);
+			}
 		}
 
 		/// <summary>The 3D ribbons and filled areas of all series, the last series at the back.</summary>
@@ -180,12 +200,13 @@ namespace MindFusion.Charting.WinForms
 
 		bool ShowsY2 { get { return !Bubbles && Series(Y2Data).Any(v => v.Count > 0); } }
 
-		/// <summary>The area less room below for further rows of X labels, and at its right for the
+		/// <summary>The area less room below for rotated labels, further rows of X labels and the X axis' title
+		/// (beyond the plot's usual room), and at its right for the
 		/// second Y axis' labels when it is shown.</summary>
 		RectangleF WithAxisRoom(RectangleF area)
 		{
 			Font xFont = XAxisSettings.LabelFont ?? LabelFont ?? new Font(FontName, 8);
-			area.Height = Math.Max(1, area.Height - (XLabelRows(true) - 1) * xFont.Height);
+			area.Height = Math.Max(1, area.Height - Math.Max(0, XLabelDepth(xFont) + TitleHeight(XAxisSettings) - 30));
 			if (!ShowsY2)
 				return area;
 			double min, max;
@@ -247,7 +268,7 @@ namespace MindFusion.Charting.WinForms
 				BrushCollection shapeBrushes = Y2ShapeBrushes;
 				PenCollection shapePens = Y2ShapePens;
 				foreach (PointF c in pts)
-					PaintShape(g, (Shape)shapes[s % shapes.Count], new Point2 { Series = s, Center = c, Radius = radius },
+					PaintShape(g, (Shape)shapes[s % shapes.Count], c, radius,
 						shapeBrushes.Count > 0 ? shapeBrushes[s % shapeBrushes.Count] : brush,
 						shapePens.Count > 0 ? shapePens[s % shapePens.Count] : null);
 			}

@@ -105,6 +105,7 @@ namespace MindFusion.Charting.WinForms
 			double xMin, xMax, yMin, yMax;
 			var series = Layout(plot, out xMin, out xMax, out yMin, out yMax);
 			PaintAxes(g, area, yMin, yMax, null, false, YAxisSettings, XAxisSettings);
+			PaintHorGridBands(g, plot, yMin, yMax);
 			PaintXAxis(g, plot, xMin, xMax);
 			PaintAreas(g, series, plot, yMin, yMax);
 			PaintHorGrid(g, plot, yMin, yMax);
@@ -126,7 +127,7 @@ namespace MindFusion.Charting.WinForms
 				{
 					Shape shape = Bubbles ? Shape.Circle : ShapeOf(s);
 					if (shape != Shape.None)
-						PaintShape(g, shape, p, Bubbles ? BrushAt(s) : ShapeBrush(s), ShapePen(s));
+						PaintShape(g, shape, p.Center, p.Radius, Bubbles ? BrushAt(s) : ShapeBrush(s), ShapePen(s));
 					string label = PointLabel(p);
 					if (!string.IsNullOrEmpty(label))
 					{
@@ -166,22 +167,6 @@ namespace MindFusion.Charting.WinForms
 			}
 		}
 
-		static void PaintShape(Graphics g, Shape shape, Point2 p, MindFusion.Drawing.Brush brush, MindFusion.Drawing.Pen pen)
-		{
-			float r = p.Radius, x = p.Center.X, y = p.Center.Y;
-			var bounds = new RectangleF(x - r, y - r, 2 * r, 2 * r);
-			PointF[] poly = null;
-			if (shape == Shape.Rhombus)
-				poly = new[] { new PointF(x, y - r), new PointF(x + r, y), new PointF(x, y + r), new PointF(x - r, y) };
-			else if (shape == Shape.Triangle)
-				poly = new[] { new PointF(x, y - r), new PointF(x + r, y + r), new PointF(x - r, y + r) };
-			using (var b = GdiBrush(brush, Color.SteelBlue, bounds))
-			using (var pn = GdiPen(pen, Color.DimGray))
-				if (poly != null) { g.FillPolygon(b, poly); g.DrawPolygon(pn, poly); }
-				else if (shape == Shape.Circle) { g.FillEllipse(b, bounds); g.DrawEllipse(pn, bounds); }
-				else { g.FillRectangle(b, bounds); g.DrawRectangle(pn, bounds.X, bounds.Y, bounds.Width, bounds.Height); }
-		}
-
 		void PaintXAxis(Graphics g, RectangleF plot, double min, double max)
 		{
 			Font font = XAxisSettings.LabelFont ?? LabelFont ?? new Font(FontName, 8);
@@ -201,8 +186,7 @@ namespace MindFusion.Charting.WinForms
 				{
 					Font tf = XAxisSettings.TitleLabelFont ?? font;
 					SizeF s = g.MeasureString(XAxisSettings.TitleLabel, tf);
-					g.DrawString(XAxisSettings.TitleLabel, tf, tb, plot.Left + (plot.Width - s.Width) / 2,
-						Math.Min(plot.Bottom + 5 + (0.5f + XLabelRows(useLabels)) * font.GetHeight(g), ClientSize.Height - s.Height));
+					g.DrawString(XAxisSettings.TitleLabel, tf, tb, plot.Left + (plot.Width - s.Width) / 2, plot.Bottom + XLabelDepth(font));
 				}
 			using (var b = GdiBrush(XAxisSettings.LabelBrush, Color.Black, plot))
 				for (int i = 0; i < ticks.Count; i++)
@@ -221,6 +205,7 @@ namespace MindFusion.Charting.WinForms
 					g.Restore(state);
 				}
 			PaintXLabelRows(g, plot, min, max, font, useLabels);
+			PaintDivisionLabel(g, XAxisSettings, plot, XLabelDepth(font));
 		}
 
 		public override object HitTest(int x, int y)

@@ -57,7 +57,8 @@ namespace MindFusion.Charting.WinForms
 			if (count == 0)
 				return;
 			double min = double.IsNaN(MinValue) ? 0 : MinValue;
-			double max = double.IsNaN(MaxValue) ? Math.Max(min + 1, series.SelectMany(s => s).Max()) : MaxValue;
+			// Without a MaxValue, each ring is a round step above the one before and the outer ring reaches the data.
+			double max = double.IsNaN(MaxValue) ? min + NiceStep((series.SelectMany(s => s).Max() - min) / Math.Max(1, Span), true) * Math.Max(1, Span) : MaxValue;
 			float radius = Math.Max(5, Math.Min(area.Width, area.Height) / 2 - 25);
 			if (!float.IsNaN(RadiusLength) && RadiusLength > 0)
 				radius = Math.Min(radius, RadiusLength);
@@ -119,9 +120,9 @@ namespace MindFusion.Charting.WinForms
 				{
 					float r = ShapeSizes != null && ShapeSizes.Count > 0 ? (float)ToNumber(ShapeSizes[s % ShapeSizes.Count]) / 2 : 4;
 					BrushCollection sb = ShapeBrushes;
-					using (var b = GdiBrush(sb != null && sb.Count > 0 ? sb[s % sb.Count] : BrushAt(s), Color.SteelBlue, area))
-						foreach (PointF p in pts)
-							g.FillEllipse(b, p.X - r, p.Y - r, 2 * r, 2 * r);
+					object shape = shapes[s % shapes.Count];
+					foreach (PointF p in pts)
+						PaintShape(g, shape is Shape ? (Shape)shape : Shape.Circle, p, r, sb != null && sb.Count > 0 ? sb[s % sb.Count] : BrushAt(s), null);
 				}
 			}
 			PaintInnerAxisLabels(g, c, radius, min, max, font);
