@@ -409,7 +409,7 @@ namespace MindFusion.Charting.WinForms
 			}
 		}
 
-		/// <summary>Range of the value axis: the axis' own limits, else from the data (with 0).</summary>
+		/// <summary>Range of the value axis: the axis' own limits, else from the data (with 0) out to whole steps.</summary>
 		protected static void Range(AxisSettings axis, IEnumerable<double> data, out double min, out double max)
 		{
 			min = 0; max = 0;
@@ -422,7 +422,6 @@ namespace MindFusion.Charting.WinForms
 			if (axis.DataFormat != DataFormat.DateTime)
 			{
 				min = Math.Min(min, 0);
-				if (max > 0) max = max * 1.1;
 				// Out to whole steps, so that the ticks stand at round values.
 				double step = double.IsNaN(axis.AxisDelta) || axis.AxisDelta <= 0 ? NiceStep((max - min) / 5) : axis.AxisDelta;
 				min = Math.Floor(min / step) * step;

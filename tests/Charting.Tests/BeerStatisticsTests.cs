@@ -27,7 +27,7 @@ namespace MindFusion.Tests
 					int marker = System.Drawing.Color.FromArgb(0xAF, 0xFB, 0xAF).ToArgb();
 					Assert.Contains(marker, from dx in Enumerable.Range(-8, 16) from dy in Enumerable.Range(0, 16)
 						select bmp.GetPixel(hit.X + dx, hit.Y + dy).ToArgb());
-					Assert.Equal(System.Drawing.Color.FromArgb(0xFF, 0xF0, 0xF5).ToArgb(), bmp.GetPixel(chart.Width - 20, chart.Height - 15).ToArgb());
+					Assert.Equal(System.Drawing.Color.FromArgb(0xFF, 0xF0, 0xF5).ToArgb(), bmp.GetPixel(chart.Width / 2, chart.Height - 15).ToArgb());
 				}
 				form.Close();
 			});

@@ -18,10 +18,10 @@ namespace MindFusion.Tests
 				{
 					var warehouse = Pictures.Where(picture, "FFFBFD45");
 					var diamond = Pictures.Where(picture, "FFF69124");
-					// Solid radar: each series fills an area; the legend swatches stand at the left.
+					// Solid radar: each series fills an area; the legend's two columns stand at the left.
 					Assert.True(warehouse.Count > 1000 && diamond.Count > 1000);
-					Assert.Contains(warehouse, p => p.X < chart.Width / 4);
-					Assert.Contains(diamond, p => p.X < chart.Width / 4);
+					Assert.Contains(warehouse, p => p.X < chart.Width / 8 && p.Y < chart.Height / 4);
+					Assert.Contains(diamond, p => p.X > chart.Width / 8 && p.X < chart.Width / 3 && p.Y < chart.Height / 4);
 				}
 				form.Close();
 			});

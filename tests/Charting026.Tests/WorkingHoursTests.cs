@@ -24,6 +24,8 @@ namespace MindFusion.Tests
 				Assert.True(bars.Zip(bars.Skip(1), (a, b) => a.Average(p => p.y) < b.Average(p => p.y)).All(t => t));
 				var lengths = bars.Select(g => g.Max(p => p.x) - g.Min(p => p.x)).ToList();
 				Assert.InRange(lengths[0] / (double)lengths[2], 112 / 28.0 * 0.9, 112 / 28.0 * 1.1);
+				// The X axis runs 0 to 120 over its AxisLength of 270.
+				Assert.InRange(lengths[0], 112 / 120.0 * 270 - 4, 112 / 120.0 * 270);
 				form.Close();
 			});
 		}
