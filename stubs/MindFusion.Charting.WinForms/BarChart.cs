@@ -50,7 +50,7 @@ namespace MindFusion.Charting.WinForms
 				int n = series.Count == 0 ? 0 : series.Max(s => s.Count);
 				all = Enumerable.Range(0, n).Select(i => BarSeriesLayout == BarSeriesLayout.Stacked100 ? 100 : series.Where(s => i < s.Count).Sum(s => s[i]));
 			}
-			Range(YAxisSettings, all, out min, out max);
+			Range(Horizontal ? XAxisSettings : YAxisSettings, all, out min, out max);
 		}
 
 		/// <summary>Lays out every bar inside the plot rectangle.</summary>
@@ -96,11 +96,7 @@ namespace MindFusion.Charting.WinForms
 			var series = Series(Data);
 			double min, max;
 			ValueRange(series, out min, out max);
-			int count = series.Count == 0 ? 0 : series.Max(s => s.Count);
-			var categories = Categories(series, count);
-			if (Horizontal && YLabels != null && YLabels.Count > 0)
-				categories = Enumerable.Range(0, count).Select(i => LabelAt(YLabels, 0, i)).ToList();
-			RectangleF plot = PaintAxes(g, area, min, max, categories, Horizontal,
+			RectangleF plot = PaintAxes(g, WithY2Room(area), min, max, Categories(series), Horizontal,
 				Horizontal ? XAxisSettings : YAxisSettings, Horizontal ? YAxisSettings : XAxisSettings);
 			PaintY2Axis(g, area, plot);
 			var bars = LayoutBars(plot, series, min, max);
@@ -127,15 +123,22 @@ namespace MindFusion.Charting.WinForms
 					SizeF s = g.MeasureString(inner, font);
 					LabelBox.Draw(g, inner, font, InnerLabelAt(bar.Bounds, s), InnerLabelBorder, InnerLabelBackground, InnerLabelOutline);
 				}
+			}
+			// Top labels after all the bars, so that no bar covers one; turned by TopLabelRotAngle about their foot.
+			foreach (BarRect bar in bars)
+			{
 				string top = Label(TopLabelType, TopLabels, TopLabelFormat, bar, series);
-				if (!string.IsNullOrEmpty(top))
-				{
-					SizeF s = g.MeasureString(top, font);
-					if (Horizontal)
-						LabelBox.Draw(g, top, font, bar.Bounds.Right + TopLabelOffset, bar.Bounds.Y + (bar.Bounds.Height - s.Height) / 2, TopLabelBorder, TopLabelBackground, TopLabelOutline);
-					else
-						LabelBox.Draw(g, top, font, bar.Bounds.X + (bar.Bounds.Width - s.Width) / 2, bar.Bounds.Y - s.Height - TopLabelOffset, TopLabelBorder, TopLabelBackground, TopLabelOutline);
-				}
+				if (string.IsNullOrEmpty(top))
+					continue;
+				SizeF s = g.MeasureString(top, font);
+				var state = g.Save();
+				if (Horizontal)
+					g.TranslateTransform(bar.Bounds.Right + TopLabelOffset, bar.Bounds.Y + bar.Bounds.Height / 2);
+				else
+					g.TranslateTransform(bar.Bounds.X + bar.Bounds.Width / 2, bar.Bounds.Y - TopLabelOffset);
+				g.RotateTransform(-TopLabelRotAngle);
+				LabelBox.Draw(g, top, font, Horizontal ? 0 : -s.Width / 2, Horizontal ? -s.Height / 2 : -s.Height, TopLabelBorder, TopLabelBackground, TopLabelOutline);
+				g.Restore(state);
 			}
 		}
 
@@ -143,10 +146,11 @@ namespace MindFusion.Charting.WinForms
 		void PaintCylinder(Graphics g, System.Drawing.Brush b, RectangleF r)
 		{
 			float cap = (Horizontal ? r.Height : r.Width) * Math.Max(10, Math.Min(100, CylinderTension)) / 100 / 2;
-			RectangleF near = Horizontal ? new RectangleF(r.Left - cap / 2, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Bottom - cap / 2, r.Width, cap);
+			RectangleF near = Horizontal ? new RectangleF(r.Left, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Bottom - cap, r.Width, cap);
 			RectangleF far = Horizontal ? new RectangleF(r.Right - cap / 2, r.Top, cap, r.Height) : new RectangleF(r.Left, r.Top - cap / 2, r.Width, cap);
 			g.FillEllipse(b, near);
-			g.FillRectangle(b, r);
+			// The near cap starts at the axis, off the category labels.
+			g.FillRectangle(b, Horizontal ? RectangleF.FromLTRB(r.Left + cap / 2, r.Top, r.Right, r.Bottom) : RectangleF.FromLTRB(r.Left, r.Top, r.Right, r.Bottom - cap / 2));
 			g.FillEllipse(b, far);
 			using (var p = GdiPen(OutlinePen, Color.FromArgb(120, Color.Gray)))
 				g.DrawEllipse(p, far);
@@ -181,8 +185,8 @@ namespace MindFusion.Charting.WinForms
 			var series = Series(Data);
 			double min, max;
 			ValueRange(series, out min, out max);
-			RectangleF plot = PlotRect(ContentArea(), Horizontal ? XAxisSettings : YAxisSettings,
-				Horizontal ? YAxisSettings : XAxisSettings, Horizontal);
+			RectangleF plot = PlotRect(WithY2Room(ContentArea()), Horizontal ? XAxisSettings : YAxisSettings,
+				Horizontal ? YAxisSettings : XAxisSettings, Horizontal, Categories(series));
 			foreach (BarRect bar in LayoutBars(plot, series, min, max))
 				if (bar.Bounds.Contains(x, y))
 					return new Bar(bar.Series, bar.Index, bar.Value);
