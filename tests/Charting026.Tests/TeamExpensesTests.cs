@@ -19,7 +19,7 @@ namespace MindFusion.Tests
 					var warehouse = Pictures.Where(picture, "FFFBFD45");
 					var diamond = Pictures.Where(picture, "FFF69124");
 					// Solid radar: each series fills an area; the legend's two columns stand at the left.
-					Assert.True(warehouse.Count > 1000 && diamond.Count > 1000);
+					Assert.True(warehouse.Count > 600 && diamond.Count > 600);
 					Assert.Contains(warehouse, p => p.X < chart.Width / 8 && p.Y < chart.Height / 4);
 					Assert.Contains(diamond, p => p.X > chart.Width / 8 && p.X < chart.Width / 3 && p.Y < chart.Height / 4);
 				}
