@@ -92,11 +92,13 @@ namespace MindFusion.Charting.WinForms
 			g.TranslateTransform(0, cy * (1 - tilt));
 			g.ScaleTransform(1, tilt);
 			// A 3D pie's side: each slice repeated Depth times, a pixel lower each time, in a darker shade.
+			var sides = Enumerable.Range(0, Depth > 0 ? slices.Count : 0).Select(i =>
+				new SolidBrush(System.Windows.Forms.ControlPaint.Dark(BrushAt(i) != null ? BrushAt(i).MainColor : Color.SteelBlue))).ToList();
 			for (float k = Depth; k > 0; k--)
 				for (int i = 0; i < slices.Count; i++)
-					using (var b = new SolidBrush(System.Windows.Forms.ControlPaint.Dark(BrushAt(i) != null ? BrushAt(i).MainColor : Color.SteelBlue)))
-						if (slices[i].Item2 > 0)
-							g.FillPie(b, pie.X + slices[i].Item3.X, pie.Y + slices[i].Item3.Y + k / tilt, pie.Width, pie.Height, slices[i].Item1, slices[i].Item2);
+					if (slices[i].Item2 > 0)
+						g.FillPie(sides[i], pie.X + slices[i].Item3.X, pie.Y + slices[i].Item3.Y + k / tilt, pie.Width, pie.Height, slices[i].Item1, slices[i].Item2);
+			sides.ForEach(b => b.Dispose());
 			for (int i = 0; i < slices.Count; i++)
 			{
 				var s = slices[i];
