@@ -1,6 +1,6 @@
 // Stand-in for the component library's printing and exporters. Printing pages through each visible
-// sheet's used area; PNG export paints the sheet; HTML/MHTML write plain tables. PLAIN: the PDF is
-// one page holding a picture of the painted sheet (xlsx and ods are in Office.cs).
+// sheet's used area, down and then across; PNG export paints the sheet; HTML/MHTML write plain
+// tables. PLAIN: the PDF is one page holding a picture of the painted sheet (xlsx and ods are in Office.cs).
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -19,7 +19,7 @@ namespace MindFusion.Spreadsheet
 		void PrintPreview(Workbook workbook);
 	}
 
-	/// <summary>Prints the used area of each visible sheet, one sheet per page (plain), with a header line.</summary>
+	/// <summary>Prints the used area of each visible sheet on as many pages as it takes, down and then across, each with a header line.</summary>
 	public class WorkbookPrinter : IWorkbookPrinter
 	{
 		public string DocumentName { get; set; }
@@ -31,11 +31,12 @@ namespace MindFusion.Spreadsheet
 		{
 			var doc = new PrintDocument { DocumentName = DocumentName ?? "Workbook" };
 			var sheets = workbook.Worksheets.Where(w => w.Visible).ToList();
-			int page = 0;
-			doc.BeginPrint += (s, e) => page = 0;
+			int page = 0, index = 0, col = 0, row = 0;
+			doc.BeginPrint += (s, e) => page = index = col = row = 0;
 			doc.PrintPage += (s, e) =>
 			{
-				var sheet = sheets[page++];
+				var sheet = sheets[index];
+				page++;
 				string header = (HeaderFormat ?? "").Replace("%D", DateTime.Now.ToShortDateString()).Replace("%W", doc.DocumentName)
 					.Replace("%P", page.ToString()).Replace("%S", sheet.Name);
 				var m = e.MarginBounds;
@@ -50,9 +51,21 @@ namespace MindFusion.Spreadsheet
 				using (var view = new WorkbookView { Workbook = workbook, ShowTabs = false, ShowFormulaBar = false, Size = m.Size })
 				{
 					view.ActiveWorksheet = sheet;
+					view.State.ScrollCol = col;
+					view.State.ScrollRow = row;
 					view.PaintSheet(e.Graphics, m);
+					// the next page: further rows of these columns, then the next columns from the top, then the next sheet
+					var next = view.PageEnd();
+					var used = sheet.UsedRect;
+					if (next.Y <= used.B) row = next.Y;
+					else
+					{
+						row = 0;
+						if (next.X <= used.R) col = next.X;
+						else { col = 0; index++; }
+					}
 				}
-				e.HasMorePages = page < sheets.Count;
+				e.HasMorePages = index < sheets.Count;
 			};
 			return doc;
 		}

@@ -91,6 +91,19 @@ namespace MindFusion.Spreadsheet
 			g.Restore(saved);
 		}
 
+		/// <summary>The first column and row that do not wholly fit in the scrolled pane (printing's next page).</summary>
+		internal Point PageEnd()
+		{
+			var area = CellsArea;
+			float z = Zoom;
+			var o = Origin;
+			var f = Frozen;
+			int c = FirstCol + 1, r = FirstRow + 1;
+			while (c < Worksheet.MaxColumns && (active.Columns.Offset(c + 1) - o.X + f.Width) * z <= area.Width) c++;
+			while (r < Worksheet.MaxRows && (active.Rows.Offset(r + 1) - o.Y + f.Height) * z <= area.Height) r++;
+			return new Point(c, r);
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			var g = e.Graphics;

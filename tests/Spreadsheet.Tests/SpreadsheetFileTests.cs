@@ -158,13 +158,14 @@ namespace MindFusion.Tests
 					Assert.Single(All(f).OfType<PrintPreviewControl>());
 					f.Close();
 				}));
+				Sheet.Cells["M2"].Data = "Beyond";
 				int before = Ui.PrintedJobs();
 				var since = DateTime.Now.AddSeconds(-1);
 				Key(Keys.Control | Keys.P);
 				Assert.Equal(before + 1, Ui.PrintedJobs());
-				// cups-pdf writes the pages into ~/PDF: they hold right-aligned text such as C4's average
+				// cups-pdf writes the pages into ~/PDF: they hold right-aligned text such as C4's average; Sheet1's column M comes on a later page
 				string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), text = "";
-				for (int i = 0; i < 150 && !text.Contains("5.5"); i++, System.Threading.Thread.Sleep(200))
+				for (int i = 0; i < 150 && !text.Contains("Beyond"); i++, System.Threading.Thread.Sleep(200))
 					if (Directory.Exists(folder))
 						text = string.Concat(Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since).Select(f =>
 						{
@@ -172,6 +173,8 @@ namespace MindFusion.Tests
 							return p.StandardOutput.ReadToEnd();
 						}));
 				Assert.Contains("5.5", text);
+				Assert.Contains(text.Split('\f').Skip(1), p => p.Contains("Beyond"));
+				Assert.DoesNotContain("Beyond", text.Split('\f')[0]);
 			});
 		}
 
