@@ -460,14 +460,21 @@ namespace MindFusion.Charting.WinForms
 			return (f <= (up ? 1 : 1.5) ? 1 : f <= (up ? 2 : 3) ? 2 : f <= (up ? 5 : 7) ? 5 : 10) * power;
 		}
 
-		/// <summary>The values where an axis is marked: every AxisDelta (or time span), else five steps.</summary>
-		protected static List<double> Ticks(AxisSettings axis, double min, double max)
+		/// <summary>The values where an axis is marked: every AxisDelta (or time span), else about five round steps,
+		/// the largest that part the axis into whole steps (as Range widened it), and no less than <paramref name="least"/>.</summary>
+		protected static List<double> Ticks(AxisSettings axis, double min, double max, double least = 0)
 		{
 			double step = axis.AxisDelta;
 			if (axis.DataFormat == DataFormat.DateTime && axis.TimeSpan > TimeSpan.Zero)
 				step = axis.TimeSpan.TotalDays;
 			if (double.IsNaN(step) || step <= 0 || (max - min) / step > 100)
+			{
+				Func<double, bool> whole = x => Math.Abs(x - Math.Round(x)) < 1e-6;
 				step = NiceStep((max - min) / 5);
+				for (double s = step; s > (max - min) / 10; s = NiceStep(s / 2))
+					if (whole(min / s) && whole(max / s)) { step = s; break; }
+				while (step < least) step = NiceStep(step * 2);
+			}
 			var ticks = new List<double>();
 			for (double v = min; v <= max + step * 1e-6; v += step)
 				ticks.Add(v);
@@ -483,10 +490,10 @@ namespace MindFusion.Charting.WinForms
 		}
 
 		/// <summary>The value axis' marks and their texts: the ticks in the axis' format.</summary>
-		protected virtual List<KeyValuePair<double, string>> ValueTicks(AxisSettings axis, double min, double max)
+		protected virtual List<KeyValuePair<double, string>> ValueTicks(AxisSettings axis, double min, double max, double least = 0)
 		{
 			var ticks = new List<KeyValuePair<double, string>>();
-			foreach (double v in Ticks(axis, min, max))
+			foreach (double v in Ticks(axis, min, max, least))
 				ticks.Add(new KeyValuePair<double, string>(v, axis.Format(v)));
 			return ticks;
 		}
@@ -515,7 +522,9 @@ namespace MindFusion.Charting.WinForms
 			using (var axisPen = GdiPen(AxisPen, System.Drawing.Color.Gray))
 			using (var labelBrush = GdiBrush(valueAxis.LabelBrush, System.Drawing.Color.Black, plot))
 			{
-				foreach (var tick in ValueTicks(valueAxis, min, max))
+				// Marks along X far enough apart for labels as wide as the end ones.
+				double least = horizontal ? (new[] { min, max }.Max(v => g.MeasureString(valueAxis.Format(v), valueAxis.LabelFont ?? font).Width)) * (max - min) / plot.Width : 0;
+				foreach (var tick in ValueTicks(valueAxis, min, max, least))
 				{
 					double v = tick.Key;
 					float f = (float)((v - min) / (max - min));

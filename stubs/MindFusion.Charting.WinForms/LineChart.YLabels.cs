@@ -8,15 +8,15 @@ namespace MindFusion.Charting.WinForms
 {
 	public partial class LineChart
 	{
-		protected override List<KeyValuePair<double, string>> ValueTicks(AxisSettings axis, double min, double max)
+		protected override List<KeyValuePair<double, string>> ValueTicks(AxisSettings axis, double min, double max, double least = 0)
 		{
 			AxisLabelType type = axis.LabelType;
 			if (!Horizontal || axis != YAxisSettings || YLabels == null || YLabels.Count == 0 || type == AxisLabelType.Values ||
 				type == AxisLabelType.Value || type == AxisLabelType.Numeric || type == AxisLabelType.MinMaxValue || type == AxisLabelType.Manual)
-				return base.ValueTicks(axis, min, max);
+				return base.ValueTicks(axis, min, max, least);
 			List<double> ys = Series(YData).FirstOrDefault();
 			if (ys == null)
-				return base.ValueTicks(axis, min, max);
+				return base.ValueTicks(axis, min, max, least);
 			return ys.Select((v, i) => new KeyValuePair<double, string>(v, LabelAt(YLabels, 0, i)))
 				.Where(t => !string.IsNullOrEmpty(t.Value) && t.Key >= min && t.Key <= max).ToList();
 		}
