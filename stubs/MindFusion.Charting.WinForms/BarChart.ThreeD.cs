@@ -100,19 +100,47 @@ namespace MindFusion.Charting.WinForms
 			get { return !Horizontal && (Series(Y2Data).Any(s => s.Count > 0) || !double.IsNaN(Y2AxisSettings.MaxValue)); }
 		}
 
+		/// <summary>How far the bars reach right of the plot: their depth, and in a column layout the rows behind.</summary>
+		float BackWidth
+		{
+			get
+			{
+				var series = Series(Data);
+				int rows = !Grouped || BarSeriesLayout != BarSeriesLayout.InColumn || series.Count == 0 ? 1
+					: BarType == BarType.DataGroups3D ? series.Max(s => s.Count) : series.Count;
+				return ThreeD ? DepthVector.Width * (1 + (rows - 1) * (1 + Offset3D / Math.Max(1, Depth3D))) : 0;
+			}
+		}
+
+		/// <summary>The second Y axis' range and marks: its own where the program sets its limits, else the Y axis'
+		/// range and marks in Y2Data's units (the largest Y2 value over the largest value), each at its true value.</summary>
+		List<double> Y2Ticks(out double min, out double max)
+		{
+			AxisSettings axis = Y2AxisSettings;
+			Range(axis, Series(Y2Data).SelectMany(s => s), out min, out max);
+			var series = Series(Data);
+			double top = series.SelectMany(s => s).DefaultIfEmpty(0).Max();
+			if (!double.IsNaN(axis.MinValue) || !double.IsNaN(axis.MaxValue) || top <= 0)
+				return Ticks(axis, min, max);
+			double k = Series(Y2Data).SelectMany(s => s).Max() / top;
+			ValueRange(series, out min, out max);
+			var ticks = Ticks(YAxisSettings, min, max).Select(v => v * k).ToList();
+			min *= k; max *= k;
+			return ticks;
+		}
+
 		/// <summary>The area less room at its right for the second Y axis' labels, beyond the bars' depth.</summary>
 		RectangleF WithY2Room(RectangleF area)
 		{
 			if (!ShowsY2)
 				return area;
 			double min, max;
-			Range(Y2AxisSettings, Series(Y2Data).SelectMany(s => s), out min, out max);
 			Font font = Y2AxisSettings.LabelFont ?? LabelFont ?? new Font(FontName, 8);
-			float w = Ticks(Y2AxisSettings, min, max).Max(v => (float)System.Windows.Forms.TextRenderer.MeasureText(Y2AxisSettings.Format(v), font).Width);
-			return new RectangleF(area.Left, area.Top, Math.Max(1, area.Width - w - (ThreeD ? DepthVector.Width : 0)), area.Height);
+			float w = Y2Ticks(out min, out max).Max(v => (float)System.Windows.Forms.TextRenderer.MeasureText(Y2AxisSettings.Format(v), font).Width);
+			return new RectangleF(area.Left, area.Top, Math.Max(1, area.Width - w - BackWidth), area.Height);
 		}
 
-		/// <summary>The second Y axis at the plot's right, its range from Y2Data and its own settings, with
+		/// <summary>The second Y axis at the plot's right, its range and marks from Y2Ticks, with
 		/// its labels (beyond the bars' depth) and title.</summary>
 		void PaintY2Axis(Graphics g, RectangleF area, RectangleF plot)
 		{
@@ -120,17 +148,16 @@ namespace MindFusion.Charting.WinForms
 				return;
 			AxisSettings axis = Y2AxisSettings;
 			double min, max;
-			Range(axis, Series(Y2Data).SelectMany(s => s), out min, out max);
 			Font font = axis.LabelFont ?? LabelFont ?? new Font(FontName, 8);
 			using (var pen = GdiPen(AxisPen, Color.Gray))
 				g.DrawLine(pen, plot.Right, plot.Top, plot.Right, plot.Bottom);
 			using (var b = GdiBrush(axis.LabelBrush, Color.Black, plot))
 			{
-				foreach (double v in Ticks(axis, min, max))
+				foreach (double v in Y2Ticks(out min, out max))
 				{
 					string text = axis.Format(v);
 					float y = plot.Bottom - (float)((v - min) / (max - min)) * plot.Height;
-					g.DrawString(text, font, b, plot.Right + (ThreeD ? DepthVector.Width : 0) + 3, y - g.MeasureString(text, font).Height / 2);
+					g.DrawString(text, font, b, plot.Right + BackWidth + 3, y - g.MeasureString(text, font).Height / 2);
 				}
 				if (!string.IsNullOrEmpty(axis.TitleLabel))
 				{

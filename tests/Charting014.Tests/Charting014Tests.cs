@@ -334,6 +334,8 @@ namespace MindFusion.Tests
 				Assert.Equal(BarSeriesLayout.InColumn, chart.BarSeriesLayout);
 				Assert.Equal(LabelType.Value, chart.InnerLabelType);
 				Assert.Equal(AxisLabelType.Cluster, chart.XAxisSettings.LabelType);
+				// The rows behind stay clear of the centimetre labels at the right.
+				Assert.DoesNotContain(Enumerable.Range(0, chart.Height), y => chart.HitTest(chart.Width - 55, y) != null);
 				form.Close();
 			});
 		}
