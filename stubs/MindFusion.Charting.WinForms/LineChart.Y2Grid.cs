@@ -218,6 +218,13 @@ namespace MindFusion.Charting.WinForms
 			return new RectangleF(area.Left, area.Top, Math.Max(1, area.Width - w - 6), area.Height);
 		}
 
+		/// <summary>Y2 series s's brush: Y2ChartBrushes in turn, else the chart brush after the Y series'.</summary>
+		MindFusion.Drawing.Brush Y2Brush(int s)
+		{
+			BrushCollection brushes = Y2ChartBrushes;
+			return brushes.Count > 0 ? brushes[s % brushes.Count] : BrushAt(Series(YData).Count + s);
+		}
+
 		/// <summary>Y2Data against the second Y axis at the plot's right: the axis with its labels and
 		/// title, then each series (its X values from XData as for YData) in its Y2 brush and shapes.</summary>
 		void PaintY2(Graphics g, RectangleF area, RectangleF plot, double xMin, double xMax)
@@ -246,15 +253,13 @@ namespace MindFusion.Charting.WinForms
 					SizeF s = g.MeasureString(axis.TitleLabel, tf);
 					g.DrawString(axis.TitleLabel, tf, b, plot.Right, plot.Top - s.Height - font.GetHeight(g) / 2);
 				}
-			int first = Series(YData).Count;
 			for (int s = 0; s < ys.Count; s++)
 			{
 				List<double> x = xs.Count == 0 ? null : xs[Math.Min(s, xs.Count - 1)];
 				var pts = ys[s].Select((v, i) => new PointF(
 					plot.Left + (float)(((x != null && i < x.Count ? x[i] : i) - xMin) / (xMax - xMin)) * plot.Width,
 					At(plot, v, min, max))).ToArray();
-				BrushCollection brushes = Y2ChartBrushes;
-				MindFusion.Drawing.Brush brush = brushes.Count > 0 ? brushes[s % brushes.Count] : BrushAt(first + s);
+				MindFusion.Drawing.Brush brush = Y2Brush(s);
 				if (pts.Length > 1 && Filled)
 					PaintArea(g, brush, pts, plot, min, max);
 				if (pts.Length > 1)

@@ -152,12 +152,16 @@ namespace MindFusion.Charting.WinForms
 		}
 
 		/// <summary>Legend swatches in the lines' colours (a pen's own brush where it has one); a filled
-		/// chart's in its areas' brushes.</summary>
+		/// chart's in its areas' brushes; the Y2 series', after the Y series', in their Y2 brushes.</summary>
 		protected override IList<Tuple<string, MindFusion.Drawing.Brush>> LegendItems()
 		{
 			var items = base.LegendItems();
-			for (int i = 0; i < items.Count && !Filled && !Bubbles && PenAt(i) != null; i++)
-				items[i] = Tuple.Create(items[i].Item1, PenAt(i).Brush ?? new MindFusion.Drawing.SolidBrush(PenAt(i).Color));
+			int first = Series(YData).Count, y2 = ShowsY2 ? Series(Y2Data).Count : 0;
+			for (int i = 0; i < items.Count; i++)
+				if (i >= first && i < first + y2)
+					items[i] = Tuple.Create(items[i].Item1, Y2Brush(i - first));
+				else if (!Filled && !Bubbles && PenAt(i) != null)
+					items[i] = Tuple.Create(items[i].Item1, PenAt(i).Brush ?? new MindFusion.Drawing.SolidBrush(PenAt(i).Color));
 			return items;
 		}
 

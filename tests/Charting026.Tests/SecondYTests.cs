@@ -29,6 +29,8 @@ namespace MindFusion.Tests
 					var janRain = rain.OrderBy(p => p.X).First();
 					Assert.InRange(janRain.X - janMin.X, -2, 2);
 					Assert.True(janRain.Y < janMin.Y - 50);
+					// The legend's rainfall swatch, above the plot, in the rainfall line's yellow.
+					Assert.Contains(Pictures.Where(picture, "FFFFFF40"), p => p.Y < rain.Min(q => q.Y) - 20);
 				}
 				form.Close();
 			});
