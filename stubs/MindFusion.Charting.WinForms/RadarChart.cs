@@ -101,8 +101,9 @@ namespace MindFusion.Charting.WinForms
 					g.DrawLine(axis, c, end);
 					if (OuterAxisLabelType != AxisLabelType.Empty)
 						PaintOuterLabel(g, LabelAt(OuterAxisLabels, 0, i), c, end, font, OuterAxisLabelBorder, OuterAxisLabelBackground);
-					// A segment's label: midway between its axis and the next, at the rim.
-					double mid = angle(0, i) + Math.PI / count;
+					// A segment's label: midway between its axis and the next (turning forward), at the rim.
+					double gap = angle(0, (i + 1) % count) - angle(0, i);
+					double mid = angle(0, i) + (gap <= 0 ? gap + 2 * Math.PI : gap) / 2;
 					PaintOuterLabel(g, LabelAt(OuterLabels, 0, i), c, new PointF(c.X + (float)Math.Cos(mid) * radius,
 						c.Y + (float)Math.Sin(mid) * radius), font, OuterLabelBorder, OuterLabelBackground);
 				}
