@@ -127,9 +127,12 @@ namespace MindFusion.Charting.WinForms
 				// The point at distance d from the slice's centre toward its middle, as painted.
 				Func<float, PointF> at = d => new PointF(c.X + (float)Math.Cos(mid) * d, cy + (c.Y + (float)Math.Sin(mid) * d - cy) * tilt);
 				string inner = Label(InnerLabelType, InnerLabels, InnerLabelFormat, i, values[i], total);
-				// With Data, InnerLabels (when given) show the values of the pieces whose entry has a text only.
-				if (InnerLabelType == LabelType.Data && InnerLabels != null && string.IsNullOrEmpty(LabelAt(InnerLabels, 0, i)))
-					inner = null;
+				// With Data, InnerLabels (when given) show the values of the pieces whose entry has a text only,
+				// as that text where it is a number (the value in the caller's own format).
+				string given = InnerLabels == null ? null : LabelAt(InnerLabels, 0, i);
+				double number;
+				if (InnerLabelType == LabelType.Data && InnerLabels != null && (string.IsNullOrEmpty(given) || double.TryParse(given, out number)))
+					inner = given;
 				if (!string.IsNullOrEmpty(inner))
 				{
 					SizeF size = g.MeasureString(inner, font);
