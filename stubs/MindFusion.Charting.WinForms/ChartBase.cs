@@ -249,13 +249,16 @@ namespace MindFusion.Charting.WinForms
 			foreach (var item in items)
 				width = Math.Max(width, columns * (g.MeasureString(item.Item1, font).Width + 2 * row) - row + 2 * LegendBorderMargin);
 			width = Math.Min(width, area.Width);
-			float x0 = area.Left + (area.Width - width) * (LegendAlignment == Alignment.Center ? 0.5f : LegendAlignment == Alignment.Far ? 1 : 0);
+			// Along its side: at the start (Near, Begin), the centre or the end (Far, End).
+			float along = LegendAlignment == Alignment.Center ? 0.5f : LegendAlignment == Alignment.Far || LegendAlignment == Alignment.End ? 1 : 0;
+			float x0 = area.Left + (area.Width - width) * along;
 			float height = row * ((items.Count + columns - 1) / columns) + 2 * LegendBorderMargin;
+			float y0 = area.Top + Math.Max(0, area.Height - height) * along;
 			RectangleF box = bottom
 				? new RectangleF(x0, area.Bottom - height - LegendOffset, width, height)
 				: top ? new RectangleF(x0, area.Top + LegendOffset, width, height)
-				: left ? new RectangleF(area.Left + LegendOffset, area.Top, width, height)
-				: new RectangleF(area.Right - width - LegendOffset, area.Top, width, height);
+				: left ? new RectangleF(area.Left + LegendOffset, y0, width, height)
+				: new RectangleF(area.Right - width - LegendOffset, y0, width, height);
 			if (draw)
 			{
 				if (LegendBackgroundBrush != null)

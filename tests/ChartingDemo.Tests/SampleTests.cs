@@ -265,6 +265,10 @@ namespace MindFusion.Tests
 				Assert.Equal(Position.Bottom, chart.LegendPosition);
 				F<ComboBox>(form, "cbAlignment").SelectedIndex = 2;
 				Assert.Equal(Alignment.End, chart.LegendAlignment);
+				// The legend's background at the bottom's end, the chart's bottom right corner.
+				var picture = new System.Drawing.Bitmap(chart.Width, chart.Height);
+				chart.PaintChart(System.Drawing.Graphics.FromImage(picture), chart.ClientRectangle);
+				Assert.Equal(unchecked((int)0xFFFAFAEE), picture.GetPixel(chart.Width - 20, chart.Height - 20).ToArgb());
 				var columns = F<TrackBar>(form, "tbColumns");
 				columns.Value = 4;
 				Raise(columns, "Scroll");
