@@ -139,6 +139,7 @@ namespace MindFusion.Charting.WinForms
 		public float LegendOffset { get { return Get(5f); } set { Set(value); } }
 		public float LegendBorderMargin { get { return Get(4f); } set { Set(value); } }
 		public int LegendColumns { get { return Get(1); } set { Set(value); } }
+		public Border LegendBorder { get { return Get(Border.Rectangle); } set { Set(value); } }
 
 		/// <summary>Repaints the chart from its current data.</summary>
 		public void UpdateChart() { Invalidate(); }
@@ -261,12 +262,16 @@ namespace MindFusion.Charting.WinForms
 				: new RectangleF(area.Right - width - LegendOffset, y0, width, height);
 			if (draw)
 			{
-				if (LegendBackgroundBrush != null)
-					using (var b = LegendBackgroundBrush.CreateGdiBrush(box))
-						g.FillRectangle(b, box);
-				if (LegendPen != null)
-					using (var p = LegendPen.CreateGdiPen())
-						g.DrawRectangle(p, box.X, box.Y, box.Width, box.Height);
+				// The frame in LegendBorder's style: a rectangle, rounded corners, or none.
+				using (var frame = LabelBox.Outline(box, LegendBorder))
+				{
+					if (LegendBackgroundBrush != null)
+						using (var b = LegendBackgroundBrush.CreateGdiBrush(box))
+							g.FillPath(b, frame);
+					if (LegendPen != null && LegendBorder != Border.None)
+						using (var p = LegendPen.CreateGdiPen())
+							g.DrawPath(p, frame);
+				}
 				float colWidth = (box.Width - 2 * LegendBorderMargin) / columns;
 				using (var text = GdiBrush(LegendBrush, System.Drawing.Color.Black, box))
 					for (int i = 0; i < items.Count; i++)

@@ -26,19 +26,8 @@ namespace MindFusion.Charting
 			var r = new RectangleF(x - 2, y - 1, size.Width + 4, size.Height + 2);
 			if (border != Border.None)
 			{
-				using (var path = new System.Drawing.Drawing2D.GraphicsPath())
+				using (var path = Outline(r, border))
 				{
-					float d = border == Border.Rounded || border == Border.RoundedCorners ? Math.Min(8, r.Height) : 0;
-					if (d > 0)
-					{
-						path.AddArc(r.Left, r.Top, d, d, 180, 90);
-						path.AddArc(r.Right - d, r.Top, d, d, 270, 90);
-						path.AddArc(r.Right - d, r.Bottom - d, d, d, 0, 90);
-						path.AddArc(r.Left, r.Bottom - d, d, d, 90, 90);
-						path.CloseFigure();
-					}
-					else
-						path.AddRectangle(r);
 					if (background != null)
 						using (var b = background.CreateGdiBrush(r))
 							g.FillPath(b, path);
@@ -51,6 +40,24 @@ namespace MindFusion.Charting
 				}
 			}
 			g.DrawString(text, font, Brushes.Black, x, y);
+		}
+
+		/// <summary>A box's outline: rounded corners for the rounded styles, else a rectangle.</summary>
+		public static System.Drawing.Drawing2D.GraphicsPath Outline(RectangleF r, Border border)
+		{
+			var path = new System.Drawing.Drawing2D.GraphicsPath();
+			float d = border == Border.Rounded || border == Border.RoundedCorners ? Math.Min(8, r.Height) : 0;
+			if (d > 0)
+			{
+				path.AddArc(r.Left, r.Top, d, d, 180, 90);
+				path.AddArc(r.Right - d, r.Top, d, d, 270, 90);
+				path.AddArc(r.Right - d, r.Bottom - d, d, d, 0, 90);
+				path.AddArc(r.Left, r.Bottom - d, d, d, 90, 90);
+				path.CloseFigure();
+			}
+			else
+				path.AddRectangle(r);
+			return path;
 		}
 
 		public static void Draw(Graphics g, string text, Font font, PointF at, Border border,
@@ -163,7 +170,6 @@ namespace MindFusion.Charting.WinForms
 	{
 		public Border InnerLabelBorder { get { return Get(Border.None); } set { Set(value); } }
 		public Border OuterLabelBorder { get { return Get(Border.None); } set { Set(value); } }
-		public Border LegendBorder { get { return Get(Border.Rectangle); } set { Set(value); } }
 		public MindFusion.Drawing.Brush InnerLabelBackground { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
 		public MindFusion.Drawing.Brush OuterLabelBackground { get { return Get<MindFusion.Drawing.Brush>(null); } set { Set(value); } }
 		public float InnerLabelBorderMargin { get { return Get(2f); } set { Set(value); } }
