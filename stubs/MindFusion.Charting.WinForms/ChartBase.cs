@@ -139,6 +139,7 @@ namespace MindFusion.Charting.WinForms
 		public float LegendOffset { get { return Get(5f); } set { Set(value); } }
 		public float LegendBorderMargin { get { return Get(4f); } set { Set(value); } }
 		public int LegendColumns { get { return Get(1); } set { Set(value); } }
+		public Border LegendBorder { get { return Get(Border.Rectangle); } set { Set(value); } }
 
 		/// <summary>Repaints the chart from its current data.</summary>
 		public void UpdateChart() { Invalidate(); }
@@ -249,21 +250,28 @@ namespace MindFusion.Charting.WinForms
 			foreach (var item in items)
 				width = Math.Max(width, columns * (g.MeasureString(item.Item1, font).Width + 2 * row) - row + 2 * LegendBorderMargin);
 			width = Math.Min(width, area.Width);
-			float x0 = area.Left + (area.Width - width) * (LegendAlignment == Alignment.Center ? 0.5f : LegendAlignment == Alignment.Far ? 1 : 0);
+			// Along its side: at the start (Near, Begin), the centre or the end (Far, End).
+			float along = LegendAlignment == Alignment.Center ? 0.5f : LegendAlignment == Alignment.Far || LegendAlignment == Alignment.End ? 1 : 0;
+			float x0 = area.Left + (area.Width - width) * along;
 			float height = row * ((items.Count + columns - 1) / columns) + 2 * LegendBorderMargin;
+			float y0 = area.Top + Math.Max(0, area.Height - height) * along;
 			RectangleF box = bottom
 				? new RectangleF(x0, area.Bottom - height - LegendOffset, width, height)
 				: top ? new RectangleF(x0, area.Top + LegendOffset, width, height)
-				: left ? new RectangleF(area.Left + LegendOffset, area.Top, width, height)
-				: new RectangleF(area.Right - width - LegendOffset, area.Top, width, height);
+				: left ? new RectangleF(area.Left + LegendOffset, y0, width, height)
+				: new RectangleF(area.Right - width - LegendOffset, y0, width, height);
 			if (draw)
 			{
-				if (LegendBackgroundBrush != null)
-					using (var b = LegendBackgroundBrush.CreateGdiBrush(box))
-						g.FillRectangle(b, box);
-				if (LegendPen != null)
-					using (var p = LegendPen.CreateGdiPen())
-						g.DrawRectangle(p, box.X, box.Y, box.Width, box.Height);
+				// The frame in LegendBorder's style: a rectangle, rounded corners, or none.
+				using (var frame = LabelBox.Outline(box, LegendBorder))
+				{
+					if (LegendBackgroundBrush != null)
+						using (var b = LegendBackgroundBrush.CreateGdiBrush(box))
+							g.FillPath(b, frame);
+					if (LegendPen != null && LegendBorder != Border.None)
+						using (var p = LegendPen.CreateGdiPen())
+							g.DrawPath(p, frame);
+				}
 				float colWidth = (box.Width - 2 * LegendBorderMargin) / columns;
 				using (var text = GdiBrush(LegendBrush, System.Drawing.Color.Black, box))
 					for (int i = 0; i < items.Count; i++)
