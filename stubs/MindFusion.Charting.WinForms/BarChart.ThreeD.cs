@@ -117,11 +117,13 @@ namespace MindFusion.Charting.WinForms
 		List<double> Y2Ticks(out double min, out double max)
 		{
 			AxisSettings axis = Y2AxisSettings;
-			Range(axis, Series(Y2Data).SelectMany(s => s), out min, out max);
 			var series = Series(Data);
 			double top = series.SelectMany(s => s).DefaultIfEmpty(0).Max();
 			if (!double.IsNaN(axis.MinValue) || !double.IsNaN(axis.MaxValue) || top <= 0)
+			{
+				Range(axis, Series(Y2Data).SelectMany(s => s), out min, out max);
 				return Ticks(axis, min, max);
+			}
 			double k = Series(Y2Data).SelectMany(s => s).Max() / top;
 			ValueRange(series, out min, out max);
 			var ticks = Ticks(YAxisSettings, min, max).Select(v => v * k).ToList();
