@@ -278,7 +278,15 @@ namespace MindFusion.Charting.WinForms.Samples.CS.DirStats
 			ArrayList sizes = new ArrayList();
 			ListDictionary fileTypes = new ListDictionary();
 			DirectoryInfo foldersDirectory = new DirectoryInfo(dilbFolders.Path);
-			FileInfo[] files = foldersDirectory.GetFiles();
+			FileInfo[] files;
+			try
+			{
+				files = foldersDirectory.GetFiles();
+			}
+			catch (UnauthorizedAccessException)
+			{
+				files = new FileInfo[0];
+			}
 			// Only the first 50 files in GetFiles order are charted; an empty folder leaves both
 			// charts with no data.
 			for(int i=0; i< Math.Min(files.Length, 50); i++)
