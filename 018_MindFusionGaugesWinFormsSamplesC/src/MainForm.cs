@@ -314,12 +314,12 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.CarGauges
 		private void batteryMeter_PrepaintBackground(object sender, PrepaintEventArgs e)
 		{
 			e.CancelDefaultPainting = true;
-			OvalGauge batteryMeter = (OvalGauge)sender; // the meter being painted, battery or oil
+			OvalGauge gauge = (OvalGauge)sender; // the meter being painted, battery or oil
 
 			// backplate
 			float spaceLeft = 0;
-			if (batteryMeter.Width > batteryMeter.Height)
-				spaceLeft = (batteryMeter.Width - batteryMeter.Height) / 2.0f;
+			if (gauge.Width > gauge.Height)
+				spaceLeft = (gauge.Width - gauge.Height) / 2.0f;
 
 			RoundRectangle rect = new RoundRectangle();
 			rect.Name = "BateryBackground";
@@ -330,28 +330,28 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.CarGauges
                 0.2f, Color.FromArgb(144, 144, 144), 
                 0.8f, Color.FromArgb(48, 48, 48)});
 
-            e.PaintVisualElement(rect, batteryMeter.Size);
+            e.PaintVisualElement(rect, gauge.Size);
 
             rect = new RoundRectangle();
 			rect.Roundness = 20;
-			rect.Margin = new Thickness(0.015f * batteryMeter.Width, false);
+			rect.Margin = new Thickness(0.015f * gauge.Width, false);
 			rect.X = -spaceLeft;
             rect.Fill = e.CreateLinearGradient(new PointF(0, 0), new PointF(1, 1), new object[]{ 
                 0.2f, Color.FromArgb(48, 48, 48), 
                 0.8f, Color.FromArgb(144, 144, 144)});
 
-            e.PaintVisualElement(rect, batteryMeter.Size);
+            e.PaintVisualElement(rect, gauge.Size);
 
             rect = new RoundRectangle();
 			rect.X = -spaceLeft;
-			rect.Margin = new Thickness(0.03f * batteryMeter.Width, false);
+			rect.Margin = new Thickness(0.03f * gauge.Width, false);
 			rect.Roundness = 20;
 			rect.Fill = new SolidBrush(Color.FromArgb(96, 96, 96));
 
-            e.PaintVisualElement(rect, batteryMeter.Size);
+            e.PaintVisualElement(rect, gauge.Size);
 
             MindFusion.Drawing.PathGradientBrush grad =
-				e.CreatePathGradient(new PointF(0.4f * batteryMeter.Width, 0.3f * batteryMeter.Height),
+				e.CreatePathGradient(new PointF(0.4f * gauge.Width, 0.3f * gauge.Height),
                     new object[]{ 
                         0.2f, Color.FromArgb(96, 96, 96), 
                         0.8f, Color.FromArgb(187, 187, 187)});
@@ -360,14 +360,14 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.CarGauges
 				new System.Drawing.Drawing2D.GraphicsPath();
 			// The dial face is inset 6% per side. For 260×140 that is 15.6 px horizontally and 8.4
 			// px vertically.
-			RectangleF r = new RectangleF(new Point(), batteryMeter.Size);
+			RectangleF r = new RectangleF(new Point(), gauge.Size);
 			r.Inflate(-0.06f * r.Width, -0.06f * r.Height);
 			path.AddEllipse(r);
 			grad.Path = path;
 			// The third rectangle is painted again, now with the radial gradient clipped to the
 			// inset ellipse.
 			rect.Fill = grad;
-            e.PaintVisualElement(rect, batteryMeter.Size);
+            e.PaintVisualElement(rect, gauge.Size);
 			path.Dispose();
 		}
 
