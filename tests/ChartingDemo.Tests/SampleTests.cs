@@ -148,6 +148,8 @@ namespace MindFusion.Tests
 				Assert.False(pie.Visible);
 				Assert.Equal("Clients for March", bar.TitleText);
 				Assert.Equal(10, ((IList)bar.Data[0]).Count);
+				// The pie, titled clients, shows each month's average of the clients the bar chart lists.
+				Assert.Equal(((IList)bar.Data[0]).Cast<object>().Average(v => Convert.ToDouble(v)), Convert.ToDouble(pie.Data[2]), 6);
 				Down(bar, new System.Drawing.Point(5, 5));
 				Assert.True(pie.Visible);
 				Assert.False(bar.Visible);

@@ -30,13 +30,13 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 			// only after UpdateChart. This replaces the designer's sample values.
 			fillData();
 
-			pieChart1.Data = salesTotal;
+			pieChart1.Data = clientsTotal;
 			pieChart1.OuterLabels = months;
 			pieChart1.UpdateChart();
 
 			lineChart1.YData.Clear();
 			// Copies the array into a new list so the chart holds its own series.
-			lineChart1.YData.Add( new ArrayList(clientsTotal) );
+			lineChart1.YData.Add( new ArrayList(salesTotal) );
 			lineChart1.Labels.Clear();
 			lineChart1.Labels.Add( new ArrayList(months) );
 			lineChart1.UpdateChart();
