@@ -203,7 +203,15 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 			ArrayList statistics = new ArrayList();
 
 			DirectoryInfo worker = new DirectoryInfo(dilbFolders.Path);
-			DirectoryInfo []dirs = worker.GetDirectories();
+			DirectoryInfo []dirs;
+			try
+			{
+				dirs = worker.GetDirectories();
+			}
+			catch (UnauthorizedAccessException)
+			{
+				dirs = new DirectoryInfo[0];
+			}
 
 			// Only the first ten folders in GetDirectories order are charted, and none gives an
 			// empty chart. 1048576 is 1024 × 1024, so 5,242,880 bytes charts as 5.0 MB.
@@ -230,23 +238,28 @@ namespace MindFusion.Charting.WinForms.Samples.CS.Demo
 
 			// Depth 0 is a charted subfolder. Folders at depth 4 or deeper are not read and count
 			// as a flat 10000 each.
-			int size = 0;
+			long size = 0;
 
-			FileInfo []fi = di.GetFiles();
-			foreach (FileInfo f in fi)
-				size += (int)f.Length;
+			try
+			{
+				FileInfo []fi = di.GetFiles();
+				foreach (FileInfo f in fi)
+					size += f.Length;
 
-			DirectoryInfo []dirs = di.GetDirectories();
-			foreach (DirectoryInfo d in dirs)
-				size += sizeOfDir(d, depth + 1);
+				DirectoryInfo []dirs = di.GetDirectories();
+				foreach (DirectoryInfo d in dirs)
+					size += sizeOfDir(d, depth + 1);
+			}
+			catch (UnauthorizedAccessException)
+			{ }
 
 			// overflow control
-			if (size < 0)
+			if (size > Int32.MaxValue)
 				return Int32.MaxValue;
 
-			// A total that wrapped below zero is clamped to Int32.MaxValue, which charts as about
+			// A total above Int32.MaxValue is clamped to Int32.MaxValue, which charts as about
 			// 2048 MB.
-			return size;
+			return (int)size;
 		}
 	}
 }
