@@ -1053,7 +1053,9 @@ namespace MindFusion.DataViews.Wpf.Samples.CS.Demo
             // TimeUnit name exactly.
             activeTimelineHeaderSettings.Unit =
                 (TimeUnit)Enum.Parse(typeof(TimeUnit), (timeunit.SelectedItem as ComboBoxItem).Content.ToString());
-            activeTimelineHeaderSettings.UnitCount = int.Parse(unitcount.Text);
+            int count;
+            if (int.TryParse(unitcount.Text, out count))
+                activeTimelineHeaderSettings.UnitCount = count;
             activeTimelineHeaderSettings.Format = format.Text;
         }
 
