@@ -31,7 +31,14 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 		{
 			if (openFileDialog.ShowDialog(this) == DialogResult.OK)
 			{
-				_pictureBox.Image = Image.FromFile(openFileDialog.FileName);
+				try
+				{
+					_pictureBox.Image = Image.FromFile(openFileDialog.FileName);
+				}
+				catch (OutOfMemoryException)
+				{
+					MessageBox.Show(this, "The selected file is not a valid image.", Text);
+				}
 			}
 		}
 
