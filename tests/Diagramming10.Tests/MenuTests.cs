@@ -46,6 +46,9 @@ namespace MindFusion.Tests
 		{
 			Ui.Run(() =>
 			{
+				var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+				// A decimal comma: the float tag must still load back.
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 				var form = Start();
 				Choose(form, "Genealogy tree");
 				Diagram d = Diagram(form);
@@ -61,6 +64,7 @@ namespace MindFusion.Tests
 				Assert.Equal(before, Picture(d) + d.Links[0].Tag);
 				Assert.IsType<int>(d.Nodes[0].Tag);
 				form.Close();
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			});
 		}
 

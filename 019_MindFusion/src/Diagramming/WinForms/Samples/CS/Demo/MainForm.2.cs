@@ -589,7 +589,10 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 				// first ';', so string values may contain ';'.
 				tag = o.GetType().ToString();
 				tag += ";";
-				tag += o.ToString();
+				if (o is float)
+					tag += XmlConvert.ToString((float)o);
+				else
+					tag += o.ToString();
 			}
 
 			XmlNode node = e.Context.XmlDocument.CreateTextNode(tag);
@@ -625,8 +628,7 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 				else if(t == typeof(int))
 				{
 					// XmlConvert parses with the invariant culture, so it depends on ToString
-					// having written a form it accepts; a float written with a comma decimal
-					// separator would throw here.
+					// having written a form it accepts; SerializeTag writes floats in that form.
 					o = XmlConvert.ToInt32(objStr);
 				}
 				else if(t == typeof(float))
