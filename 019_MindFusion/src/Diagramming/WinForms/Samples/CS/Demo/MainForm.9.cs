@@ -829,9 +829,16 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 
 				CompilerResults results = provider.CompileAssemblyFromSource(p, new[] { str });
 
-				if (results.Errors.Count > 0)
+				if (results.Errors.HasErrors)
 				{
-					System.Windows.Forms.MessageBox.Show(results.Errors[0].ErrorText);
+					foreach (CompilerError error in results.Errors)
+					{
+						if (!error.IsWarning)
+						{
+							System.Windows.Forms.MessageBox.Show(error.ErrorText);
+							break;
+						}
+					}
 					return;
 				}
 
