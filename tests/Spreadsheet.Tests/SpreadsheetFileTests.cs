@@ -206,6 +206,9 @@ namespace MindFusion.Tests
 				File.WriteAllText(Temp("broken.xml"), "<not-a-workbook/>");
 				File.WriteAllText(Temp("broken.xlsx"), "not a zip");
 				Answering(() => Menu("fileToolStripMenuItem", "openToolStripMenuItem"), FileDialog, Pick(Temp("broken.xml")), MessageBoxForm, Says("Load failed."));
+				// Save after a failed load asks for a name rather than overwriting the file that failed.
+				Answering(() => Key(Keys.Control | Keys.S), FileDialog, Click("Cancel"));
+				Assert.Equal("<not-a-workbook/>", File.ReadAllText(Temp("broken.xml")));
 				Answering(() => Menu("fileToolStripMenuItem", "importToolStripMenuItem"), FileDialog, Pick(Temp("broken.xlsx")), MessageBoxForm, Says("Import failed."));
 				Answering(() => Menu("helpToolStripMenuItem", "sampleWorkbookToolStripMenuItem"), MessageBoxForm, Click("Yes"));
 				Select("B4:B6");

@@ -78,7 +78,8 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
               throw new InvalidOperationException("The link target is not a valid address.");
             System.Diagnostics.Process.Start(uri.AbsoluteUri);
           }
-          else
+          else if (MessageBox.Show(string.Format("Do you want to open \"{0}\"?", link.Target), "Open Link",
+                   MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
           {
             System.Diagnostics.Process.Start(link.Target);
           }
@@ -132,6 +133,7 @@ namespace MindFusion.Spreadsheet.WinForms.Samples.CS.Demo
         }
         catch (Exception ex)
         {
+          this.currentFileName = null;
           MessageBox.Show(string.Format("Load failed.{0}{1}", Environment.NewLine, ex.ToString()),
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
