@@ -389,9 +389,9 @@ namespace MindFusion.Charting.WinForms.Samples.CS.CompletePrint
 			// OLE DB binds '?' placeholders by position, so these must stay in the order of the
 			// WHERE clause.
 			cmd.Parameters.Add("@start", OleDbType.Date).Value = this.startDateTimePicker.Value;
-			// The end value is cut to midnight and the comparison is strict, so customers added on
-			// the end date itself are left out.
-			cmd.Parameters.Add("@end", OleDbType.Date).Value = this.endDateTimePicker.Value.Date;
+			// The end value is moved to the midnight after the end date and the comparison is
+			// strict, so customers added on the end date itself are included.
+			cmd.Parameters.Add("@end", OleDbType.Date).Value = this.endDateTimePicker.Value.Date.AddDays(1);
 			
 			// Open the database connection
 			cnn.Open(); 

@@ -210,6 +210,9 @@ namespace MindFusion.Tests
 				end.Value = new DateTime(2010, 6, 1);
 				Assert.Equal(new[] { 2755.3, 1620, 2980.45 }, Values(line.YData));
 				Assert.Equal(new double[] { 1, 2, 3 }, Values(line.XData));
+				// A customer added on the end date itself is in the range.
+				end.Value = new DateTime(2010, 6, 28);
+				Assert.Equal("Martin Sommer", Texts(Get<ArrayList>(form, "names")).Last());
 				form.Close();
 			});
 		}
