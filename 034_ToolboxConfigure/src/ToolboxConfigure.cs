@@ -91,8 +91,9 @@ namespace ToolboxConfigure
             string templatePath = soln.GetProjectTemplate(projectTemplate, "CSharp");
             soln.AddFromTemplate(templatePath, projectDir, "dummyproj", false);
             
-            // Any failure inside this block is swallowed, and the method still returns true. A
-            // false result only means the ProgID was not registered.
+            // Any failure inside this block makes the method return false, as does an
+            // unregistered ProgID.
+            bool installed = true;
             try
             {
                 //
@@ -127,7 +128,7 @@ namespace ToolboxConfigure
                     componentTab.ToolBoxItems.Add("doesn't matter", l, vsToolBoxItemFormat.vsToolBoxItemFormatDotNETComponent);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { installed = false; }
             finally
             {
                 // we've made our changes, but we don't really need to save anything, so just close and quit
@@ -145,7 +146,7 @@ namespace ToolboxConfigure
             }
             catch { }
 
-            return true;
+            return installed;
         }
 
         /// <summary>
@@ -154,8 +155,9 @@ namespace ToolboxConfigure
         public void UninstallComponents(string tabName)
         {
             Type visualStudioType = Type.GetTypeFromProgID(dteVersion);
-            // Unlike InstallComponents, this opens no project and does not check the ProgID for
-            // null.
+            // Unlike InstallComponents, this opens no project. An unregistered ProgID does nothing.
+            if (visualStudioType == null)
+                return;
             DTE visualStudio = (DTE)Activator.CreateInstance(visualStudioType, true);
 
             EnvDTE.Window toolboxWindow = visualStudio.Windows.Item("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
