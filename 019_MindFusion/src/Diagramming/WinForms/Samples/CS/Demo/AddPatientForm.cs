@@ -51,7 +51,14 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 			if (_openFileDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				// Image.FromFile keeps the file locked for as long as the image exists.
-				_pictureBox.Image = Image.FromFile(_openFileDialog.FileName);
+				try
+				{
+					_pictureBox.Image = Image.FromFile(_openFileDialog.FileName);
+				}
+				catch (OutOfMemoryException)
+				{
+					MessageBox.Show(this, "The selected file is not a valid image.", Text);
+				}
 			}
 		}
 

@@ -151,7 +151,16 @@ namespace MindFusion.Diagramming.WinForms.Samples.CS.Demo
 			{
 				dlg.Filter = "Images|*.jpg;*.bmp;*.png;*.gif|All files|*.*";
 				if (dlg.ShowDialog(FindForm()) == DialogResult.OK)
-					Image = Image.FromFile(dlg.FileName);
+				{
+					try
+					{
+						Image = Image.FromFile(dlg.FileName);
+					}
+					catch (OutOfMemoryException)
+					{
+						MessageBox.Show(FindForm(), "The selected file is not a valid image.");
+					}
+				}
 			}
 		}
 
