@@ -378,11 +378,11 @@ namespace MindFusion.Gauges.WinForms.Samples.CS.CarGauges
 		private void batteryMeter_PrepaintForeground(object sender, PrepaintEventArgs e)
 		{
             e.CancelDefaultPainting = true;
-            OvalGauge batteryMeter = (OvalGauge)sender; // the meter being painted, battery or oil
+            OvalGauge gauge = (OvalGauge)sender; // the meter being painted, battery or oil
 
             System.Drawing.Drawing2D.GraphicsPath path =
                         new System.Drawing.Drawing2D.GraphicsPath();
-            path.AddEllipse(((SizeF)batteryMeter.Size).ToRectangleF());
+            path.AddEllipse(((SizeF)gauge.Size).ToRectangleF());
             PathGradientBrush pgb1 =
                     new PathGradientBrush(
                     Color.FromArgb(153, Color.White),
