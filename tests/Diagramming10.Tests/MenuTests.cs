@@ -49,22 +49,28 @@ namespace MindFusion.Tests
 				var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 				// A decimal comma: the float tag must still load back.
 				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-				var form = Start();
-				Choose(form, "Genealogy tree");
-				Diagram d = Diagram(form);
-				d.Nodes[0].Tag = 42;
-				d.Links[0].Tag = 1.5f;
-				string before = Picture(d) + d.Links[0].Tag, first = Fresh("first.xml"), second = Fresh("second.xml");
-				Answering(() => Menu(form, "_menuItemFile", "_menuItemExportXML"), FileDialogForm, Pick(first));
-				Answering(() => Menu(form, "_menuItemFile", "_menuItemExportXML"), FileDialogForm, Pick(second));
-				Assert.Contains("<Tag>System.Int32;42</Tag>", File.ReadAllText(second));
-				Menu(form, "_menuItemFile", "_menuItemClear");
-				Answering(() => Menu(form, "_menuItemFile", "_menuItemImportXML"), FileDialogForm, Pick(second));
-				Answering(() => Menu(form, "_menuItemFile", "_menuItemImportXML"), FileDialogForm, Pick(second));
-				Assert.Equal(before, Picture(d) + d.Links[0].Tag);
-				Assert.IsType<int>(d.Nodes[0].Tag);
-				form.Close();
-				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+				try
+				{
+					var form = Start();
+					Choose(form, "Genealogy tree");
+					Diagram d = Diagram(form);
+					d.Nodes[0].Tag = 42;
+					d.Links[0].Tag = 1.5f;
+					string before = Picture(d) + d.Links[0].Tag, first = Fresh("first.xml"), second = Fresh("second.xml");
+					Answering(() => Menu(form, "_menuItemFile", "_menuItemExportXML"), FileDialogForm, Pick(first));
+					Answering(() => Menu(form, "_menuItemFile", "_menuItemExportXML"), FileDialogForm, Pick(second));
+					Assert.Contains("<Tag>System.Int32;42</Tag>", File.ReadAllText(second));
+					Menu(form, "_menuItemFile", "_menuItemClear");
+					Answering(() => Menu(form, "_menuItemFile", "_menuItemImportXML"), FileDialogForm, Pick(second));
+					Answering(() => Menu(form, "_menuItemFile", "_menuItemImportXML"), FileDialogForm, Pick(second));
+					Assert.Equal(before, Picture(d) + d.Links[0].Tag);
+					Assert.IsType<int>(d.Nodes[0].Tag);
+					form.Close();
+				}
+				finally
+				{
+					System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+				}
 			});
 		}
 
