@@ -15,7 +15,7 @@ namespace MindFusion.Tests
 		/// <summary>Starts the program's main form from the program's folder, as ./run does.</summary>
 		static Form Start(Type type)
 		{
-			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			Environment.CurrentDirectory = System.IO.Path.GetDirectoryName(type.Assembly.Location);
 			var form = (Form)Activator.CreateInstance(type);
 			form.Show();
 			Ui.Pump(100);
