@@ -85,12 +85,13 @@ namespace MindFusion.Tests
 				var pie2 = F<PieChart>(form, "_pieChart2");
 				var bars = F<BarChart>(form, "_barChart");
 				var p = Ui.PointWhere(pie1, (x, y) => pie1.HitTest(x, y) is PiePiece);
+				int piece = ((PiePiece)pie1.HitTest(p.X, p.Y)).Index;
 				Move(pie1, p);
-				Assert.Equal(((PiePiece)pie1.HitTest(p.X, p.Y)).Index, pie1.PieceOutIndex);
+				Assert.Equal(piece, pie1.PieceOutIndex);
 				Move(pie1, new System.Drawing.Point(1, 1));
 				Assert.Equal(-1, pie1.PieceOutIndex);
 				p = Ui.PointWhere(pie2, (x, y) => pie2.HitTest(x, y) is PiePiece);
-				int piece = ((PiePiece)pie2.HitTest(p.X, p.Y)).Index;
+				piece = ((PiePiece)pie2.HitTest(p.X, p.Y)).Index;
 				Move(pie2, p);
 				Assert.Equal(((double)pie2.Data[piece]).ToString("F0"), pie2.InnerLabels[piece]);
 				Assert.Equal(2, pie2.InnerLabels.Cast<string>().Count(s => s == ""));
